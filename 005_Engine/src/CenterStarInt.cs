@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+public class CenterStarInt
+{
+	public CenterStarInt(int v) 
+	{ 		
+		// Run Init first, since a zero key stores the value unmasked.
+		m_nData = v^magic;
+	}
+	public static implicit operator CenterStarInt(int v)    
+	{       
+		return new CenterStarInt(v);
+	}
+	
+	public static explicit operator int(CenterStarInt n)    
+	{       
+		return n.Number;
+	}
+	
+	public static void Init()
+	{
+		// Set only once, because a new key would make every already stored value decode wrong.
+		if (magic == 0)
+		{
+			magic = UnityEngine.Random.Range(1000, 10000);
+		}
+	}
+	
+	public int Number {	get { return m_nData^magic;	}	}
+	
+	public override bool Equals(object obj)
+	{
+		return (obj is int) && (this.Number == (int)obj);
+	}
+	
+	public override int GetHashCode()
+	{
+		return Number.GetHashCode();
+	}
+	
+	private int m_nData;
+
+	public static int magic = 0;
+}

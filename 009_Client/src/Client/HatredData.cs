@@ -1,0 +1,8 @@
+namespace Client
+{
+    public class HatredData
+    {
+        public IObjView obj;
+        public int hatred;
+    }
+}

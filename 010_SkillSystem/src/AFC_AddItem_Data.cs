@@ -1,0 +1,16 @@
+using System;
+using UnityEngine ;
+namespace SkillSystem
+{
+	[Serializable]
+	public class AFC_AddItem_Data : AFC_Base_Data
+	{
+		public string modelName = "";
+		public bool useGlobal = false ;
+		public Vector3 offset = Vector3.zero ;
+		public Vector3 randomOffset = Vector3.zero ;
+		public bool bindBone = false ;
+		public string bindName = "" ;
+		public float LifeTime = 0 ;
+	}
+}

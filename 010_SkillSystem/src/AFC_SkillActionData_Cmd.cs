@@ -1,0 +1,8 @@
+using GInterface ;
+namespace SkillSystem
+{
+	public class AFC_SkillActionData_Cmd : AFC_Base_Cmd
+	{
+	}
+	
+}

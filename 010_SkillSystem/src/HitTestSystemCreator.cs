@@ -1,0 +1,25 @@
+using Engine;
+using UnityEngine;
+using STG_MF_Age_cfgdata;
+
+namespace SkillSystem
+{
+	/// <summary>
+	/// Hands out one shared HitTestSystem; the first caller's clientGlobal is kept and later
+	/// arguments are ignored.
+	/// </summary>
+	public class HitTestSystemCreator
+	{
+		private static HitTestSystem m_HittestSys = null;
+
+		public static Client.IHitTestSystem CreateHitTestSystem (Client.IClientGlobal clientGlobal)
+		{
+			if (m_HittestSys == null)
+			{
+				m_HittestSys = new HitTestSystem (clientGlobal);
+			}
+
+			return m_HittestSys;
+		}
+	}
+}
