@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using ProtoBuf.Meta;
 using ProtoBuf;
 using com.star.light.proto.player;
-using com.star.light.proto.Common;
 using ProtoBuf.Serializers;
 using System.Collections.Generic;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
@@ -195,7 +194,7 @@ namespace com.Zaltatix
                 // The header for field 2 as a varint is (2 << 3) | 0 = 0x10. Varint length depends
                 // on the value: 300 encodes as 0xAC 0x02, two bytes. A negative int32 such as -1
                 // is sign-extended to 64 bits and takes ten bytes.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(rebornTime, dest);
             }
             int battleLeftTime = instance.battleLeftTime;
@@ -203,67 +202,67 @@ namespace com.Zaltatix
             {
                 // Fields are written in ascending field-number order, 1 to 13. Read accepts them
                 // in any order because its switch has no ordering requirement.
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(battleLeftTime, dest);
             }
             int stage = instance.stage;
             if (stage != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(stage, dest);
             }
             int power = instance.power;
             if (power != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(power, dest);
             }
             int camp1KillCount = instance.camp1KillCount;
             if (camp1KillCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(camp1KillCount, dest);
             }
             int camp2KillCount = instance.camp2KillCount;
             if (camp2KillCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(camp2KillCount, dest);
             }
             int soulCount = instance.SoulCount;
             if (soulCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(soulCount, dest);
             }
             int otherPower = instance.OtherPower;
             if (otherPower != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(otherPower, dest);
             }
             int otherSoulCount = instance.OtherSoulCount;
             if (otherSoulCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(otherSoulCount, dest);
             }
             int otherRebornTime = instance.OtherRebornTime;
             if (otherRebornTime != 0)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(otherRebornTime, dest);
             }
             int myNivoseSkillCount = instance.myNivoseSkillCount;
             if (myNivoseSkillCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(myNivoseSkillCount, dest);
             }
             int nivoseSkillCount = instance.OtherNivoseSkillCount;
             if (nivoseSkillCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(nivoseSkillCount, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -447,13 +446,13 @@ namespace com.Zaltatix
             if (bearerpvpId != 0)
             {
                 // Header for field 1 as a varint: (1 << 3) | 0 = 0x08.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerpvpId, dest);
             }
             int directionX = instance.directionX;
             if (directionX != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(directionX, dest);
             }
             bool synBreak = instance.synBreak;
@@ -461,49 +460,49 @@ namespace com.Zaltatix
             // omitted and reads back as the default.
             if (synBreak)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(synBreak, dest);
             }
             int hitPointX = instance.hitPointX;
             if (hitPointX != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(hitPointX, dest);
             }
             int hitPointY = instance.hitPointY;
             if (hitPointY != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(hitPointY, dest);
             }
             int hitPointZ = instance.hitPointZ;
             if (hitPointZ != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(hitPointZ, dest);
             }
             int bearerPointX = instance.bearerPointX;
             if (bearerPointX != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerPointX, dest);
             }
             int bearerPointY = instance.bearerPointY;
             if (bearerPointY != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerPointY, dest);
             }
             int bearerPointZ = instance.bearerPointZ;
             if (bearerPointZ != 0)
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerPointZ, dest);
             }
             int synBufferId = instance.synBufferId;
             if (synBufferId != 0)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(synBufferId, dest);
             }
             List<SyncOneHitDataMsg> oneHitDataList = instance.oneHitDataList;
@@ -523,7 +522,7 @@ namespace com.Zaltatix
             bool isDead = instance.isDead;
             if (isDead)
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(isDead, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -699,7 +698,7 @@ namespace com.Zaltatix
             int bearerpvpId = instance.bearerpvpId;
             if (bearerpvpId != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerpvpId, dest);
             }
             int bearerHpCur = instance.bearerHpCur;
@@ -707,7 +706,7 @@ namespace com.Zaltatix
             {
                 // Field 4 as a varint has the header (4 << 3) | 0 = 0x20. A current value of 0 is
                 // not sent.
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(bearerHpCur, dest);
             }
             List<int> synBufferId = instance.synBufferId;
@@ -715,7 +714,7 @@ namespace com.Zaltatix
             {
                 foreach (int num in synBufferId)
                 {
-                    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(num, dest);
                 }
             }
@@ -791,7 +790,7 @@ namespace com.Zaltatix
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // HasSubValue stays true while bytes remain inside the packed block.
                             // An empty block, with length 0, adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 synBufferId.Add(source.ReadInt32());
                             ProtoReader.EndSubItem(token, source);
                         }
@@ -821,7 +820,7 @@ namespace com.Zaltatix
             {
                 foreach (int num in pvpId)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(num, dest);
                 }
             }
@@ -829,7 +828,7 @@ namespace com.Zaltatix
             bool result = instance.result;
             if (result)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(result, dest);
             }
             // Unknown fields kept from a previous read are appended after pvpId and result.

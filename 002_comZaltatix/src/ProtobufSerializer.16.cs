@@ -174,7 +174,7 @@ namespace com.Zaltatix
             {
                 // Each header is one varint of (field << 3) | wire type. Field 1 as Varint is (1
                 // << 3) | 0 = 0x08, and field 2 is 0x10.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // WriteInt32 writes negative values sign-extended to 64 bits. -1 therefore takes
                 // 10 bytes, while 1 takes 1 byte.
                 ProtoWriter.WriteInt32(dropItemPvpId, dest);
@@ -182,7 +182,7 @@ namespace com.Zaltatix
             int pvpIdGetter = obj.PvpIdGetter;
             if (pvpIdGetter != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(pvpIdGetter, dest);
             }
             // Unknown fields kept by an earlier Read are written after the known ones. Removing
@@ -260,7 +260,7 @@ namespace com.Zaltatix
                 {
                     // The header is repeated inside the loop on purpose. Three values [5, 7, 9]
                     // become 08 05 08 07 08 09, six bytes in total.
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -271,7 +271,7 @@ namespace com.Zaltatix
                 numList = nums;
                 foreach (int value in numList)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -281,7 +281,7 @@ namespace com.Zaltatix
             // survives the round trip.
             if (leftTime != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(leftTime, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -333,7 +333,7 @@ namespace com.Zaltatix
                             // bytes. HasSubValue turns false at that limit, and EndSubItem checks
                             // that the block was consumed exactly.
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 values.Add(source.ReadInt32());
                             }
@@ -366,7 +366,7 @@ namespace com.Zaltatix
                         else
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 values.Add(source.ReadInt32());
                             }
@@ -416,7 +416,7 @@ namespace com.Zaltatix
             int cmdType = obj.cmdType;
             if (cmdType != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(cmdType, dest);
             }
             // fruitTotalNum is written unpacked, one header per element. A null list and an empty
@@ -428,7 +428,7 @@ namespace com.Zaltatix
                 numList = fruitTotalNum;
                 foreach (int value in numList)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -436,7 +436,7 @@ namespace com.Zaltatix
             int fruitType = obj.fruitType;
             if (fruitType != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(fruitType, dest);
             }
             // The 64-bit time is written as a plain varint. Negative values cost 10 bytes, and 0
@@ -444,19 +444,19 @@ namespace com.Zaltatix
             long lastProduceTime = obj.lastProduceTime;
             if (lastProduceTime != 0L)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(lastProduceTime, dest);
             }
             int num = obj.num;
             if (num != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             int accelerateCount = obj.accelerateCount;
             if (accelerateCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(accelerateCount, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -510,7 +510,7 @@ namespace com.Zaltatix
                             // A packed block: varints are read until the length given by the
                             // prefix is used up.
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 values.Add(source.ReadInt32());
                             }
@@ -588,13 +588,13 @@ namespace com.Zaltatix
             int cardId = obj.cardId;
             if (cardId != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(cardId, dest);
             }
             int campId = obj.campId;
             if (campId != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(campId, dest);
             }
             List<com.star.light.proto.player.UserCardMsg> card = obj.card;
@@ -621,20 +621,20 @@ namespace com.Zaltatix
             long userId = obj.userId;
             if (userId != 0L)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(userId, dest);
             }
             int lvl = obj.lvl;
             if (lvl != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(lvl, dest);
             }
             bool result = obj.result;
             // Only true is written. False is the default and is implied when field 6 is absent.
             if (result)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(result, dest);
             }
             List<int> cardIdOrder = obj.cardIdOrder;
@@ -645,7 +645,7 @@ namespace com.Zaltatix
                 // them in the same order.
                 foreach (int id in idList)
                 {
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(id, dest);
                 }
             }
@@ -653,13 +653,13 @@ namespace com.Zaltatix
             int power = obj.power;
             if (power != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(power, dest);
             }
             int failType = obj.failType;
             if (failType != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(failType, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -777,7 +777,7 @@ namespace com.Zaltatix
                         else
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 ids.Add(source.ReadInt32());
                             }
@@ -837,55 +837,55 @@ namespace com.Zaltatix
             int cardId = obj.cardId;
             if (cardId != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(cardId, dest);
             }
             int campId = obj.campId;
             if (campId != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(campId, dest);
             }
             long userId = obj.userId;
             if (userId != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(userId, dest);
             }
             int cardLv = obj.cardLv;
             if (cardLv != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(cardLv, dest);
             }
             int x = obj.x;
             if (x != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(x, dest);
             }
             int y = obj.y;
             if (y != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(y, dest);
             }
             int z = obj.z;
             if (z != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(z, dest);
             }
             bool result = obj.result;
             if (result)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(result, dest);
             }
             int nivoseSkillEnergyCount = obj.NivoseSkillEnergyCount;
             if (nivoseSkillEnergyCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(nivoseSkillEnergyCount, dest);
             }
             int pvpId = obj.pvpId;
@@ -893,14 +893,14 @@ namespace com.Zaltatix
             {
                 // Field 10 as Varint has header (10 << 3) | 0 = 80, still a single byte. Field
                 // numbers up to 15 fit in a one-byte header.
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(pvpId, dest);
             }
             long owerAiId = obj.owerAiId;
             if (owerAiId != 0L)
             {
                 // owerAiId is written as a 64-bit varint and only when it is non-zero.
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(owerAiId, dest);
             }
             // Extension data from an earlier read is appended last, after field 11.

@@ -221,7 +221,7 @@ namespace com.Zaltatix
 			{
 				// Int32 goes out as a varint. A pvpId of 300 takes 2 bytes after the 1-byte header
 				// ((7 << 3) | 0 = 56). A negative value is sign-extended to 10 bytes.
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(num7, writer);
 			}
 			// owerAiId is written with WriteInt64 to match ReadInt64 for field 8. A 32-bit write
@@ -229,7 +229,7 @@ namespace com.Zaltatix
 			long num8 = instance.owerAiId;
 			if (num8 != 0)
 			{
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				ProtoWriter.WriteInt64(num8, writer);
 			}
 			// This runs last so that unknown fields kept by Read are sent back out after the known
@@ -362,7 +362,7 @@ namespace com.Zaltatix
 		/// Dispatches on the key from GetKeyImpl. Each case casts value to the one type registered
 		/// for that key, so a value whose type does not match its key fails at the cast.
 		/// </summary>
-		protected internal override void Serialize(int key, object value, ProtoWriter writer)
+		protected override void Serialize(int key, object value, ProtoWriter writer)
 		{
 			switch (key)
 			{
@@ -666,7 +666,7 @@ namespace com.Zaltatix
 		/// Reverse of Serialize, using the same key numbering. value is the instance to merge into,
 		/// or null to create a new one. Each case returns what its Read produced.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoReader source)
 		{
 			switch (key)
 			{

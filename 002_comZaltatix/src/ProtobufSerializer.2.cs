@@ -93,13 +93,13 @@ namespace com.Zaltatix {
 			// Only the exact type is accepted. A derived instance throws, because this writer
 			// knows only the base type's fields.
 			if (obj.GetType() != typeof(com.star.light.proto.player.BufftsMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(com.star.light.proto.player.BufftsMsg), obj.GetType());int tmp45 = obj.bufferId;
-			if (tmp45 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp45, dest); }
+			if (tmp45 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp45, dest); }
 			int tmp55 = obj.hpChange;
-			if (tmp55 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp55, dest); }
+			if (tmp55 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp55, dest); }
 			int tmp65 = obj.count;
-			if (tmp65 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp65, dest); }
+			if (tmp65 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp65, dest); }
 			int tmp75 = obj.leftTime;
-			if (tmp75 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp75, dest); }
+			if (tmp75 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp75, dest); }
 			// Extension data is written last, after the known fields, so preserved unknown fields
 			// follow the known ones on the wire.
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -137,7 +137,7 @@ namespace com.Zaltatix {
 			// player is nested with a length prefix through StartSubItem and EndSubItem. It is
 			// skipped when null.
 			if (tmp21 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest);SubItemToken token = ProtoWriter.StartSubItem(tmp21, dest); ProtobufSerializer.Write(tmp21, dest); ProtoWriter.EndSubItem(token, dest); }	int tmp31 = obj.camp;
-			if (tmp31 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp31, dest); }
+			if (tmp31 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp31, dest); }
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static com.star.light.proto.player.CampMsg Read(com.star.light.proto.player.CampMsg value, ProtoBuf.ProtoReader source) {
@@ -174,26 +174,26 @@ namespace com.Zaltatix {
 		}
 		private static void Write(com.star.light.proto.player.CardCmdMsg obj, ProtoBuf.ProtoWriter dest) {
 			if (obj.GetType() != typeof(com.star.light.proto.player.CardCmdMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(com.star.light.proto.player.CardCmdMsg), obj.GetType());int tmp35 = obj.cardCmdId;
-			if (tmp35 != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp35, dest); }
+			if (tmp35 != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp35, dest); }
 			var tmp44 = obj.card;
 			// Each CardMsg in card is written as a separate length-delimited field-2 entry, in
 			// list order. Read restores that order by appending.
 			if (tmp44 != null) {foreach (var x in tmp44) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); SubItemToken token = ProtoWriter.StartSubItem(x, dest); ProtobufSerializer.Write(x, dest); ProtoWriter.EndSubItem(token, dest); }}
 			int tmp53 = obj.cardId;
-			if (tmp53 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp53, dest); }
+			if (tmp53 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp53, dest); }
 			int tmp62 = obj.cardNum;
-			if (tmp62 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp62, dest); }
+			if (tmp62 != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp62, dest); }
 			int tmp71 = obj.cardPos;
-			if (tmp71 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp71, dest); }
+			if (tmp71 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp71, dest); }
 			int tmp80 = obj.targetCardId;
-			if (tmp80 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp80, dest); }
+			if (tmp80 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp80, dest); }
 			bool tmp85 = obj.resutl;
 			// A bool is written only when true, so false and absent decode identically.
-			if (tmp85) { ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);ProtoWriter.WriteBoolean(tmp85, dest); }
+			if (tmp85) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);ProtoWriter.WriteBoolean(tmp85, dest); }
 			int tmp89 = obj.cardlvl;
-			if (tmp89 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp89, dest); }
+			if (tmp89 != default(int)) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp89, dest); }
 			int tmp94 = obj.cardGroup;
-			if (tmp94 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp94, dest); }
+			if (tmp94 != default(int)) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp94, dest); }
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static com.star.light.proto.player.CardCmdMsg Read(com.star.light.proto.player.CardCmdMsg value, ProtoBuf.ProtoReader source) {
@@ -251,22 +251,22 @@ namespace com.Zaltatix {
 		}
 		private static void Write(com.star.light.proto.player.CardMsg obj, ProtoBuf.ProtoWriter dest) {
 			if (obj.GetType() != typeof(com.star.light.proto.player.CardMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(com.star.light.proto.player.CardMsg), obj.GetType());int tmp35 = obj.cardId;
-			if (tmp35 != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp35, dest); }
+			if (tmp35 != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp35, dest); }
 			int tmp44 = obj.cardNum;
-			if (tmp44 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp44, dest); }
+			if (tmp44 != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp44, dest); }
 			int tmp53 = obj.cardLvl;
-			if (tmp53 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp53, dest); }
+			if (tmp53 != default(int)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp53, dest); }
 			string tmp62 = obj.cardPos;
 			// cardPos is the only string field. Both null and empty are skipped, so an empty
 			// string written here reads back as whatever cardPos held before, which is its initial
 			// value for a new object.
 			if (!string.IsNullOrEmpty(tmp62)) { ProtoWriter.WriteFieldHeader(4, WireType.String, dest);ProtoWriter.WriteString(tmp62, dest); }
 			int tmp71 = obj.createTime;
-			if (tmp71 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp71, dest); }
+			if (tmp71 != default(int)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp71, dest); }
 			int tmp80 = obj.addNum;
-			if (tmp80 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp80, dest); }
+			if (tmp80 != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp80, dest); }
 			int tmp89 = obj.battleTime;
-			if (tmp89 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);ProtoWriter.WriteInt32(tmp89, dest); }
+			if (tmp89 != default(int)) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);ProtoWriter.WriteInt32(tmp89, dest); }
 			ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		private static com.star.light.proto.player.CardMsg Read(com.star.light.proto.player.CardMsg value, ProtoBuf.ProtoReader source) {

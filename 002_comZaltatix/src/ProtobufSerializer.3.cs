@@ -16,22 +16,22 @@ namespace com.Zaltatix {
                 // no field 1 keeps whatever chatType a new ChatInfoMsg starts with. Any value
                 // outside the five named members throws rather than putting an unknown number on
                 // the wire.
-                if (val != com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_WORLD) {
+                if (val != com.star.light.proto.player.ChatInfoMsg.ChatType.WORLD) {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                     switch ((int)val) {
-                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_WORLD:
+                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.WORLD:
                             ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                             break;
-                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_FRIEND:
+                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.PRIVATE:
                             ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                             break;
-                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_SYSTEM:
+                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.ADMIN:
                             ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                             break;
-                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_GUILD:
+                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.ANNOUCE:
                             ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                             break;
-                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_TEAM:
+                        case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.GUILD:
                             ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                             break;
                         default:
@@ -226,19 +226,19 @@ namespace com.Zaltatix {
                                 int value = source.ReadInt32();
                                 switch (value) {
                                     case (int)1:
-                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_WORLD;
+                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.WORLD;
                                         break;
                                     case (int)2:
-                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_FRIEND;
+                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.PRIVATE;
                                         break;
                                     case (int)3:
-                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_SYSTEM;
+                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.ADMIN;
                                         break;
                                     case (int)4:
-                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_GUILD;
+                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.ANNOUCE;
                                         break;
                                     case (int)5:
-                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_TEAM;
+                                        enumVal = com.star.light.proto.player.ChatInfoMsg.ChatType.GUILD;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(com.star.light.proto.player.ChatInfoMsg.ChatType), value);
@@ -459,19 +459,19 @@ namespace com.Zaltatix {
         private static void Write(com.star.light.proto.player.ChatInfoMsg.ChatType enumValue, ProtoBuf.ProtoWriter dest) {
             ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, ProtoBuf.WireType.Variant, dest);
             switch ((int)enumValue) {
-                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_WORLD:
+                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.WORLD:
                     ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
-                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_FRIEND:
+                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.PRIVATE:
                     ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                     break;
-                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_SYSTEM:
+                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.ADMIN:
                     ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                     break;
-                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_GUILD:
+                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.ANNOUCE:
                     ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                     break;
-                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_TEAM:
+                case (int)com.star.light.proto.player.ChatInfoMsg.ChatType.GUILD:
                     ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                     break;
                 default:
@@ -488,19 +488,19 @@ namespace com.Zaltatix {
             int value = source.ReadInt32();
             switch (value) {
                 case (int)1:
-                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_WORLD;
+                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.WORLD;
                     break;
                 case (int)2:
-                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_FRIEND;
+                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.PRIVATE;
                     break;
                 case (int)3:
-                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_SYSTEM;
+                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.ADMIN;
                     break;
                 case (int)4:
-                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_GUILD;
+                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.ANNOUCE;
                     break;
                 case (int)5:
-                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.CHAT_TEAM;
+                    result = com.star.light.proto.player.ChatInfoMsg.ChatType.GUILD;
                     break;
                 default:
                     source.ThrowEnumException(typeof(com.star.light.proto.player.ChatInfoMsg.ChatType), value);

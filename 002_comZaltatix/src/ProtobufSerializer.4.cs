@@ -28,7 +28,7 @@ namespace com.Zaltatix
             if (instance.rs != 0)
             {
                 num = instance.rs;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Negative ints are sign-extended to 64 bits before varint encoding, so rs = -1
                 // takes ten bytes after the header.
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
@@ -45,7 +45,7 @@ namespace com.Zaltatix
             if (instance.level != 0)
             {
                 num = instance.level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.facebookId != null && !(instance.facebookId == ""))
@@ -57,7 +57,7 @@ namespace com.Zaltatix
             if (instance.platform != 0)
             {
                 num = instance.platform;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.inviteId != null && !(instance.inviteId == ""))
@@ -69,13 +69,13 @@ namespace com.Zaltatix
             if (instance.state != 0)
             {
                 num = instance.state;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.inviteCount != 0)
             {
                 num = instance.inviteCount;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
 
@@ -501,7 +501,7 @@ namespace com.Zaltatix
             if (instance.userId != 0L)
             {
                 userId = instance.userId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(userId, dest);
             }
             if (instance.name != null && !(instance.name == ""))
@@ -513,19 +513,19 @@ namespace com.Zaltatix
             if (instance.icron != 0)
             {
                 num = instance.icron;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.lvl != 0)
             {
                 num = instance.lvl;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.rewardCpu != 0)
             {
                 num = instance.rewardCpu;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.content != null && !(instance.content == ""))
@@ -540,7 +540,7 @@ namespace com.Zaltatix
             if (instance.result)
             {
                 flag = instance.result;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
             }
 
@@ -653,7 +653,7 @@ namespace com.Zaltatix
             if (instance.userId != 0L)
             {
                 userId = instance.userId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(userId, dest);
             }
             // startTime is a 32-bit field, unlike userId. Zero is treated as absent, so a zero
@@ -661,7 +661,7 @@ namespace com.Zaltatix
             if (instance.startTime != 0)
             {
                 num = instance.startTime;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             // A null or "" context is skipped, and the reader keeps its existing value.
@@ -742,21 +742,21 @@ namespace com.Zaltatix
             if (instance.result)
             {
                 bool flag = instance.result;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
             }
             // Zero is skipped. para1 = -1 encodes as ten varint bytes after header 0x10.
             if (instance.para1 != 0L)
             {
                 para1 = instance.para1;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(para1, dest);
             }
             // para2 = 0 is indistinguishable from an absent para2 on the reading side.
             if (instance.para2 != 0)
             {
                 num = instance.para2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
             if (instance.para3 != null && !(instance.para3 == ""))

@@ -13,7 +13,7 @@ namespace com.Zaltatix
       if (obj.GetType() != typeof(global::com.star.light.proto.player.PlayerMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::com.star.light.proto.player.PlayerMsg), obj.GetType());
       long __user_id = (long)(obj.user_id);
       if(__user_id != (long)0) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(__user_id, writer);
       }
       string __nick_name = obj.nick_name;
@@ -28,42 +28,42 @@ namespace com.Zaltatix
       // to the wire and -1 is not. On read, an absent field leaves the existing value in place, so
       // a round trip gives back -1 only if the object already held -1.
       if(__templateId != (int)-1) {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__templateId, writer);
       }
       int __gold = (int)(obj.gold);
       if(__gold != (int)-1) {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__gold, writer);
       }
       int __diamond = (int)(obj.diamond);
       if(__diamond != (int)-1) {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__diamond, writer);
       }
       int __state = (int)(obj.state);
       if(__state != (int)-1) {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__state, writer);
       }
       int __level = (int)(obj.level);
       if(__level != (int)-1) {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__level, writer);
       }
       int __exp = (int)(obj.exp);
       if(__exp != (int)-1) {
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__exp, writer);
       }
       int __noviceProcess = (int)(obj.noviceProcess);
       if(__noviceProcess != (int)-1) {
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__noviceProcess, writer);
       }
       int __fightStrength = (int)(obj.fightStrength);
       if(__fightStrength != (int)-1) {
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__fightStrength, writer);
       }
       global::com.star.light.proto.player.HeroMsg __hero_info = obj.hero_info;
@@ -97,12 +97,12 @@ namespace com.Zaltatix
       // False is skipped, so reading a message without field 13 keeps whatever isInBattle the
       // object already had.
       if(__isInBattle != (bool)false) {
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__isInBattle, writer);
       }
       bool __isRobet = (bool)(obj.isRobet);
       if(__isRobet != (bool)false) {
-        ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__isRobet, writer);
       }
       global::com.star.light.proto.player.CardMsg __uniqueCard = obj.uniqueCard;
@@ -115,64 +115,64 @@ namespace com.Zaltatix
       }
       int __score = (int)(obj.score);
       if(__score != (int)-1) {
-        ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__score, writer);
       }
       int __battleTimes = (int)(obj.battleTimes);
       if(__battleTimes != (int)-1) {
-        ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__battleTimes, writer);
       }
       int __arenaLvl = (int)(obj.arenaLvl);
       if(__arenaLvl != (int)-1) {
-        ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__arenaLvl, writer);
       }
       int __winNum = (int)(obj.winNum);
       if(__winNum != (int)-1) {
-        ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__winNum, writer);
       }
       int __threeMedalWinNum = (int)(obj.threeMedalWinNum);
       if(__threeMedalWinNum != (int)-1) {
-        ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__threeMedalWinNum, writer);
       }
       int __historyMaxScore = (int)(obj.historyMaxScore);
       if(__historyMaxScore != (int)-1) {
-        ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__historyMaxScore, writer);
       }
       int __currentCardGroup = (int)(obj.currentCardGroup);
       if(__currentCardGroup != (int)-1) {
-        ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__currentCardGroup, writer);
       }
       long __guildId = (long)(obj.guildId);
       // The guild id uses -1 as its skipped value, unlike user_id, which uses 0. A player with
       // guild id 0 is therefore still written.
       if(__guildId != (long)-1) {
-        ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
         ProtoWriter.WriteInt64(__guildId, writer);
       }
       int __denoteTime = (int)(obj.denoteTime);
       if(__denoteTime != (int)-1) {
-        ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__denoteTime, writer);
       }
       int __denoteTotal = (int)(obj.denoteTotal);
       if(__denoteTotal != (int)-1) {
-        ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__denoteTotal, writer);
       }
       int __seekHelpTime = (int)(obj.seekHelpTime);
       if(__seekHelpTime != (int)-1) {
-        ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__seekHelpTime, writer);
       }
       int __facebookState = (int)(obj.facebookState);
       if(__facebookState != (int)-1) {
-        ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__facebookState, writer);
       }
       // Unknown fields collected during Read are written back after all known fields. They come
@@ -376,12 +376,12 @@ namespace com.Zaltatix
       // fields. A param of 0 is therefore never written and is read back as whatever the object
       // already held.
       if(__param_1 != (long)0) {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(__param_1, writer);
       }
       long __param_2 = (long)(obj.param_2);
       if(__param_2 != (long)0) {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(__param_2, writer);
       }
       string __param_3 = obj.param_3;
@@ -398,28 +398,28 @@ namespace com.Zaltatix
           long item = enumerator.Current;
           // param_4 is always written unpacked, with one header per value. The reader also accepts
           // the packed form.
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
           ProtoWriter.WriteInt64(item, writer);
         }
       }
       bool __param_5 = (bool)(obj.param_5);
       if(__param_5 != (bool)false) {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__param_5, writer);
       }
       long __param_6 = (long)(obj.param_6);
       if(__param_6 != (long)0) {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt64(__param_6, writer);
       }
       bool __param_7 = (bool)(obj.param_7);
       if(__param_7 != (bool)false) {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__param_7, writer);
       }
       int __param_8 = (int)(obj.param_8);
       if(__param_8 != (int)0) {
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__param_8, writer);
       }
       ProtoWriter.AppendExtensionData(obj, writer);
@@ -456,7 +456,7 @@ namespace com.Zaltatix
           if (reader.WireType == WireType.String)
           {
             var subItemToken = ProtoReader.StartSubItem(reader);
-            while (ProtoReader.HasSubValue(WireType.Varint, reader)) list.Add(reader.ReadInt64());
+            while (ProtoReader.HasSubValue(WireType.Variant, reader)) list.Add(reader.ReadInt64());
             ProtoReader.EndSubItem(subItemToken, reader);
           }
           else

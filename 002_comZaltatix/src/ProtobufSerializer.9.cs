@@ -24,7 +24,7 @@ namespace com.Zaltatix
         // The header is (field << 3) | wire type. Field 1 as a varint is 8, and field 12 is 96.
         // From field 16 on the header no longer fits in 7 bits and takes two bytes: field 16 is
         // 128, encoded 0x80 0x01.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // A negative int is sign-extended to 64 bits before varint encoding, so any value below 0
         // costs ten bytes here, where a small positive value costs one.
         ProtoWriter.WriteInt32(num1, writer);
@@ -35,7 +35,7 @@ namespace com.Zaltatix
       int num2 = obj.srcInventoryType;
       if (num2 != 0)
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
       }
       else
@@ -44,7 +44,7 @@ namespace com.Zaltatix
       int num3 = obj.destInventoryType;
       if (num3 != 0)
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
       }
       else
@@ -53,7 +53,7 @@ namespace com.Zaltatix
       int num4 = obj.srcPosIndex;
       if (num4 != 0)
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num4, writer);
       }
       else
@@ -62,7 +62,7 @@ namespace com.Zaltatix
       int num5 = obj.destPosIndex;
       if (num5 != 0)
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num5, writer);
       }
       else
@@ -71,7 +71,7 @@ namespace com.Zaltatix
       int num6 = obj.propCount;
       if (num6 != 0)
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num6, writer);
       }
       else
@@ -80,7 +80,7 @@ namespace com.Zaltatix
       int num7 = obj.enchantCritNum;
       if (num7 != 0)
       {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num7, writer);
       }
       else
@@ -89,7 +89,7 @@ namespace com.Zaltatix
       int num8 = obj.enchantExp;
       if (num8 != 0)
       {
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num8, writer);
       }
       else
@@ -106,7 +106,7 @@ namespace com.Zaltatix
           while (enumerator.MoveNext())
           {
             int i = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(i, writer);
           }
         }
@@ -114,7 +114,7 @@ namespace com.Zaltatix
       int num9 = obj.inlayIndex;
       if (num9 != 0)
       {
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num9, writer);
       }
       else
@@ -128,7 +128,7 @@ namespace com.Zaltatix
           while (enumerator.MoveNext())
           {
             int i = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(i, writer);
           }
         }
@@ -136,7 +136,7 @@ namespace com.Zaltatix
       int num10 = obj.smeltValue;
       if (num10 != 0)
       {
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num10, writer);
       }
       else
@@ -145,7 +145,7 @@ namespace com.Zaltatix
       int num11 = obj.smeltGold;
       if (num11 != 0)
       {
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num11, writer);
       }
       else
@@ -154,7 +154,7 @@ namespace com.Zaltatix
       int num12 = obj.smeltChip;
       if (num12 != 0)
       {
-        ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num12, writer);
       }
       else
@@ -163,7 +163,7 @@ namespace com.Zaltatix
       int num13 = obj.strongOperType;
       if (num13 != 0)
       {
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num13, writer);
       }
       else
@@ -172,7 +172,7 @@ namespace com.Zaltatix
       int num14 = obj.equipSynthetiseType;
       if (num14 != 0)
       {
-        ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num14, writer);
       }
       else
@@ -181,7 +181,7 @@ namespace com.Zaltatix
       int num15 = obj.selectType;
       if (num15 != 0)
       {
-        ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num15, writer);
       }
       else
@@ -190,7 +190,7 @@ namespace com.Zaltatix
       int num16 = obj.suitType;
       if (num16 != 0)
       {
-        ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num16, writer);
       }
       else
@@ -308,7 +308,7 @@ namespace com.Zaltatix
               // false at the block's end. EndSubItem then requires that exactly those bytes were
               // consumed, so a truncated last varint fails here and not in a later field.
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 intList1.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -342,7 +342,7 @@ namespace com.Zaltatix
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 intList2.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -440,7 +440,7 @@ namespace com.Zaltatix
           while (enumerator.MoveNext())
           {
             long i = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(i, writer);
           }
         }
@@ -453,7 +453,7 @@ namespace com.Zaltatix
           while (enumerator.MoveNext())
           {
             int i = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(i, writer);
           }
         }
@@ -461,7 +461,7 @@ namespace com.Zaltatix
       int num1 = obj.result;
       if (num1 != 0)
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
       }
       else
@@ -470,7 +470,7 @@ namespace com.Zaltatix
       int num2 = obj.battleStartTime;
       if (num2 != 0)
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
       }
       else
@@ -479,7 +479,7 @@ namespace com.Zaltatix
       int num3 = obj.battleDuration;
       if (num3 != 0)
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
       }
       else
@@ -518,7 +518,7 @@ namespace com.Zaltatix
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 longList.Add(reader.ReadInt64());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -544,7 +544,7 @@ namespace com.Zaltatix
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 intList.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -599,7 +599,7 @@ namespace com.Zaltatix
       int num1 = obj.resutl;
       if (num1 != 0)
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
       }
       else
@@ -626,7 +626,7 @@ namespace com.Zaltatix
       int num2 = obj.myScore;
       if (num2 != 0)
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
       }
       else
@@ -640,7 +640,7 @@ namespace com.Zaltatix
           while (enumerator.MoveNext())
           {
             int i = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(i, writer);
           }
         }
@@ -729,7 +729,7 @@ namespace com.Zaltatix
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 intList.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -780,7 +780,7 @@ namespace com.Zaltatix
       long num1 = obj.userId;
       if (num1 != 0L)
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num1, writer);
       }
       else
@@ -789,7 +789,7 @@ namespace com.Zaltatix
       int num2 = obj.NivoseSkillEnergyCount;
       if (num2 != 0)
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num2, writer);
       }
       else
@@ -798,7 +798,7 @@ namespace com.Zaltatix
       int num3 = obj.power;
       if (num3 != 0)
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num3, writer);
       }
       else

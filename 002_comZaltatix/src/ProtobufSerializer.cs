@@ -6,11 +6,6 @@ namespace com.Zaltatix
 
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
-        /// <summary>
-        /// The map from message type to its key is static and shared by every instance of this
-        /// model. Its contents are fixed for the life of the process.
-        /// </summary>
-        private static readonly global::System.Collections.Generic.Dictionary<global::System.Type, int> knownTypes;
 
         /// <summary>
         /// Writes one AttributeInfoMsg without a length prefix. A caller nesting it must wrap the
