@@ -1,8 +1,5 @@
-// Stand-in for ToLua's LuaInterface API (outside code), over KeraLua's Lua 5.4: overload checks and Lua delegates.
+// Stand-in for ToLua's LuaInterface API (outside code), over KeraLua's Lua 5.4: overload checks.
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Linq.Expressions;
 using KeraLua;
 
 namespace LuaInterface
@@ -31,22 +28,6 @@ namespace LuaInterface
 				case LuaType.UserData: return t.IsInstanceOfType(LuaState.Get(l).ToObject(l, i));
 				default: return t == typeof(object);
 			}
-		}
-	}
-
-	public static class DelegateFactory
-	{
-		// A delegate of type t (returning void) that calls func with its arguments, after self when given.
-		public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self = null)
-		{
-			var invoke = t.GetMethod("Invoke");
-			if (invoke.ReturnType != typeof(void)) throw new LuaException("no Lua delegate for " + t.Name + ": it returns a value");
-			ParameterExpression[] ps = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-			var args = new List<Expression>();
-			if (self != null) args.Add(Expression.Constant(self, typeof(object)));
-			args.AddRange(ps.Select(p => Expression.Convert(p, typeof(object))));
-			var call = Expression.Call(Expression.Constant(func), typeof(LuaFunction).GetMethod("Call"), Expression.NewArrayInit(typeof(object), args));
-			return Expression.Lambda(t, call, ps).Compile();
 		}
 	}
 }
