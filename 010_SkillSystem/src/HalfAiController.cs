@@ -1,6 +1,5 @@
 using Engine;
 using Engine.Utility;
-using DestMath;
 using UnityEngine;
 using Common.ExportCsv;
 

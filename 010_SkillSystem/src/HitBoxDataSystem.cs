@@ -1,5 +1,4 @@
 using Client;
-using DestMath;
 using Engine.Utility;
 using GCSDataTable;
 using System;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DestMath;
 using Engine.Utility;
 
 namespace Engine

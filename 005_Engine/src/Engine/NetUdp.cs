@@ -2,7 +2,6 @@ namespace Engine
 {
 	using System.Net;
 	using System.Net.Sockets;
-	using DestMath;
 	using Engine.Utility;
 
 	public class NetUdp 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DestMath;
 using Engine.Utility;
 
 namespace Engine

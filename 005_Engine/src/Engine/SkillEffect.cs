@@ -1,6 +1,5 @@
 using UnityEngine;
 using Engine.Utility;
-using DestMath;
 
 namespace Engine
 {
