@@ -1,0 +1,6 @@
+// Stand-in for DOTween (outside tween library): the ease type and callback type the tween wraps pass.
+namespace DG.Tweening
+{
+	public enum Ease { Unset, Linear }
+	public delegate void TweenCallback();
+}
