@@ -24,8 +24,8 @@ namespace BehaviorDesigner.Runtime.Tasks
 		public TaskCategoryAttribute(string category) { Category = category; }
 	}
 
-	// A task of a tree owned by a Behavior component: the tree calls OnAwake once, then OnStart and
-	// OnUpdate (each tick), and OnReset.
+	// A task owned by a Behavior component; its runner calls OnAwake once, OnStart, OnUpdate each
+	// tick, and OnReset.
 	public abstract class Task
 	{
 		public Behavior Owner { get; set; }
