@@ -70,5 +70,9 @@ namespace Client
         public static string Syn_KillMe = "Syn_KillMe";
         //客户端接收服务器广播的关卡暗雷，由于事件驱动，服务器不需要通知客户端掉落物的飞行向量
         public static string Syn_DropItemTouch = "Syn_DropItemTouch";
+        /// <summary>
+        /// 破甲：发给实体的消息，值同 EntityMessage.MSG_HIT (33)
+        /// </summary>
+        public const int eBreak = 33;
     }
 }

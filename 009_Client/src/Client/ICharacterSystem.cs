@@ -27,6 +27,8 @@ namespace Client
         All = 1,                   //全部都打
         Ground = 2,                //只打地面上的
         OnlyBuilding = 3,          // 只打建筑
+        ALL = All,
+        AttMonster_Default = 0,    // 未设置
     }
 
     /// <summary>
@@ -40,6 +42,12 @@ namespace Client
         OnlyBuilding = 3,          // 只打建筑
         NotBuilding = 4,           // 忽略建筑
         NearChar = 5,              // 普攻只砍怪 其他攻击范围内主角优先
+        MONSTER_PRIORITY = MosterPriority,
+        CHARACTER_PRIORITY = CharacterPriority,
+        Role_First = CharacterPriority,
+        BUILDING_PRIORITY = OnlyBuilding,
+        currencyMonsterPriority = NearChar,
+        EXCLUSIVE = 6,             // 本方主角专用（不来自表）
     }
 
     /// <summary>
@@ -51,6 +59,11 @@ namespace Client
         MainBuilding = 1,                    // 水晶
         DefenseBuilding = 2,                 // 箭塔
         GeneralBuilding = 3,                 // 一般建筑物，旗子
+        HERO_MAIN_BASE = MainBuilding,
+        TOWER = DefenseBuilding,
+        EMNU = 4,
+        Coveiro = 5,
+        HellHouse = 6,
                
     }
 

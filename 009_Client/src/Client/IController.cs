@@ -23,6 +23,14 @@ namespace Client
         AiCtrl,
         HalfAiCtrl,
         NetCtrl,
+        CT_HAND = ComboCtrl,
+        COMBO = ComboCtrl,
+        CT_AI = AiCtrl,
+        CT_HALFAI = HalfAiCtrl,
+        CT_NET = NetCtrl,
+        // No controller is built for these.
+        CtrlType_None = 4,
+        NPC = 5,
     }
 
     public interface IController

@@ -13,6 +13,19 @@ namespace Client
         EntityCommpent_Visual = 1,
         EntityCommpent_Move = 2,
         EntityCommpent_Max = 3,
+        // Other spellings used by the callers; Entity.AddCommpent builds only Visual and Move, and
+        // the components that callers add in pairs (NavMeshCorrect + AniplayControl, ownerCtr +
+        // syncCtr) together give an entity both. Dispacher names the Move component as the
+        // dispatcher of Move_End and Jump_* events.
+        ENTITY_CMD_STATE_CHANGE = EntityCommpent_Visual,
+        AniplayControl = EntityCommpent_Visual,
+        syncCtr = EntityCommpent_Visual,
+        ENTITY_CMD_MOVE = EntityCommpent_Move,
+        EC_MOVE = EntityCommpent_Move,
+        NavMeshCorrect = EntityCommpent_Move,
+        ownerCtr = EntityCommpent_Move,
+        Dispacher = EntityCommpent_Move,
+        GCOMMPENT_GEVENT_DISPATCHER = EntityCommpent_Move,
     }
     public interface IEntityCommpent
     {
@@ -63,6 +76,57 @@ namespace Client
         EntityCommand_ChangeTargetPoint = 25,
         EntityCommand_StopMoveNoEvent = 26,
         EntityCommand_GetNextMoveSpeedDic = 27,
+        //其他拼写：与上面的消息同值 (other spellings of the messages above)
+        ENTITY_CMD_LOCATE = EntityCommand_SetPos,
+        SetPos = EntityCommand_SetPos,
+        SetAttr = EntityCommand_SetPos,
+        SetRotate = EntityCommand_SetRotateY,          // payload is a float yaw
+        SetDirByAngle = EntityCommand_SetRotateY,
+        EntityCommand_SetDir = EntityCommand_SetRotateY,
+        EntityCommand_SetAngle = EntityCommand_SetRotate, // payload is a Vector3 of euler angles
+        EM_SET_DIRECTION = EntityCommand_SetRotate,
+        EMSG_SET_LOCALSCALE = EntityCommand_SetScale,
+        EntityCommand_PlayAction = EntityCommand_PlayAni,
+        MSG_PLAY_ANIMATION = EntityCommand_PlayAni,
+        EM_CHANGE_ACTION = EntityCommand_PlayAni,
+        EntityCommand_Pause = EntityCommand_PauseAni,
+        EntityCommand_Resume = EntityCommand_ResumeAni,
+        ENTITY_CMD_MOVE = EntityCommand_Move,
+        EM_MOVE = EntityCommand_Move,
+        MSG_MOVE = EntityCommand_Move,
+        EntityCommand_SetMoveSpeed = EntityCommand_Move,
+        EM_CHANGE_MOVESPEED = EntityCommand_Move,
+        ENTITY_CMD_MOVE_TO = EntityCommand_MoveTo,
+        MSG_MOVE_TO = EntityCommand_MoveTo,
+        LinearMove = EntityCommand_MoveTo,
+        ENTITY_CMD_IS_MOVE = EntityCommand_IsMove,
+        ENTITY_CMD_IS_AIR = EntityCommand_IsAir,
+        GetAir = EntityCommand_IsAir,
+        ENTITY_CMD_STOPMOVE = EntityCommand_StopMove,
+        Stop = EntityCommand_StopMove,
+        MSG_RUN_TO_IDLE = EntityCommand_StopMove,
+        ENTITY_CMD_JUMP = EntityCommand_Jump,
+        EM_JUMP = EntityCommand_Jump,
+        MSG_JUMP = EntityCommand_Jump,
+        ENTITY_CMD_ChangeDir = EntityCommand_ChangeDir,
+        ENTITY_CMD_PAUSE_MOTION = EntityCommand_PauseMotion,
+        EntityCommand_Moving = EntityCommand_PauseMotion,
+        ENTITY_CMD_RESUME_MOTION = EntityCommand_ResumeMotion,
+        EntityCommand_ResumeMoving = EntityCommand_ResumeMotion,
+        ENTITY_CMD_UPDATE_TARGET_POINT = EntityCommand_ChangeTargetPoint,
+        EM_SET_MOVE_TARGET = EntityCommand_ChangeTargetPoint,
+        EM_SETMOVEPATH = EntityCommand_ChangeTargetPoint,
+        MSG_GETTARGETPOINT = EntityCommand_ChangeTargetPoint,
+        ENTITY_CMD_STOPMOVE_NOEVENT = EntityCommand_StopMoveNoEvent,
+        ENTITY_CMD_GET_NEXT_POS_BY_MOVESPEED = EntityCommand_GetNextMoveSpeedDic,
+        //没有对应的消息：新值 (messages of their own; no component handles them yet)
+        EM_UNABLE_AI_MOVE = 28,
+        EM_ENABLE_AI_MOVE = 29,
+        EM_UNABLE_AI = 30,
+        EM_SETDIRFAST = 31,
+        EM_ClearHurtTarget = 32,
+        MSG_HIT = 33,           // a synced hit broke the bearer's armour; payload is the hit point
+        MSG_IS_MONSTER = 34,
 
     }
 
@@ -138,6 +202,9 @@ namespace Client
         JumpToGround = 0,
         JumpRise = 1,
         JumpFall = 2,
+        NULL = JumpToGround,
+        JUMPRISE = JumpRise,
+        JUMPFALL = JumpFall,
     }
 
     #endregion
@@ -160,6 +227,43 @@ namespace Client
         Building,
         CardSkill, //卡牌技能
         NivoseSkill, //气溶胶技能
+        // Other spellings of the kinds above (table CharType 0 is the hero, 1 the monster).
+        // Later members need explicit values: an implicit one would follow the alias before it.
+        CHARACTER = Character,
+        Player = Character,
+        PLAYER = Character,
+        HERO = Character,
+        PCT_HERO = Character,
+        ROLE = Character,
+        MONSTER = Monster,
+        PCT_MONSTER = Monster,
+        ITEM = Item,
+        DROP_ITEM = Item,
+        ARMOR_BOSS = ArmorBoss,
+        Boss = ArmorBoss,
+        BOSS = ArmorBoss,
+        SUPER_ARMOR_BOSS = SuperArmorBoss,
+        BUFF = Projectile,
+        PLAYER_FLY_TOOL = Projectile, //玩家飞行物
+        FLY_ID = Projectile,
+        SUMMON_OBJ = SUMMONER,
+        BUILDING = Building,
+        TOWER = Building,
+        Monster_GroundBuilding = Building,
+        CARDSKILL = CardSkill,
+        Card = CardSkill,
+        NIVOSESKILL = NivoseSkill,
+        Skill = NivoseSkill,
+        // Kinds of their own.
+        Soldier = 10,
+        TROOP = 11,
+        PVP_ROBOT = 12,
+        ARENA_ROBOT = 13,
+        FACTION_BOSS = 14,
+        BUFFER_PUSH = 15,
+        CT_Mech = 16,
+        ZANSHI = 17,
+        CLONE = 18,
     }
 
     public enum WeaponType
@@ -168,6 +272,14 @@ namespace Client
         BroadSword = 1,
         DualBlades = 2,
         Sickle = 3,
+        // Weapon slots 1 to 3 (action prefix "0N_", model part weapon_0N).
+        NULL = None,
+        CHOU = BroadSword,
+        sword = BroadSword,
+        WAND = DualBlades,
+        pole = DualBlades,
+        SHOT = Sickle,
+        gun = Sickle,
     }
 
     /// <summary>
@@ -180,6 +292,10 @@ namespace Client
         ColliderCheckType_CloseTerrain = 1, 
         ColliderCheckType_Wall = 1 << 1,   
         ColliderCheckType_DynamicObj = 1 << 2,          
+        Null = ColliderCheckType_null,
+        Capsule = 1 << 3,
+        CheckCharactersRange = 1 << 4,
+        CheckClient = 1 << 5,
     }
 
     /// <summary>
@@ -193,6 +309,8 @@ namespace Client
         ColliderCheckType_Wall = 1 << 1,
         ColliderCheckType_TerrainObj = 3,
         ColliderCheckType_DynamicObj = 4,
+        ColliderObjType_null = ColliderCheckType_null,
+        ColliderObjType_Wall = ColliderCheckType_Wall,
     }
     /// <summary>
     /// Implicit values starting from CharState_Normal = 0; keep the order if the numbers are
@@ -209,6 +327,13 @@ namespace Client
         Char_HurtLie, //人形怪 静条怪 趴下状态
         Char_DropItem,
         CharState_Swoon, //眩晕，stun（命中时角色立刻释放受击动作）
+        NORMAL = CharState_Normal,
+        ATTACK = CharState_Attack,
+        HURT = CharState_Hurt,
+        DEAD = CharState_Dead,
+        ICE = CharState_Freeze,
+        HURT_LIE = Char_HurtLie,
+        StateSpace = CharState_Swoon, //眩晕时进入
     }
 
     public enum HurtState
@@ -225,6 +350,11 @@ namespace Client
         small = 1,
         middle = 2,
         big = 3,
+        Small = small,
+        Medium = middle,
+        Big = big,
+        BIG = big,
+        VERYBIG = 4,
     }
 
     #endregion
