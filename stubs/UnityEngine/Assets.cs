@@ -249,7 +249,7 @@ namespace UnityEngine
 			}
 			else if (type == typeof(Material)) o = new Material((Shader)null);
 			else if (type == typeof(AudioClip)) o = new AudioClip();
-			else if (type == typeof(Texture) || type == typeof(Texture2D)) o = new Texture2D(0, 0);
+			else if (type == typeof(Texture) || type == typeof(Texture2D)) o = new Texture2D();
 			else if (type.IsAssignableFrom(typeof(TextAsset))) o = new TextAsset { m_Bytes = data };
 			else return null;
 			o.name = name;

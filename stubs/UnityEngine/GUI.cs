@@ -2,7 +2,6 @@
 namespace UnityEngine
 {
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
 	public class GUIStyleState
 	{
@@ -13,8 +12,6 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public int fontSize { get; set; }
-		public FontStyle fontStyle { get; set; }
-		public TextAnchor alignment { get; set; }
 		public GUIStyleState normal { get; set; } = new GUIStyleState();
 	}
 

@@ -9,7 +9,7 @@ namespace UnityEngine
 	public class Object
 	{
 		static int s_NextId;
-		readonly int m_Id = ++s_NextId;
+		int m_Id = ++s_NextId;
 		internal bool m_Dead;
 		string m_Name = "";
 		public virtual string name { get => m_Name; set => m_Name = value; }
@@ -24,14 +24,11 @@ namespace UnityEngine
 		public override bool Equals(object o) => o is Object u ? this == u : o == null && !Alive(this);
 		public override int GetHashCode() => m_Id;
 
-		public static void Destroy(Object obj) => Destroy(obj, 0f);
-		public static void Destroy(Object obj, float t)
-		{
-			if (!Alive(obj)) return;
-			if (t > 0) PlayerLoop.DestroyLater(obj, t); else DestroyImmediate(obj);
-		}
-		public static void DestroyImmediate(Object obj) => DestroyImmediate(obj, false);
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
+		// Destroys at once (Unity waits for the end of the frame).
+		public static void Destroy(Object obj) => DestroyImmediate(obj);
+		public static void DestroyObject(Object obj) => DestroyImmediate(obj);
+		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => DestroyImmediate(obj);
+		public static void DestroyImmediate(Object obj)
 		{
 			if (!Alive(obj)) return;
 			if (obj is GameObject go) go.Kill();
@@ -39,56 +36,38 @@ namespace UnityEngine
 			else if (obj is Component c) c.gameObject.RemoveComponent(c);
 			else obj.m_Dead = true;
 		}
-		public static void DestroyObject(Object obj) => Destroy(obj, 0f);
-		public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
 		public static void DontDestroyOnLoad(Object target) { }
 
-		public static Object Instantiate(Object original) => Clone(original, null);
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object o = Clone(original, null);
-			Transform t = (o as GameObject)?.transform ?? (o as Component)?.transform;
-			if (t != null) { t.position = position; t.rotation = rotation; }
-			return o;
-		}
-		public static Object Instantiate(Object original, Transform parent) => Clone(original, parent);
-		public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null);
-
-		static Object Clone(Object original, Transform parent)
+		// Clones a GameObject's tree (or a component's GameObject) with the components' serialized
+		// fields; any other object is copied member by member.
+		public static Object Instantiate(Object original)
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject src = (original as GameObject) ?? (original as Component)?.gameObject;
 			if (src == null)
 			{
-				Object copy = (Object)original.MemberwiseCloneObject();
-				copy.m_Dead = false;
+				Object copy = (Object)original.MemberwiseClone();
+				copy.m_Id = ++s_NextId;
 				return copy;
 			}
 			var map = new Dictionary<Object, Object>();
 			GameObject root = src.CloneTree(map);
 			root.name = src.name + "(Clone)";
-			if (parent != null) root.transform.SetParent(parent, false);
 			foreach (var pair in map)
 				if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
 			root.Wake();
 			return original is Component ? map[original] : root;
 		}
 
-		object MemberwiseCloneObject()
-		{
-			Object o = (Object)MemberwiseClone();
-			typeof(Object).GetField(nameof(m_Id), BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, ++s_NextId);
-			return o;
-		}
-
-		// Copies the fields Unity serializes (public, or marked [SerializeField]); references into the
-		// cloned hierarchy point at the clone's objects.
+		// Copies the fields Unity serializes (public, or marked [SerializeField]; all of a built-in
+		// component's); references into the cloned hierarchy point at the clone's objects.
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
+			bool builtIn = from.GetType().Assembly == typeof(Object).Assembly;
 			for (Type t = from.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+					if (f.IsInitOnly || f.IsNotSerialized || !(builtIn || f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
 					object v = f.GetValue(from);
 					if (v is Object u && map.TryGetValue(u, out Object mapped)) v = mapped;
 					f.SetValue(to, v);
@@ -124,7 +103,6 @@ namespace UnityEngine
 
 		public bool activeSelf => m_Active;
 		public bool activeInHierarchy => !m_Asset && m_Active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-		public bool active { get => activeInHierarchy; set => SetActive(value); }
 		public void SetActive(bool value)
 		{
 			if (m_Active == value) return;
@@ -154,15 +132,9 @@ namespace UnityEngine
 				foreach (GameObject g in c.gameObject.Tree()) yield return g;
 		}
 
-		public bool CompareTag(string t) => tag == t;
-
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type type)
 		{
-			if (type == typeof(Transform)) return null;
-			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type need in new[] { r.m_Type0, r.m_Type1 })
-					if (need != null && GetComponent(need) == null) AddComponent(need);
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.Attach(this);
 			m_Components.Add(c);
@@ -178,29 +150,10 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 		public Component GetComponent(Type type) => m_Components.FirstOrDefault(type.IsInstanceOfType);
-		public Component GetComponent(string type) => m_Components.FirstOrDefault(c => c.GetType().Name == type);
-		public T[] GetComponents<T>() => m_Components.OfType<T>().ToArray();
-		public Component[] GetComponents(Type type) => m_Components.Where(type.IsInstanceOfType).ToArray();
 		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>(false).FirstOrDefault();
-		public T GetComponentInChildren<T>(bool includeInactive) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 		public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
 		public T[] GetComponentsInChildren<T>(bool includeInactive) =>
 			Tree().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.m_Components.OfType<T>()).ToArray();
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive) =>
-			Tree().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.m_Components.Where(type.IsInstanceOfType)).ToArray();
-		public T GetComponentInParent<T>()
-		{
-			for (Transform t = transform; t != null; t = t.parent)
-				if (t.gameObject.activeInHierarchy && t.gameObject.GetComponent<T>() is T found && found != null) return found;
-			return default;
-		}
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			var list = new List<T>();
-			for (Transform t = transform; t != null; t = t.parent)
-				if (includeInactive || t.gameObject.activeInHierarchy) list.AddRange(t.gameObject.m_Components.OfType<T>());
-			return list.ToArray();
-		}
 
 		// Finds an active object by name, or by a path such as "a/b/c" from a root.
 		public static GameObject Find(string name)
@@ -218,9 +171,7 @@ namespace UnityEngine
 			}
 			return s_All.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
-		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
 		public static GameObject FindGameObjectWithTag(string tag) => s_All.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-		public static GameObject[] FindGameObjectsWithTag(string tag) => s_All.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 
 		internal GameObject CloneTree(Dictionary<Object, Object> map)
 		{
@@ -264,15 +215,10 @@ namespace UnityEngine
 		public Transform transform => m_GameObject?.transform;
 		public override string name { get => m_GameObject?.name; set => m_GameObject.name = value; }
 		public string tag { get => m_GameObject.tag; set => m_GameObject.tag = value; }
-		public bool CompareTag(string t) => m_GameObject.tag == t;
 		public T GetComponent<T>() => m_GameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => m_GameObject.GetComponent(type);
-		public T[] GetComponents<T>() => m_GameObject.GetComponents<T>();
 		public T GetComponentInChildren<T>() => m_GameObject.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => m_GameObject.GetComponentsInChildren<T>(false);
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => m_GameObject.GetComponentsInChildren<T>(includeInactive);
-		public T GetComponentInParent<T>() => m_GameObject.GetComponentInParent<T>();
-		public T[] GetComponentsInParent<T>(bool includeInactive) => m_GameObject.GetComponentsInParent<T>(includeInactive);
 	}
 
 	public class Behaviour : Component
@@ -288,13 +234,11 @@ namespace UnityEngine
 				if (this is MonoBehaviour b && gameObject.activeInHierarchy) b.SetRunning(value);
 			}
 		}
-		public bool isActiveAndEnabled => m_Enabled && gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_Awoken, m_Started, m_Running;
-		internal readonly List<PlayerLoop.Invocation> m_Invokes = new List<PlayerLoop.Invocation>();
 
 		internal void Wake()
 		{
@@ -320,21 +264,12 @@ namespace UnityEngine
 			SetRunning(false);
 			if (m_Awoken) PlayerLoop.Call(this, "OnDestroy");
 			m_Dead = true;
-			m_Invokes.Clear();
 		}
-
-		public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, 0);
-		public void InvokeRepeating(string methodName, float time, float repeatRate) =>
-			m_Invokes.Add(new PlayerLoop.Invocation { method = methodName, at = Time.time + time, every = repeatRate });
-		public void CancelInvoke() => m_Invokes.Clear();
-		public void CancelInvoke(string methodName) => m_Invokes.RemoveAll(i => i.method == methodName);
-		public bool IsInvoking(string methodName) => m_Invokes.Any(i => i.method == methodName);
-		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class ScriptableObject : Object
 	{
 		public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-		public static ScriptableObject CreateInstance(Type type) => (ScriptableObject)Activator.CreateInstance(type, true);
+		internal static ScriptableObject CreateInstance(Type type) => (ScriptableObject)Activator.CreateInstance(type, true);
 	}
 }

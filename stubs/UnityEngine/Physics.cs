@@ -1,11 +1,12 @@
-// Stand-in for UnityEngine (host engine): colliders and a character controller without a physics world.
+// Stand-in for UnityEngine (host engine): colliders (their world box, and a ray test against it) and a
+// character controller that moves without collisions.
 namespace UnityEngine
 {
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 		internal virtual Bounds LocalBox => new Bounds(Vector3.zero, Vector3.zero);
+
 		// The world axis-aligned box around the collider's local box.
 		public Bounds bounds
 		{
@@ -21,7 +22,29 @@ namespace UnityEngine
 				return new Bounds((lo + hi) * 0.5f, hi - lo);
 			}
 		}
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
+
+		// Hits the collider's world box (slab test).
+		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		{
+			hitInfo = default;
+			Bounds b = bounds;
+			float near = 0, far = maxDistance;
+			int axis = -1;
+			for (int i = 0; i < 3; i++)
+			{
+				float o = ray.origin[i], d = ray.direction[i];
+				if (Mathf.Abs(d) < 1e-8f) { if (o < b.min[i] || o > b.max[i]) return false; continue; }
+				float t0 = (b.min[i] - o) / d, t1 = (b.max[i] - o) / d;
+				if (t0 > t1) (t0, t1) = (t1, t0);
+				if (t0 > near) { near = t0; axis = i; }
+				far = System.Math.Min(far, t1);
+				if (near > far) return false;
+			}
+			Vector3 n = Vector3.zero;
+			if (axis >= 0) n[axis] = ray.direction[axis] > 0 ? -1 : 1;
+			hitInfo = new RaycastHit { point = ray.origin + ray.direction * near, normal = n, distance = near };
+			return true;
+		}
 	}
 
 	public class BoxCollider : Collider
@@ -52,9 +75,8 @@ namespace UnityEngine
 		public Mesh sharedMesh { get; set; }
 	}
 
-	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+	public enum CollisionFlags { None = 0 }
 
-	// Moves without collisions; never grounded.
 	public class CharacterController : Collider
 	{
 		public Vector3 center { get; set; }
@@ -64,24 +86,20 @@ namespace UnityEngine
 		public float stepOffset { get; set; } = 0.3f;
 		public bool isGrounded => false;
 		internal override Bounds LocalBox => new Bounds(center, new Vector3(radius * 2, Mathf.Max(height, radius * 2), radius * 2));
-		public Vector3 velocity { get; private set; }
 		public CollisionFlags Move(Vector3 motion)
 		{
 			transform.position += motion;
-			velocity = motion / Time.deltaTime;
 			return CollisionFlags.None;
 		}
-		public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); return false; }
 	}
 
+	// What a collision during CharacterController.Move reports; this stand-in has no collisions.
 	public class ControllerColliderHit
 	{
-		public Collider collider { get; internal set; }
+		public Collider collider { get; }
 		public GameObject gameObject => collider?.gameObject;
 		public Transform transform => collider?.transform;
-		public float moveLength { get; internal set; }
-		public Vector3 point { get; internal set; }
-		public Vector3 normal { get; internal set; }
+		public float moveLength { get; }
 	}
 
 	public struct RaycastHit
@@ -89,14 +107,5 @@ namespace UnityEngine
 		public Vector3 point { get; set; }
 		public Vector3 normal { get; set; }
 		public float distance { get; set; }
-		public Collider collider { get; set; }
-		public Transform transform => collider?.transform;
-	}
-
-	public static class Physics
-	{
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default; return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default; return false; }
 	}
 }

@@ -1,8 +1,9 @@
 // Stand-in for UnityEngine (host engine): the frame driver, the host's part of the stand-in.
 // The player (stubs/Player) and tests run frames through it:
 //   PlayerLoop.Step()            runs one frame: Time advances by 1/30 s, then Start (for behaviours
-//                                not started yet), FixedUpdate, Update, due Invokes, LateUpdate, due
-//                                delayed Destroys, in the order the behaviours were awoken.
+//                                not started yet), FixedUpdate, Update, LateUpdate, each in the order
+//                                the behaviours woke; then keys pressed or released in Input end
+//                                their "down"/"up" frame.
 //   PlayerLoop.Step(n)           runs n frames.
 //   PlayerLoop.Reset()           destroys every GameObject and sets time and frame count back to 0.
 // Behaviours join the loop when they wake (Awake at AddComponent on an active object); callbacks are
@@ -20,10 +21,7 @@ namespace UnityEngine
 {
 	public static class PlayerLoop
 	{
-		internal class Invocation { public string method; public float at, every; }
-
 		static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
-		static readonly List<(Object obj, float at)> s_Doomed = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
 
 		public static void Step(int frames)
@@ -39,16 +37,7 @@ namespace UnityEngine
 				if (!b.m_Started && b.m_Running) { b.m_Started = true; Call(b, "Start"); }
 			Each(live, "FixedUpdate");
 			Each(live, "Update");
-			foreach (MonoBehaviour b in live)
-				foreach (Invocation inv in b.m_Invokes.ToList())
-					if (b.m_Running && inv.at <= Time.time)
-					{
-						if (inv.every > 0) inv.at += inv.every; else b.m_Invokes.Remove(inv);
-						Call(b, inv.method);
-					}
 			Each(live, "LateUpdate");
-			foreach (var d in s_Doomed.ToList())
-				if (d.at <= Time.time) { s_Doomed.Remove(d); Object.DestroyImmediate(d.obj); }
 			Input.EndFrame();
 		}
 
@@ -56,7 +45,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in GameObject.s_All.ToList()) if (g.transform.parent == null) g.Kill();
 			s_Behaviours.Clear();
-			s_Doomed.Clear();
 			Time.Reset();
 		}
 
@@ -73,7 +61,6 @@ namespace UnityEngine
 		}
 
 		internal static void Register(MonoBehaviour b) => s_Behaviours.Add(b);
-		internal static void DestroyLater(Object obj, float delay) => s_Doomed.Add((obj, Time.time + delay));
 
 		internal static void Call(MonoBehaviour b, string name)
 		{

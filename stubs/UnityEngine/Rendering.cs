@@ -7,7 +7,6 @@ namespace UnityEngine
 	public class Shader : Object
 	{
 		public static int globalMaximumLOD { get; set; } = int.MaxValue;
-		public int maximumLOD { get; set; }
 		// Any name is a shader: there is no renderer behind it.
 		public static Shader Find(string name) => new Shader { name = name };
 	}
@@ -16,52 +15,25 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
 		public Material(Shader shader) { this.shader = shader; }
-		public Material(Material source) { shader = source.shader; name = source.name; m_Props = new Dictionary<string, object>(source.m_Props); }
 		public Shader shader { get; set; }
 		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
 		public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-		public int renderQueue { get; set; } = -1;
-		public bool HasProperty(string n) => m_Props.ContainsKey(n);
 		public void SetFloat(string n, float v) => m_Props[n] = v;
 		public float GetFloat(string n) => m_Props.TryGetValue(n, out object v) && v is float f ? f : 0f;
 		public void SetColor(string n, Color v) => m_Props[n] = v;
 		public Color GetColor(string n) => m_Props.TryGetValue(n, out object v) && v is Color c ? c : default;
 		public void SetVector(string n, Vector4 v) => m_Props[n] = v;
-		public Vector4 GetVector(string n) => m_Props.TryGetValue(n, out object v) && v is Vector4 c ? c : default;
 		public void SetTexture(string n, Texture v) => m_Props[n] = v;
 		public Texture GetTexture(string n) => m_Props.TryGetValue(n, out object v) ? v as Texture : null;
 	}
 
-	public class Texture : Object
-	{
-		public virtual int width { get; set; }
-		public virtual int height { get; set; }
-	}
-
-	public class Texture2D : Texture
-	{
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
-	}
+	public class Texture : Object { }
+	public class Texture2D : Texture { }
 
 	public class Mesh : Object
 	{
-		public Vector3[] vertices { get; set; } = new Vector3[0];
-		public int[] triangles { get; set; } = new int[0];
-		public Vector2[] uv { get; set; } = new Vector2[0];
 		public int subMeshCount { get; set; } = 1;
-		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
-		{
-			var v = new List<Vector3>(); var t = new List<int>(); var u = new List<Vector2>();
-			foreach (CombineInstance c in combine)
-			{
-				if (c.mesh == null) continue;
-				int b = v.Count;
-				foreach (Vector3 p in c.mesh.vertices) v.Add(useMatrices ? c.transform.MultiplyPoint3x4(p) : p);
-				foreach (int i in c.mesh.triangles) t.Add(b + i);
-				u.AddRange(c.mesh.uv);
-			}
-			vertices = v.ToArray(); triangles = t.ToArray(); uv = u.ToArray();
-		}
+		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices) { }
 	}
 
 	public struct CombineInstance
@@ -80,14 +52,12 @@ namespace UnityEngine
 			get => m_Materials.Length > 0 ? m_Materials[0] : null;
 			set => m_Materials = new[] { value };
 		}
-		public Material sharedMaterial { get => material; set => material = value; }
 		public Material[] materials { get => m_Materials; set => m_Materials = value ?? new Material[0]; }
 		public Material[] sharedMaterials { get => materials; set => materials = value; }
 		public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
 		public bool receiveShadows { get; set; } = true;
 		public int lightmapIndex { get; set; } = -1;
 		public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
-		public int sortingOrder { get; set; }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -96,13 +66,6 @@ namespace UnityEngine
 	{
 		public Mesh sharedMesh { get; set; }
 		public Transform[] bones { get; set; } = new Transform[0];
-		public Transform rootBone { get; set; }
-	}
-
-	public class MeshFilter : Component
-	{
-		public Mesh mesh { get; set; }
-		public Mesh sharedMesh { get => mesh; set => mesh = value; }
 	}
 
 	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
@@ -119,15 +82,13 @@ namespace UnityEngine
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
 		public float depth { get; set; }
-		public int cullingMask { get; set; } = -1;
 		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 5f;
 		public bool hdr { get; set; }
 	}
 
 	public enum LightType { Spot = 0, Directional = 1, Point = 2 }
-	public enum LightRenderMode { Auto, ForcePixel, ForceVertex }
-	public enum LightShadows { None, Hard, Soft }
+	public enum LightRenderMode { Auto }
 
 	public class Light : Behaviour
 	{
@@ -135,10 +96,7 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public float intensity { get; set; } = 1f;
 		public float range { get; set; } = 10f;
-		public float spotAngle { get; set; } = 30f;
-		public LightShadows shadows { get; set; }
 		public LightRenderMode renderMode { get; set; }
-		public int cullingMask { get; set; } = -1;
 	}
 
 	public class LightmapData
@@ -147,7 +105,7 @@ namespace UnityEngine
 		public Texture2D lightmapNear { get; set; }
 	}
 
-	public enum LightmapsMode { NonDirectional = 0, CombinedDirectional = 1, SeparateDirectional = 2, Single = 0, Dual = 1, Directional = 2 }
+	public enum LightmapsMode { SeparateDirectional = 2 }
 
 	public static class LightmapSettings
 	{
@@ -155,7 +113,7 @@ namespace UnityEngine
 		public static LightmapsMode lightmapsMode { get; set; }
 	}
 
-	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+	public enum FogMode { Linear = 1, ExponentialSquared = 3 }
 
 	public static class RenderSettings
 	{
@@ -178,5 +136,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-	public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+	public enum ShadowCastingMode { Off, On }
 }

@@ -11,9 +11,9 @@ namespace UnityEngine
 	public static class Time
 	{
 		static readonly Stopwatch s_Clock = Stopwatch.StartNew();
-		public const float FrameTime = 1f / 30f;
+		const float FrameTime = 1f / 30f;
 		public static float deltaTime => FrameTime;
-		public static float fixedDeltaTime { get; set; } = FrameTime;
+		public static float fixedDeltaTime => FrameTime;
 		public static float time { get; private set; }
 		public static int frameCount { get; private set; }
 		public static float realtimeSinceStartup => (float)s_Clock.Elapsed.TotalSeconds;
@@ -56,7 +56,6 @@ namespace UnityEngine
 		public static bool isEditor => false;
 		public static int targetFrameRate { get; set; } = 30;
 		public static string dataPath => Slash(Res);
-		public static string streamingAssetsPath => dataPath + "/StreamingAssets";
 		static string s_Persistent;
 		public static string persistentDataPath { get => s_Persistent ?? dataPath + "/persistent"; internal set => s_Persistent = value; }
 		public static string temporaryCachePath => persistentDataPath + "/cache";
@@ -97,8 +96,7 @@ namespace UnityEngine
 	{
 		public static int width { get; private set; } = 1280;
 		public static int height { get; private set; } = 720;
-		public static bool fullScreen { get; set; }
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
 	}
 
 	public enum BlendWeights { OneBone = 1, TwoBones = 2, FourBones = 4 }
@@ -123,7 +121,7 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None = 0,
-		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+		A = 97, D = 100, H = 104, I, J, K, M = 109, N, O, S = 115, U = 117, W = 119, Y = 121,
 		Mouse0 = 323
 	}
 
@@ -131,11 +129,8 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
 		public TouchPhase phase { get; set; }
-		public int tapCount { get; set; }
 	}
 
 	// No device: no touches, no keys, the mouse at (0,0) with no button down. Tests press and release
