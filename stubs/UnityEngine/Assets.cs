@@ -32,7 +32,6 @@ namespace UnityEngine
 	public class AsyncOperation
 	{
 		public bool isDone => true;
-		public float progress => 1f;
 	}
 
 	public class AssetBundleCreateRequest : AsyncOperation
@@ -40,10 +39,7 @@ namespace UnityEngine
 		public AssetBundle assetBundle { get; internal set; }
 	}
 
-	public class AssetBundleRequest : AsyncOperation
-	{
-		public Object asset { get; internal set; }
-	}
+	public class AssetBundleRequest : AsyncOperation { }
 
 	public class AssetBundleManifest : Object
 	{
@@ -75,9 +71,6 @@ namespace UnityEngine
 			return ab;
 		}
 
-		public static AssetBundle LoadFromFile(string path) =>
-			Directory.Exists(path) ? FromFolder(path) : File.Exists(path) ? LoadFromMemory(File.ReadAllBytes(path)) : null;
-
 		public static AssetBundle LoadFromMemory(byte[] binary)
 		{
 			try
@@ -102,8 +95,6 @@ namespace UnityEngine
 
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) =>
 			new AssetBundleCreateRequest { assetBundle = LoadFromMemory(binary) };
-
-		public Object mainAsset => m_Files.Count == 0 ? null : Load(m_Files.Keys.First(), null);
 
 		public Object LoadAsset(string name) => LoadAsset(name, null);
 		public T LoadAsset<T>(string name) where T : Object => LoadAsset(name, typeof(T)) as T;
@@ -146,19 +137,17 @@ namespace UnityEngine
 		}
 	}
 
-	public class WWW : IDisposable
+	public class WWW
 	{
 		static readonly HttpClient s_Http = new HttpClient();
 		readonly Task<byte[]> m_Task;
 		readonly string m_Path;
 		AssetBundle m_Bundle;
 		string m_Error;
-		public string url { get; }
 
 		// A file:// URL or a plain path reads the file (a folder is a bundle) at once; http(s) does a GET.
 		public WWW(string url)
 		{
-			this.url = url;
 			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
 			{
 				m_Task = s_Http.GetByteArrayAsync(url);
@@ -173,7 +162,6 @@ namespace UnityEngine
 		}
 
 		public bool isDone => m_Task == null || m_Task.IsCompleted;
-		public float progress => isDone ? 1f : 0f;
 		public string error => m_Error ?? (m_Task != null && m_Task.IsCompleted && !m_Task.IsCompletedSuccessfully ? m_Task.Exception?.GetBaseException().Message ?? "Request aborted" : null);
 		public byte[] bytes => isDone && error == null ? m_Task.Result : new byte[0];
 		public string text => Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF');
@@ -186,20 +174,18 @@ namespace UnityEngine
 				return m_Bundle;
 			}
 		}
-		public void Dispose() { }
 	}
 
 	public static class Resources
 	{
-		public static Object Load(string path) => Load(path, null);
-		public static Object Load(string path, Type type)
+		// `path` names a file under dataPath/Resources without its extension.
+		public static Object Load(string path)
 		{
 			string dir = Path.Combine(Application.dataPath, "Resources", Path.GetDirectoryName(path) ?? "");
 			if (!Directory.Exists(dir)) return null;
 			string file = Directory.GetFiles(dir).FirstOrDefault(f => Path.GetFileNameWithoutExtension(f).Equals(Path.GetFileName(path), StringComparison.OrdinalIgnoreCase));
-			return file == null ? null : Assets.Make(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file), type ?? Assets.NaturalType(file));
+			return file == null ? null : Assets.Make(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file), Assets.NaturalType(file));
 		}
-		public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
 	}
 
 	// Makes assets out of files, for AssetBundle and Resources.

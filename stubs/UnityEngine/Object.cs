@@ -87,12 +87,7 @@ namespace UnityEngine
 		public GameObject gameObject => this;
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name) : this(name, true) { }
-		public GameObject(string name, params Type[] components) : this(name, true)
-		{
-			foreach (Type t in components) AddComponent(t);
-		}
-		GameObject(string name, bool _)
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = new Transform();
@@ -175,7 +170,7 @@ namespace UnityEngine
 
 		internal GameObject CloneTree(Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject(name, true) { tag = tag, layer = layer, isStatic = isStatic, m_Active = m_Active };
+			var copy = new GameObject(name) { tag = tag, layer = layer, isStatic = isStatic, m_Active = m_Active };
 			map[this] = copy;
 			map[transform] = copy.transform;
 			copy.transform.localPosition = transform.localPosition;
