@@ -216,7 +216,7 @@ namespace UnityEngine
 		internal static Object Make(string name, byte[] data, Type type)
 		{
 			Object o;
-			if (type == typeof(GameObject)) o = Prefab(name, data);
+			if (type == typeof(GameObject)) o = Build(name, JsonDocument.Parse(data.Length > 0 ? data : "{}"u8.ToArray()).RootElement);
 			else if (typeof(ScriptableObject).IsAssignableFrom(type))
 			{
 				o = ScriptableObject.CreateInstance(type);
@@ -243,13 +243,6 @@ namespace UnityEngine
 		}
 
 		// A prefab asset stays out of the scene: not found by GameObject.Find, its behaviours never wake.
-		static GameObject Prefab(string name, byte[] data)
-		{
-			GameObject go = data.Length == 0 ? new GameObject(name) : Build(name, JsonDocument.Parse(data).RootElement);
-			go.MakeAsset();
-			return go;
-		}
-
 		static GameObject Build(string name, JsonElement e)
 		{
 			var go = new GameObject(e.TryGetProperty("name", out JsonElement n) ? n.GetString() : name);
