@@ -228,6 +228,7 @@ namespace UnityEngine
 		public static float Sqrt(float f) => (float)Math.Sqrt(f);
 		public static float Tan(float f) => (float)Math.Tan(f);
 		public static float Floor(float f) => (float)Math.Floor(f);
+		public static float Round(float f) => (float)Math.Round(f);
 		public static float Ceil(float f) => (float)Math.Ceiling(f);
 		public static int FloorToInt(float f) => (int)Math.Floor(f);
 		public static int CeilToInt(float f) => (int)Math.Ceiling(f);

@@ -27,7 +27,7 @@ namespace UnityEngine
 		public Texture GetTexture(string n) => m_Props.TryGetValue(n, out object v) ? v as Texture : null;
 	}
 
-	public class Texture : Object { }
+	public class Texture : Object { public int width; public int height; }
 	public class Texture2D : Texture { }
 
 	public class Mesh : Object
