@@ -11,6 +11,9 @@ public enum SOUND_SE_GROUP
     SE_CLICK	= 0,	//点击按钮
     SE_SKILL,           //技能
     SE_DEFAULT,         //默认
+    // Spellings used by the UI for its button clicks.
+    UI = SE_CLICK,
+    SOUND_SE_UI = SE_CLICK,
 }
 
 /// <summary>

@@ -13,6 +13,14 @@ namespace Engine
         TaskPriority_Normal,
         TaskPriority_Hight,
         TaskPriority_Immediate,
+        // Spellings used by other parts: each takes the value of the member it names.
+        High = TaskPriority_Hight,
+        Normal = TaskPriority_Normal,
+        TP_RES_NORMAL = TaskPriority_Normal,
+        TASK_PRIORITY_NORMAL = TaskPriority_Normal,
+        TPriority_Normal = TaskPriority_Normal,
+        // A background model load has no counterpart; it ranks below Low.
+        Async_Model = -1,
     };
 
     public enum TaskState
@@ -32,6 +40,8 @@ namespace Engine
     };
 	public delegate void OnCreateRenderObj( uint uObjID );
 	public delegate void LoadFinishDelegate( IResource res, string strResName, object customParam);
+#if BASEDEFINE_ONACTIONEVENT // the used OnActionEvent is AnimationController.cs's
 	public delegate void OnActionEvent(ref string strEventName, ref string strAnimationName, float time, object param);
+#endif
 	public delegate void RenderableCompelete(string strName, object param);
 }

@@ -4,6 +4,7 @@ using Engine.Utility;
 
 namespace Engine
 {
+#if INPUTMANAGER_MESSAGECODE // MessageCode.cs holds the fuller public copy
     //输入消息
     enum MessageCode
     {
@@ -15,13 +16,14 @@ namespace Engine
         MessageCode_KeyDown,
         MessageCode_KeyUp
     };
+#endif
 
     /// <summary>
     /// 用户接收消息事件的通用接口类
     /// </summary>
     interface InputSink
     {
-        void OnMessage(MessageCode _nCode, object _pParam1, object _pParam2, object _pParam3);
+        bool OnMessage(MessageCode _nCode, object _pParam1, object _pParam2, object _pParam3);
     };
 
     /// <summary>

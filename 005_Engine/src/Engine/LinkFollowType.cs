@@ -8,5 +8,8 @@ namespace Engine
 		LinkFollowType_ALL,
 		LinkFollowType_Translate,
 		LinkFollowType_Rotate,
+		// Spellings used by other parts for full follow.
+		NORMAL = LinkFollowType_ALL,
+		ED_LFT_ALL = LinkFollowType_ALL,
 	}
 }

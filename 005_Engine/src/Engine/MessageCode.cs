@@ -38,5 +38,25 @@ namespace Engine
 		MessageAI_WalkToPoint = 104,		// 走到目标点
 		MessageAI_RunToListPoint = 105,		// 跑到点列表上的点  
 		MessageAI_StopRunToListPoint = 106,	// 停止跑到点列表上
+
+        // Spellings used by the controllers: each takes the value of the code it names.
+        KEY_DOWN = MessageCode_KeyDown,
+        KEY_UP = MessageCode_KeyUp,
+        AI_START_ONCE = MessageAI_Start,
+        AI_START_IMMEDIATELY = MessageAI_StartImm,
+        AI_PAUSED_ONCE = MessageAI_Puash,
+        AI_RESUME_ONCE = MessageAI_Resume,
+        MovePointStar = MessageAI_RunToPoint,
+        FollowStar = MessageAI_FollowTarget,
+        FollowEnd = MessageAI_StopFollowTarget,
+        PatrolingStar = MessageAI_RunToListPoint,
+        PatrolingEnd = MessageAI_StopRunToListPoint,
+        // Codes with no counterpart above.
+        KEY_JUMP = 13,
+        MoveToBaseStar = 107,
+        STOP_WAIT_TARGET = 108,
+        CONT_WAIT_TARGET = 109,
+        SkillInterrupt = 110,
+        MSG_FSM_SELECT_SKILL = 111,
     }
 }

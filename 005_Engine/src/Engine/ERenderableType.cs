@@ -1,0 +1,10 @@
+namespace Engine
+{
+    public enum ERenderableType
+    {
+        ERenderableType_Model,
+        ERenderableType_AniModel,
+        ERenderableType_Effect,
+        ERenderableType_SkillEffect,
+    }
+}

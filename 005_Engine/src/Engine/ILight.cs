@@ -1,0 +1,7 @@
+namespace Engine
+{
+    public interface ILight
+    {
+        string strName { get; }
+    }
+}

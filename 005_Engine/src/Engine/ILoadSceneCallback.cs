@@ -1,0 +1,8 @@
+namespace Engine
+{
+    public interface ILoadSceneCallback
+    {
+        void OnComplete();
+        void OnProgress(int nProgress);
+    }
+}

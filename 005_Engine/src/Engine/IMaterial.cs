@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Engine
+{
+    public interface IMaterial
+    {
+        string strName { get; }
+        Material GetMaterial();
+        void Release();
+    }
+}

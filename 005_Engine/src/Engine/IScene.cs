@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Engine
+{
+    public interface IScene
+    {
+        void ChangeViewPoint(ref Vector3 vp);
+    }
+}

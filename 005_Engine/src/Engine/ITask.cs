@@ -1,0 +1,9 @@
+namespace Engine
+{
+    /// <summary>
+    /// A unit of work run by priority; BaseTask is the implementation.
+    /// </summary>
+    public interface ITask
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Engine
+{
+    public interface ITexture
+    {
+        string strName { get; }
+        Texture2D GetTexture();
+        void Release();
+    }
+}

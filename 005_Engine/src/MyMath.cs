@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Angles here are in degrees. On the ground plane an angle turns clockwise from +x, so adding
+/// 90 gives the matching yaw (Transform.eulerAngles.y).
+/// </summary>
+public class MyMath
+{
+    /// <summary>
+    /// A speed along an angle, as (x, y) components: 2 at 90 gives (0, 2, 0).
+    /// </summary>
+    public static Vector3 getSpeedA(float fSpeed, float fAngle)
+    {
+        float fRad = fAngle * Mathf.Deg2Rad;
+        return new Vector3(fSpeed * Mathf.Cos(fRad), fSpeed * Mathf.Sin(fRad), 0);
+    }
+
+    /// <summary>
+    /// -1 or 1, at random.
+    /// </summary>
+    public static int branch()
+    {
+        return Random.value < 0.5f ? -1 : 1;
+    }
+
+    /// <summary>
+    /// The ground angle from (x1, z1) towards (x2, z2), in [0, 360).
+    /// </summary>
+    public static float angleCompute(float x1, float z1, float x2, float z2)
+    {
+        return reAngle(-Mathf.Atan2(z2 - z1, x2 - x1) * Mathf.Rad2Deg);
+    }
+
+    /// <summary>
+    /// The same angle brought into [0, 360).
+    /// </summary>
+    public static float reAngle(float fAngle)
+    {
+        fAngle %= 360f;
+        return fAngle < 0 ? fAngle + 360f : fAngle;
+    }
+
+    /// <summary>
+    /// A whole number from nMin to nMax, both included.
+    /// </summary>
+    public static int random(int nMin, int nMax)
+    {
+        return Random.Range(nMin, nMax + 1);
+    }
+}
