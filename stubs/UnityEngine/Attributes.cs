@@ -5,7 +5,7 @@ namespace UnityEngine
 {
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public sealed class SerializePrivateVariables : Attribute { }
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Field)] public sealed class SerializePrivateVariables : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public abstract class PropertyAttribute : Attribute { }
 

@@ -58,10 +58,11 @@ namespace Engine
                 return null;
             }
 
+            string strName = strEffectName;
             EffectRenderObj effect = null;
             if (bCached)
             {
-                effect = m_lstPool.Find(e => e.effctName == strEffectName && e.pack == strPack);
+                effect = m_lstPool.Find(e => e.effctName == strName && e.pack == strPack);
             }
             if (effect != null)
             {
@@ -71,7 +72,7 @@ namespace Engine
             }
             else
             {
-                effect = new EffectRenderObj(++m_uIDSeed, strEffectName, strPack);
+                effect = new EffectRenderObj(++m_uIDSeed, strName, strPack);
                 if (!effect.Create(createEvent, ePriority))
                 {
                     effect.Release();

@@ -1031,7 +1031,7 @@ namespace Engine
 		/// name passed to Create. The "main" part supplies the root game object and starts the
 		/// animation controller on it.
 		/// </summary>
-		void RenderableCompelete(string strName, System.Object param)
+		void RenderableCompelete(string strResName, System.Object param)
 		{
 			if (m_LoadParts == null)
 				return;
