@@ -57,16 +57,22 @@ namespace Game.Tests
             Assert.Equal(new List<uint> { 7 }, timer.fired);
         }
 
-        [Fact]
-        public void RenderSystemBuildsModelsEffectsAndCamera()
+        // The model descriptors, as the client reads them from monsterconfig.unity3d.
+        static void LoadDescriptors(IRenderSystem rs)
         {
-            IRenderSystem rs = StartGame();
             FileUtils.Instance().LoadURLPathType("monsterconfig.unity3d", (www, p) =>
             {
                 foreach (TextAsset ta in www.assetBundle.LoadAllAssets<TextAsset>())
                     rs.addRenderObjDesc(ta.text);
             });
             PlayerLoop.Step();
+        }
+
+        [Fact]
+        public void RenderSystemBuildsModelsEffectsAndCamera()
+        {
+            IRenderSystem rs = StartGame();
+            LoadDescriptors(rs);
             rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common") });
 
             string hero = "Character/hero_001.txt", monster = "Monster/mst_001.txt", fx = "fx_hit", pack = "", cam = "MainCamera";
@@ -250,6 +256,142 @@ namespace Game.Tests
             {
                 File.Delete(update);
             }
+        }
+
+        class StepLinker : ILinker
+        {
+            public int calls, doneAt;
+            public bool disposed;
+            public bool doLink() { return ++calls >= doneAt; }
+            public void dispose() { disposed = true; }
+        }
+
+        class FlagJudge : IJudge
+        {
+            public bool holds = true;
+            public bool judge() { return holds; }
+        }
+
+        [Fact]
+        public void EffectsEndByLifeOrJudgeAndComeBackFromThePool()
+        {
+            IRenderSystem rs = StartGame();
+            rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_hit", "fx_common") });
+            string fx = "fx_hit", pack = "", unknown = "fx_none";
+            Assert.Null(rs.CreateEffectRenderObj(ref unknown, ref pack));
+
+            IEffectRenderObj first = rs.CreateEffectRenderObj(ref fx, ref pack, true);
+            first.setLife(0.1f);
+            var linker = new StepLinker { doneAt = 2 };
+            first.LinkerList.Add(linker);
+            PlayerLoop.Step(2);
+            Assert.True(linker.disposed);
+            Assert.Empty(first.LinkerList);
+            Assert.True(first.GetNode().GetTransForm().gameObject.activeSelf);
+            PlayerLoop.Step(2);
+            Assert.False(first.GetNode().GetTransForm().gameObject.activeSelf);
+
+            IEffectRenderObj again = rs.CreateEffectRenderObj(ref fx, ref pack, true);
+            Assert.Same(first, again);
+            Assert.True(again.GetNode().GetTransForm().gameObject.activeSelf);
+            var judge = new FlagJudge();
+            again.overJudge.Add(judge);
+            again.setLoop(-1);
+            PlayerLoop.Step(40);
+            Assert.True(again.GetNode().GetTransForm().gameObject.activeSelf);
+            judge.holds = false;
+            PlayerLoop.Step();
+            Assert.False(again.GetNode().GetTransForm().gameObject.activeSelf);
+
+            IEffectRenderObj other = rs.CreateEffectRenderObj(ref fx, ref pack);
+            Assert.NotSame(first, other);
+            other.autoDestroy = false;
+            PlayerLoop.Step(40);
+            Assert.True(other.GetNode().GetTransForm().gameObject.activeSelf);
+            rs.RemoveEffectRenderObj(other, false);
+            Assert.Null(other.GetNode().GetTransForm());
+        }
+
+        [Fact]
+        public void ResourcesAreSharedByNameAndMissingOnesNeverCallBack()
+        {
+            IRenderSystem rs = StartGame();
+            LoadDescriptors(rs);
+            string hero = "Character/hero_001.txt", ghost = "Character/ghost.txt", missing = "map/lightmap/none.tex";
+            IRenderObj a = rs.CreateRenderObj(ref hero), b = rs.CreateRenderObj(ref hero);
+            PlayerLoop.Step();
+            Assert.NotNull(a.GetMainGameObj());
+            Assert.NotEqual(a.GetMainGameObj(), b.GetMainGameObj());
+            rs.RemoveRenderObj(a);
+            Assert.Null(a.GetNode().GetTransForm());
+            Assert.NotNull(b.GetMainGameObj());
+
+            rs.addRenderObjDesc("{\"name\": \"ghost\", \"parts\": {\"main\": {\"res\": \"Character/ghost/ghost.rm\"}}}");
+            bool created = false, loaded = false;
+            IRenderObj g = rs.CreateRenderObj(ref ghost, id => created = true);
+            ITexture none = rs.CreateTexture(ref missing, "none", (res, name, p) => loaded = true);
+            PlayerLoop.Step(3);
+            Assert.False(created || loaded);
+            Assert.Null(g.GetMainGameObj());
+            Assert.Null(none.GetTexture());
+        }
+
+        [Fact]
+        public void EventsReachListenersInOrderWithTheirObjectAndData()
+        {
+            var got = new List<string>();
+            var dispatcher = new GEventDispatcher();
+            GEventDispatcher.callback first = e => got.Add("first " + e.param + " " + e.data);
+            GEventDispatcher.callback second = null;
+            second = e => { got.Add("second " + e.param); dispatcher.removeEventListener("hit", second); };
+            dispatcher.addEventListener("hit", first, "a");
+            dispatcher.addEventListener("hit", first, "again");
+            dispatcher.addEventListener("hit", second);
+            dispatcher.dispatchEventWith("hit", 3);
+            dispatcher.dispatchEvent(new GEvent("hit", 4) { param = "own" });
+            dispatcher.removeEventListenerByType("hit");
+            dispatcher.dispatchEventWith("hit");
+            Assert.Equal(new[] { "first a 3", "second ", "first a 4" }, got);
+
+            object[] data = null;
+            GEventDispatcher.callback listener = e => data = e.data as object[];
+            EventManager.addListener("battleHpChange", listener);
+            EventManager.send("battleHpChange", null, "bearer", -5);
+            EventManager.removeListener("battleHpChange", listener);
+            EventManager.send("battleHpChange", "late");
+            Assert.Equal(new object[] { null, "bearer", -5 }, data);
+        }
+
+        [Fact]
+        public void DescriptorJsonReadsBackAndBadTextIsRejected()
+        {
+            var json = new JsonObject("hero_002");
+            json["name"] = "hero_002";
+            var parts = new JsonObject("parts");
+            var main = new JsonObject("part");
+            main["res"] = "Character/hero_002/hero_\"002\".rm";
+            parts["main"] = main;
+            json["parts"] = parts;
+            var locators = new JsonObject("locators");
+            var head = new JsonObject("locator");
+            head["bone"] = "Bip01 Head";
+            head["offset"] = StringUtility.ToString(new Vector3(0, 1.5f, -0.25f));
+            locators["head"] = head;
+            json["locators"] = locators;
+            string file = Path.Combine(Path.GetTempPath(), "hero_002.txt");
+            RareJson.Serialize(json, file, true);
+
+            var desc = new RenderobjDesc();
+            Assert.True(desc.ParseFromFile(ref file));
+            File.Delete(file);
+            Assert.Equal("hero_002", desc.strObjName);
+            Assert.Equal("Character/hero_002/hero_\"002\".rm", desc.m_Parts["main"].strRenderableName);
+            Assert.Equal("Bip01 Head", desc.m_Locators["head"].strBoneName);
+            Assert.Equal(new Vector3(0, 1.5f, -0.25f), desc.m_Locators["head"].vOffset);
+            Assert.Equal(0, (int)RareJson.ParseJson("{\"follow\": \"LinkFollowType_Rotate\"}")["follow"]);
+            Assert.Null(RareJson.ParseJson("{\"name\": \"x\""));
+            Assert.Null(RareJson.ParseJson("[1, 2]"));
+            Assert.False(new RenderobjDesc().ParseFromFile(ref file, "{name: x}"));
         }
     }
 }

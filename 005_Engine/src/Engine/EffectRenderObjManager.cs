@@ -62,7 +62,7 @@ namespace Engine
             EffectRenderObj effect = null;
             if (bCached)
             {
-                effect = m_lstPool.Find(e => e.effctName == strName && e.pack == strPack);
+                effect = m_lstPool.Find(e => e.effctName == strName && e.pack == strPack && e.GetTransForm() != null);
             }
             if (effect != null)
             {
@@ -99,7 +99,7 @@ namespace Engine
                 return;
             }
             effect.ClearLinks();
-            if (m_PoolNode == null)
+            if (m_PoolNode == null || m_PoolNode.GetTransForm() == null)
             {
                 m_PoolNode = new Node();
                 m_PoolNode.GetTransForm().name = "EffectPool";
