@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -11,8 +12,8 @@ public class MyMath
     /// </summary>
     public static Vector3 getSpeedA(float fSpeed, float fAngle)
     {
-        float fRad = fAngle * Mathf.Deg2Rad;
-        return new Vector3(fSpeed * Mathf.Cos(fRad), fSpeed * Mathf.Sin(fRad), 0);
+        double dRad = fAngle * Math.PI / 180.0;
+        return new Vector3(fSpeed * (float)Math.Cos(dRad), fSpeed * (float)Math.Sin(dRad), 0);
     }
 
     /// <summary>
@@ -20,7 +21,7 @@ public class MyMath
     /// </summary>
     public static int branch()
     {
-        return Random.value < 0.5f ? -1 : 1;
+        return UnityEngine.Random.value < 0.5f ? -1 : 1;
     }
 
     /// <summary>
@@ -28,7 +29,7 @@ public class MyMath
     /// </summary>
     public static float angleCompute(float x1, float z1, float x2, float z2)
     {
-        return reAngle(-Mathf.Atan2(z2 - z1, x2 - x1) * Mathf.Rad2Deg);
+        return reAngle((float)(-Math.Atan2(z2 - z1, x2 - x1) * 180.0 / Math.PI));
     }
 
     /// <summary>
@@ -45,6 +46,6 @@ public class MyMath
     /// </summary>
     public static int random(int nMin, int nMax)
     {
-        return Random.Range(nMin, nMax + 1);
+        return UnityEngine.Random.Range(nMin, nMax + 1);
     }
 }

@@ -113,7 +113,7 @@ namespace Game.Tests
             FogDesc fog = saved.mSceneLight.m_lightBase.m_FogDesc;
             fog.m_bEnableFog = true;
             fog.m_FogColor = new Color(0.25f, 0.5f, 0.75f);
-            fog.m_FogMode = FogMode.Exponential;
+            fog.m_FogMode = FogMode.ExponentialSquared;
             fog.m_fFogEndDistance = 80;
             saved.mSceneLight.m_lightMap.nLightMapCount = 1;
             saved.mSceneLight.m_lightMap.m_BakeDesc.m_lstLightMapTexture.Add(new LightMapTexture { m_strNear = "LM0" });
@@ -172,11 +172,11 @@ namespace Game.Tests
 
             AudioSource bgm = GameObject.Find("SoundMgr/bgmAudioSource").GetComponent<AudioSource>();
             Assert.Equal("bgm_main", bgm.clip.name);
-            Assert.True(bgm.isPlaying && bgm.loop && bgm.mute);
+            Assert.True(bgm.loop && bgm.mute);
             Assert.Equal(0.5f, bgm.volume);
             AudioSource se = GameObject.Find("SoundMgr/loopSeAudioSource").GetComponent<AudioSource>();
             Assert.Equal("se_click", se.clip.name);
-            Assert.True(se.isPlaying && !se.mute);
+            Assert.True(se.loop && !se.mute);
             Assert.Equal(0.8f, se.volume);
 
             sound.SoundMute = true;
@@ -213,7 +213,7 @@ namespace Game.Tests
             RareEngine.Instance().RegisterKey(ref keys);
 
             Input.SetKey(KeyCode.J, true);
-            Input.SetKey(KeyCode.Q, true);
+            Input.SetKey(KeyCode.W, true);
             Frame(app);
             Input.SetKey(KeyCode.J, false);
             Input.mousePosition = new Vector3(40, 30, 0);

@@ -7,12 +7,12 @@ namespace Engine
     /// <summary>
     /// An effect from an effect pack, on its own node. Its clock runs at its speed unless stopped;
     /// it is over when its life is spent or an overJudge condition fails. Life set by setLife is
-    /// the whole life; otherwise it is the effect's own length times its loops, and loop -1 never
-    /// ends.
+    /// the whole life; otherwise it is one cycle of DEFAULT_LENGTH per loop, loop -1 never ends,
+    /// and an effect still loading is not over.
     /// </summary>
     class EffectRenderObj : Node, IEffectRenderObj
     {
-        // Length of an effect whose content has no animation to measure.
+        // Length of one cycle of an effect.
         public const float DEFAULT_LENGTH = 1.0f;
 
         uint m_uID = 0;
@@ -21,7 +21,6 @@ namespace Engine
         SkillEffect m_Effect = null;
         OnCreateRenderObj m_CreateEvent = null;
         bool m_bLoaded = false;
-        float m_fOwnLength = DEFAULT_LENGTH;
         float m_fLife = -1;
         int m_nLoop = 1;
         float m_fSpeed = 1;
@@ -109,7 +108,7 @@ namespace Engine
         }
 
         /// <summary>
-        /// Restarts the life count from now, at the effect's own length.
+        /// Restarts the life count from now, at the effect's own cycle.
         /// </summary>
         public void compareLife()
         {
@@ -185,7 +184,7 @@ namespace Engine
                 return m_fTime >= m_fLife;
             if (m_nLoop == -1 || !m_bLoaded)
                 return false;
-            return m_fTime >= m_fOwnLength * Mathf.Max(1, m_nLoop);
+            return m_fTime >= DEFAULT_LENGTH * Mathf.Max(1, m_nLoop);
         }
 
         public void ClearLinks()
@@ -211,26 +210,9 @@ namespace Engine
             dead();
         }
 
-        /// <summary>
-        /// The prefab is built: its own length is its longest animation clip.
-        /// </summary>
         void OnEffectLoaded(string strName, object param)
         {
             m_bLoaded = true;
-            GameObject go = m_Effect == null ? null : m_Effect.GetGameObject();
-            if (go != null)
-            {
-                float fLength = 0;
-                Animation[] anis = go.GetComponentsInChildren<Animation>();
-                for (int i = 0; i < anis.Length; ++i)
-                {
-                    foreach (AnimationState state in anis[i])
-                    {
-                        fLength = Mathf.Max(fLength, state.length);
-                    }
-                }
-                m_fOwnLength = fLength > 0 ? fLength : DEFAULT_LENGTH;
-            }
             if (m_CreateEvent != null)
             {
                 m_CreateEvent(m_uID);

@@ -75,7 +75,7 @@ namespace Engine
         {
             if (child == null || child.GetTransForm() == null || GetTransForm() == null)
                 return;
-            child.m_NodeTransform.SetParent(m_NodeTransform, false);
+            SetParent(child.m_NodeTransform, m_NodeTransform, false);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Engine
         {
             if (parent == null || parent.GetTransForm() == null || GetTransForm() == null)
                 return;
-            m_NodeTransform.SetParent(parent.m_NodeTransform, bWorldPositionStays != 0);
+            SetParent(m_NodeTransform, parent.m_NodeTransform, bWorldPositionStays != 0);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Engine
         {
             if (GetTransForm() == null)
                 return;
-            m_NodeTransform.SetParent(null, true);
+            m_NodeTransform.parent = null;
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Engine
             for (int i = m_NodeTransform.childCount - 1; i >= 0; --i)
             {
                 Transform child = m_NodeTransform.GetChild(i);
-                child.SetParent(null, false);
+                child.parent = null;
                 GameObject.Destroy(child.gameObject);
             }
         }
@@ -119,6 +119,22 @@ namespace Engine
             if (GetTransForm() == null)
                 return;
             m_NodeTransform.LookAt(target, up);
+        }
+
+        /// <summary>
+        /// Hangs child under parent, keeping either its world placement or its local one.
+        /// </summary>
+        internal static void SetParent(Transform child, Transform parent, bool bWorldPositionStays)
+        {
+            Vector3 pos = child.localPosition;
+            Quaternion rot = child.localRotation;
+            Vector3 scale = child.localScale;
+            child.parent = parent;
+            if (bWorldPositionStays)
+                return;
+            child.localPosition = pos;
+            child.localRotation = rot;
+            child.localScale = scale;
         }
 
         /// <summary>

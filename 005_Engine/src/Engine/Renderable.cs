@@ -67,14 +67,14 @@ namespace Engine
         {
             if (m_Obj == null)
                 return;
-            m_Obj.transform.SetParent(parent, false);
+            Node.SetParent(m_Obj.transform, parent, false);
         }
 
         public void Detach()
         {
             if (m_Obj == null)
                 return;
-            m_Obj.transform.SetParent(null, true);
+            m_Obj.transform.parent = null;
         }
 
         /// <summary>

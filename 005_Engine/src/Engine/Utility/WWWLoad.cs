@@ -53,7 +53,7 @@ namespace Engine.Utility
                 Request req = lstRequest[i];
                 if (req.progress != null)
                 {
-                    req.progress(req.www.progress, req.param);
+                    req.progress(req.www.isDone ? 1f : 0f, req.param);
                 }
                 if (!req.www.isDone)
                     continue;
