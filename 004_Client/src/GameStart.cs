@@ -1,15 +1,25 @@
 using UnityEngine;
 
 /// <summary>
-/// The start component: the player puts it on the root object. It starts the app with that root
-/// and gives it every frame.
+/// The start component: the player puts it on the root object. It starts the app with that root,
+/// loads the config tables (one a frame, from res/) and gives the app every frame.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
+    private TableData tableData;
+
     void Awake()
     {
         GameObject root = gameObject;
         RareApp.Instance().Init(ref root);
+        tableData = new TableData();
+        tableData.addEventListener(TableData.EventInitComplete, OnTablesLoaded);
+        tableData.initHeadData();
+    }
+
+    void OnTablesLoaded(GEvent e)
+    {
+        Debug.Log("GameStart: " + ClientData.loadingData.total + " config tables loaded");
     }
 
     void Update()

@@ -14,7 +14,7 @@ public class CardCountAU {
 	/// </summary>
 	private void initConfig()
 	{
-		string configStr = (CfgData.config["CardsExtraNumLimit"] as t_config).ConfigValue;
+		string configStr = (CfgData.config["CardsExtraNumLimit"] as t_s_config).ConfigValue;
 		string[] strArr = configStr.Split(',');
 		
 		configArr = new int[4];

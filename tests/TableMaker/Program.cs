@@ -15,7 +15,7 @@ static class TableMaker
 
 	static void Main(string[] args)
 	{
-		root = args.Length > 0 ? args[0] : "res/PlatformAssets/Win/";
+		root = args.Length > 0 ? args[0] : "res/StreamingAssets/PlatformAssets/iOS/";
 
 		// Values are text that callers parse; the lists are per card rarity 1..4.
 		Write(CfgEnumKey.t_s_config, x => x.Id,
