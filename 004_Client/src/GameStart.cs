@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The start component: the player puts it on the root object. It starts the app with that root,
-/// loads the config tables (one a frame, from res/) and gives the app every frame.
+/// loads the config tables (one a frame, from res/), then starts the Lua layer, and gives the app
+/// every frame.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -20,6 +21,7 @@ public class GameStart : MonoBehaviour
     void OnTablesLoaded(GEvent e)
     {
         Debug.Log("GameStart: " + ClientData.loadingData.total + " config tables loaded");
+        LuaSystem.Start();
     }
 
     void Update()

@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using KeraLua;
@@ -13,10 +14,11 @@ namespace LuaInterface
 	// Classes are Lua tables (global by full name) that serve as the metatable of their objects; objects are
 	// userdata holding an int handle into this state's object table. A C# function returns -1 with a message
 	// on top to signal an error; a Lua wrapper turns that into error(), so no longjmp crosses a C# frame.
+	// A C# delegate handed to Lua is called like a function; print writes through Debug.Log.
 	public class LuaState : IDisposable
 	{
 		const string Boot = @"
-local gc = ...
+local gc, call, log = ...
 local rawget, rawset, setmetatable, error, tostring, pairs, type = rawget, rawset, setmetatable, error, tostring, pairs, type
 local gets, sets, bases = {}, {}, {}
 local function check(ok, ...)
@@ -54,7 +56,12 @@ local function link(C, B)
 		if rawget(C, k) == nil and type(k) == 'string' and k:sub(1, 2) == '__' then rawset(C, k, v) end
 	end
 end
-return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}";
+function print(...)
+	local t = table.pack(...)
+	for i = 1, t.n do t[i] = tostring(t[i]) end
+	log(table.concat(t, '\t'))
+end
+return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}, {__gc = gc, __call = wrap(call)}";
 
 		static readonly ConcurrentDictionary<IntPtr, LuaState> states = new ConcurrentDictionary<IntPtr, LuaState>();
 		internal readonly Lua lua = new Lua(true);
@@ -64,7 +71,7 @@ return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}";
 		readonly Dictionary<object, int> handles = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
 		readonly Dictionary<Type, int> classes = new Dictionary<Type, int>();
 		readonly Dictionary<Type, Type> baseOf = new Dictionary<Type, Type>();
-		readonly int wrapRef, classRef, linkRef, cacheRef, plainRef;
+		readonly int wrapRef, classRef, linkRef, cacheRef, plainRef, delegateRef;
 		Type current;
 		int classIdx;
 		bool closed;
@@ -74,10 +81,15 @@ return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}";
 			lua.Encoding = Encoding.UTF8;
 			states[lua.Handle] = this;
 			KeraLua.LuaFunction gc = L => { if (!closed) Free(Lua.FromIntPtr(L)); return 0; };
-			alive.Add(gc);
+			KeraLua.LuaFunction call = L => Invoke(CallDelegate, L);
+			KeraLua.LuaFunction log = L => { UnityEngine.Debug.Log(Lua.FromIntPtr(L).ToString(1, false)); return 0; };
+			alive.AddRange(new[] { gc, call, log });
 			lua.LoadString(Boot, "=tolua");
 			lua.PushCFunction(gc);
-			Run(1, 5);
+			lua.PushCFunction(call);
+			lua.PushCFunction(log);
+			Run(3, 6);
+			delegateRef = lua.Ref(LuaRegistry.Index);
 			plainRef = lua.Ref(LuaRegistry.Index);
 			cacheRef = lua.Ref(LuaRegistry.Index);
 			linkRef = lua.Ref(LuaRegistry.Index);
@@ -243,10 +255,42 @@ return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}";
 
 		int ClassOf(Type t)
 		{
+			bool isDelegate = typeof(Delegate).IsAssignableFrom(t);
 			for (; t != null; t = t.BaseType)
 				if (classes.TryGetValue(t, out int r)) return r;
-			return plainRef;
+			return isDelegate ? delegateRef : plainRef;
 		}
+
+		// d(...): the Lua arguments after the delegate become its parameters (a params array takes the rest).
+		static int CallDelegate(IntPtr L)
+		{
+			Lua l = Lua.FromIntPtr(L);
+			Delegate d = (Delegate)Get(l).ToObject(l, 1);
+			MethodInfo invoke = d.GetType().GetMethod("Invoke");
+			ParameterInfo[] ps = invoke.GetParameters();
+			int n = l.GetTop() - 1;
+			object[] args = new object[ps.Length];
+			for (int k = 0; k < ps.Length; k++)
+			{
+				Type t = ps[k].ParameterType;
+				if (k == ps.Length - 1 && t.IsArray && ps[k].IsDefined(typeof(ParamArrayAttribute), false))
+				{
+					Array rest = Array.CreateInstance(t.GetElementType(), Math.Max(0, n - k));
+					for (int j = 0; j < rest.Length; j++) rest.SetValue(To(ToLua.ToVar(l, k + j + 2), t.GetElementType()), j);
+					args[k] = rest;
+				}
+				else args[k] = To(ToLua.ToVar(l, k + 2), t);
+			}
+			object result;
+			try { result = d.DynamicInvoke(args); }
+			catch (TargetInvocationException e) { throw e.InnerException; }
+			if (invoke.ReturnType == typeof(void)) return 0;
+			ToLua.Push(l, result);
+			return 1;
+		}
+
+		static object To(object v, Type t) =>
+			v == null || t.IsInstanceOfType(v) ? v : t.IsEnum ? Enum.ToObject(t, v) : Convert.ChangeType(v, Nullable.GetUnderlyingType(t) ?? t);
 
 		internal object ToObject(Lua l, int i)
 		{

@@ -60,7 +60,11 @@ namespace UnityEngine
 		public static string persistentDataPath { get => s_Persistent ?? dataPath + "/persistent"; internal set => s_Persistent = value; }
 		public static string temporaryCachePath => persistentDataPath + "/cache";
 		public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
+		// The device's language: this host's is English.
+		public static SystemLanguage systemLanguage => SystemLanguage.English;
 	}
+
+	public enum SystemLanguage { English = 10 }
 
 	// Kept as JSON in persistentDataPath/PlayerPrefs.json.
 	public static class PlayerPrefs
