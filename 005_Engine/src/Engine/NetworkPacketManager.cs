@@ -12,6 +12,7 @@ namespace Engine
 		UNCONNECTED = -1,					// 未连接状态
 		CONNECTED = 1,						// 连接状态
 		CONNECTE_STOP = 2,					// 断开连接
+		CONNECT_STATE_CONNECTED = CONNECTED,	// 连接状态 (the spelling NetHelper uses)
 	};
 
 	public enum NetWorkError
@@ -20,6 +21,13 @@ namespace Engine
 		NetWorkError_UNConnect,				// 未连接
 		NetWorkError_ConnectSuccess,		// 连接成功
 		NetWorkError_ConnectError,			// 连接失败
+		Succ = NetWorkError_ConnectSuccess,	// the spellings DispatchMessage uses
+		NetExcepiton = NetWorkError_ConnectError,
+		/// <summary>
+		/// No answer in time: a connect that hangs, and every failed SendWithHttps request (HttpProxy
+		/// checks for this one alone).
+		/// </summary>
+		ERROR_TIMEOUT = 4,
 	}
 
 	/// <summary>
