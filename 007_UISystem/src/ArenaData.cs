@@ -1,5 +1,4 @@
 using UnityEngine;
-using ClientServiceScript;
 
 public class ArenaData : LuaEventListener
 {

@@ -1,6 +1,4 @@
-using AgeProtobufData;
 using UnityEngine;
-using AgeProtobufSerializer;
 using System.Xml.Serialization;
 
 /// <summary>
