@@ -109,8 +109,9 @@ namespace LuaInterface
 			return 1;
 		}
 
-		// Strings, numbers, bools and enums go as Lua values, byte[] as a Lua string, other arrays as a new
-		// Lua table (1-based), Lua references as themselves, everything else as an object userdata.
+		// Strings, numbers, bools and enums go as Lua values, byte[] as a Lua string, an object[] (a pack
+		// of arguments that Lua hands back to C#) as an object userdata, other arrays as a new Lua table
+		// (1-based), Lua references as themselves, everything else as an object userdata.
 		internal static void Push(Lua l, object o)
 		{
 			switch (o)
@@ -125,6 +126,7 @@ namespace LuaInterface
 				case decimal _: l.PushNumber(Convert.ToDouble(o)); break;
 				case IConvertible _ when o.GetType().IsPrimitive: l.PushInteger(Convert.ToInt64(o)); break;
 				case LuaBaseRef r: r.Push(l); break;
+				case object[] pack: LuaState.Get(l).PushObject(l, pack); break;
 				case Array a:
 					l.CreateTable(a.Length, 0);
 					for (int k = 0; k < a.Length; k++)

@@ -167,12 +167,30 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) => s_Touches[index];
 	}
 
+	// No microphone: no device, and Start records nothing, unless a test has plugged one in (Plug)
+	// with the samples it hears; a recording then holds those samples.
 	public static class Microphone
 	{
-		public static string[] devices => new string[0];
-		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) => null;
-		public static void End(string deviceName) { }
-		public static bool IsRecording(string deviceName) => false;
-		public static int GetPosition(string deviceName) => 0;
+		static float[] s_Heard;
+		static AudioClip s_Clip;
+		static bool s_Recording;
+
+		public static string[] devices => s_Heard == null ? new string[0] : new[] { "test microphone" };
+
+		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
+		{
+			if (s_Heard == null) return null;
+			s_Clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false, false);
+			s_Clip.SetData(s_Heard, 0);
+			s_Recording = true;
+			return s_Clip;
+		}
+
+		public static void End(string deviceName) { s_Recording = false; }
+		public static bool IsRecording(string deviceName) => s_Recording;
+		public static int GetPosition(string deviceName) => s_Recording ? Math.Min(s_Heard.Length, s_Clip.samples) : 0;
+
+		// Test hook: a device that hears these samples (null: no device).
+		internal static void Plug(float[] heard) { s_Heard = heard; s_Recording = false; }
 	}
 }

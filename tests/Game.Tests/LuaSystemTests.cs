@@ -58,8 +58,8 @@ end");
             string[] boxes = { "Alter", "Confirm", "FloatTip" };
             Assert.Equal(new[] { "Alter: [Tips] Saved. [OK]", "Confirm: [Leave] Quit? [Confirm] [Cancel]", "FloatTip: Low gold" },
                 output.ToString().Split(Environment.NewLine).Where(l => boxes.Any(l.StartsWith)));
-            // Each box's enter button gets its own parameters.
-            Assert.Equal(new[] { new object[] { 7L, "x" }, new object[0] }, pressed);
+            // Each box's enter button hands its own parameters back, as the one array they came in.
+            Assert.Equal(new[] { new object[] { new object[] { 7, "x" } }, new object[] { null } }, pressed);
         }
 
         [Fact]

@@ -39,14 +39,14 @@ function FloatTip(msg) print("FloatTip: " .. tostring(msg)) end
 function FlyingTips(msg) print("FlyingTips: " .. tostring(msg)) end
 function PopupChangeLanguagePanel() print("PopupChangeLanguagePanel") end
 
--- A box with one button: pressing it calls onEnter with enterPara's values.
+-- A box with one button: pressing it calls onEnter with enterPara (the C# array, handed back as it came).
 function Alter(msg, title, enterBtnTxt, onEnter, enterPara)
 	print(("Alter: [%s] %s [%s]"):format(title, msg, enterBtnTxt))
-	if onEnter then onEnter(table.unpack(enterPara or {})) end
+	if onEnter then onEnter(enterPara) end
 end
 
 -- A box with two buttons: here the enter one is pressed.
 function Confirm(msg, title, _, onEnter, onCancel, enterBtnTxt, cancelBtnTxt, enterPara, cancelPara)
 	print(("Confirm: [%s] %s [%s] [%s]"):format(title, msg, enterBtnTxt, cancelBtnTxt))
-	if onEnter then onEnter(table.unpack(enterPara or {})) end
+	if onEnter then onEnter(enterPara) end
 end
