@@ -12,8 +12,22 @@ public class UIRoot : MonoBehaviour
 
 public class UIPanel : UIRect
 {
+	public delegate void OnClippingMoved(UIPanel panel);
 	public int depth;
 	public Vector4 baseClipRegion;
+	[System.NonSerialized] public OnClippingMoved onClipMove;
+	// The clipped view shows baseClipRegion (centre x, y; size z, w) moved by clipOffset, in the panel's space.
+	Vector2 m_ClipOffset;
+	public Vector2 clipOffset
+	{
+		get => m_ClipOffset;
+		set
+		{
+			if (m_ClipOffset == value) return;
+			m_ClipOffset = value;
+			onClipMove?.Invoke(this);
+		}
+	}
 	[SerializeField] float m_Alpha = 1f;
 	public override float alpha { get => m_Alpha; set => m_Alpha = value; }
 	public Vector2 GetViewSize() => new Vector2(baseClipRegion.z, baseClipRegion.w);
@@ -22,6 +36,14 @@ public class UIPanel : UIRect
 public class UIScrollView : MonoBehaviour
 {
 	public UIPanel panel => GetComponent<UIPanel>();
+
+	// Moves the content by `relative`: the panel moves and its clipped view goes the other way, so
+	// the view stays put on screen and shows the content `relative` further on.
+	public void MoveRelative(Vector3 relative)
+	{
+		transform.localPosition += relative;
+		panel.clipOffset -= (Vector2)relative;
+	}
 }
 
 public class UIDragScrollView : MonoBehaviour { }
@@ -94,7 +116,10 @@ public static class NGUITools
 	}
 }
 
+// Draws the renderers of its object in front of or behind a widget.
 public class RenderQueueModifier : MonoBehaviour
 {
 	public enum RenderType { FRONT, BACK }
+	public UIWidget m_target;
+	public RenderType m_type;
 }

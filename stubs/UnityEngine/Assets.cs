@@ -93,6 +93,10 @@ namespace UnityEngine
 			}
 		}
 
+		// A bundle folder or zip file, read at once; null when there is none.
+		public static AssetBundle LoadFromFile(string path) =>
+			Directory.Exists(path) ? FromFolder(path) : File.Exists(path) ? LoadFromMemory(File.ReadAllBytes(path)) : null;
+
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) =>
 			new AssetBundleCreateRequest { assetBundle = LoadFromMemory(binary) };
 

@@ -16,6 +16,7 @@ namespace UnityEngine
 		readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
 		public Material(Shader shader) { this.shader = shader; }
 		public Shader shader { get; set; }
+		public int renderQueue { get; set; } = -1;
 		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
 		public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
 		public void SetFloat(string n, float v) => m_Props[n] = v;
@@ -58,6 +59,7 @@ namespace UnityEngine
 		public bool receiveShadows { get; set; } = true;
 		public int lightmapIndex { get; set; } = -1;
 		public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
+		public int sortingOrder { get; set; }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -85,6 +87,14 @@ namespace UnityEngine
 		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 5f;
 		public bool hdr { get; set; }
+
+		// Screen pixels of a world point (z: its distance in front of the camera).
+		public Vector3 WorldToScreenPoint(Vector3 p)
+		{
+			Vector3 v = Quaternion.Inverse(transform.rotation) * (p - transform.position);
+			float h = orthographic ? orthographicSize : v.z * Mathf.Tan(fieldOfView * Mathf.Deg2Rad * 0.5f);
+			return new Vector3((v.x / (h * aspect) + 1) * 0.5f * Screen.width, (v.y / h + 1) * 0.5f * Screen.height, v.z);
+		}
 	}
 
 	public enum LightType { Spot = 0, Directional = 1, Point = 2 }

@@ -38,6 +38,8 @@ namespace Engine.Utility
             UnityPath_Data = 2,
             UnityPath_PersistentData = 3,
             UnityPath_TemporaryCache = 4,
+            // A file under the packaged StreamingAssets folder itself (the UI's big images), not its platform folder.
+            StreamingAssets = 5,
         }
 
         /// <summary>

@@ -1,0 +1,33 @@
+using UISystem;
+
+/// <summary>
+/// Opens and closes the Lua-driven windows.
+/// </summary>
+public class LuaUISystem
+{
+	private static LuaUISystem _ins;
+	public static LuaUISystem ins
+	{
+		get
+		{
+			if (_ins == null)
+			{
+				_ins = new LuaUISystem();
+			}
+			return _ins;
+		}
+	}
+
+	/// <summary>
+	/// Closes the window: its object is destroyed and the wrapper released.
+	/// </summary>
+	public void CloseUI(LuaUIStage stage)
+	{
+		if (stage == null || stage.isRelease)
+		{
+			return;
+		}
+		stage.destroyGameObject();
+		stage.release();
+	}
+}

@@ -1,0 +1,12 @@
+namespace UISystem
+{
+    /// <summary>
+    /// A clickable display object; clicks are wired with GameObjectTools.SetBtnClickEffect.
+    /// </summary>
+    public class Button : DisplayObject
+    {
+        public Button()
+        {
+        }
+    }
+}
