@@ -5,4 +5,6 @@
 public class ClientData
 {
     public static LoadingData loadingData = new LoadingData();
+    public static ImgData imgData = new ImgData();
+    public static FbData fbData = new FbData();
 }
