@@ -1,7 +1,7 @@
 using UISystem;
 
 /// <summary>
-/// Opens and closes the Lua-driven windows.
+/// Closes the Lua-driven windows (the Lua side opens them).
 /// </summary>
 public class LuaUISystem
 {
