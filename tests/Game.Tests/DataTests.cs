@@ -211,5 +211,39 @@ namespace Game.Tests
             }
             Assert.Equal(new[] { ActivityTime.TimeState.ReadyTime, ActivityTime.TimeState.TimeUp, ActivityTime.TimeState.TimeOut }, seen);
         }
+            [Fact]
+        public void ARecordingStopsItselfAtTheLongestLengthUnlessStoppedBefore()
+        {
+            TablesTests.StartGame();
+            Microphone.Plug(new float[200000]);
+            try
+            {
+                var phone = new RecordPhone();
+                int overs = 0;
+                phone.StartRecord(() => overs++);
+                PlayerLoop.Step(15 * 30 + 1);
+                Assert.Equal((1, 15f, false), (overs, phone.lengthSec, Microphone.IsRecording(null)));
+
+                phone.StartRecord(() => overs++);
+                phone.StopRecord();
+                PlayerLoop.Step(15 * 30 + 1);
+                Assert.Equal(1, overs);
+            }
+            finally
+            {
+                Microphone.Plug(null);
+            }
+        }
+
+        [Fact]
+        public void DeletingAllMailsKeepsTheOnesWithAttachmentsLeft()
+        {
+            var mail = new EmailData();
+            mail.initData(new MailInfoListMsg { mailInfo = { new MailInfoMsg { mailId = 3, attachProp = { 2 }, attachCount = { 5 } } } });
+            Assert.False(mail.canDeleteAllMails());
+            mail.deleteAllNoAttachMails();
+            mail.getMailResult(new PropertyMsg { param_1 = NetType.C_DELETE_ALL_MAIL });
+            Assert.Equal(3, mail.myEmailItemList.Single().mailId);
+        }
     }
 }

@@ -25,7 +25,16 @@ static class TableMaker
 			Config(4, "CardsTypePriceAddRate", "1.2,1.3,1.4,1.5", "Shop"),
 			Config(5, "CardsTypePriceAddNum", "5,5,3,1", "Shop"),
 			Config(6, "ChatMaximumRecordingTime", "15000", "Chat"),
-			Config(7, "PlayerMaxLevel", "10", "Player"));
+			Config(7, "PlayerMaxLevel", "10", "Player"),
+			// Guild donations: per rarity, cards a request may take, cards one member may give to it,
+			// the giver's gold and exp per card; cards a member may give a day per arena level; the
+			// seconds between two requests of one player.
+			Config(8, "GuildDonateMaxNum", "40,8,2,1", "Guild"),
+			Config(9, "GuildDonateOnceNum", "8,2,1,1", "Guild"),
+			Config(10, "GuildDonateGold", "5,50,500,5000", "Guild"),
+			Config(11, "GuildDonateExp", "1,10,100,1000", "Guild"),
+			Config(12, "GuildDonateTotalNum", "60,80", "Guild"),
+			Config(13, "GuildDonateIntervalTime", "28800", "Guild"));
 
 		// Exp of each player level's row: 0, 100, 250, 450, ...
 		Write(CfgEnumKey.t_s_upgrade, x => x.Level, Enumerable.Range(1, 10).Select(lv =>
