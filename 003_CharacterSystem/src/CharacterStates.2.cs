@@ -128,7 +128,7 @@ namespace CharacterSystem
 
             m_Owner.charData.isLie = true;
 
-            string label = m_Owner.getSkillPart().getBearAction(hitData, true);
+            string label = m_Owner.getSkillPart().getBearAction(hitData, true, false);
             m_Owner.getSkillPart().doActionSkillByLabel(label, 0);
 
             // Fixed lie time of 30 animation frames, counted down by real time times frameRate the
@@ -463,6 +463,7 @@ namespace CharacterSystem
     */
     internal class Char_Normal : CharStateBase
     {
+        public const int Type = (int)State_Events.NORMAL_STATE;
         private ObjView m_Owner = null;
         public Char_Normal(StateMachine<ObjView> machine)
             : base(machine)

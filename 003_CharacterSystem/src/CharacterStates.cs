@@ -1,9 +1,6 @@
-using ActionSystem;
 using Client;
 using Engine;
 using Engine.Utility;
-using Interface;
-using StateMachine;
 using UnityEngine;
 using State = Engine.Utility.State;
 
@@ -29,6 +26,7 @@ namespace CharacterSystem
     /// </summary>
     internal class Char_DropItem : CharStateBase
     {
+        public const int Type = ObjectState.DropItem;
         private bool air;
 
         private float m_findTime = 0.1f;

@@ -2,7 +2,6 @@ using UnityEngine;
 using Client;
 using SkillSystem;
 using Engine.Utility;
-using AppDta;
 using EntitySystem;
 using Engine;
 
@@ -22,7 +21,7 @@ namespace CharacterSystem
 
 		public override void init ()
 		{
-			entity = ClientGlobal.GetEntitySystem().CreateEntity(ref _url, ColliderCheckType.CheckClient);
+			entity = CharacterSystem.ClientGlobal().GetEntitySystem().CreateEntity(ref _url, ColliderCheckType.CheckClient);
 			entity.AddCommpent(EntityCommpent.ownerCtr);
 			entity.AddCommpent(EntityCommpent.syncCtr);
 			entity.OnMessage(EntityMessage.EntityCommand_PlayAction,Vector3.zero);
@@ -38,7 +37,7 @@ namespace CharacterSystem
 			
 			_charData.ObjViewID = entity.GetNode().GetTransForm().GetInstanceID();
 
-			skillsPart = ClientGlobal.GetSkillSystem().CreateSkillPart();
+			skillsPart = CharacterSystem.ClientGlobal().GetSkillSystem().CreateSkillPart();
 			skillsPart.init(this,charData.modelName,_ctrlType);
 
 			base.init ();
@@ -74,7 +73,7 @@ namespace CharacterSystem
 			// The position is read before RemoveCharacter, because the entity is no longer usable
 			// after removal.
 			Vector3 pos = getEntity().GetPos();
-			ClientGlobal.GetCharacterSystem().RemoveCharacter(this);
+			CharacterSystem.ClientGlobal().GetCharacterSystem().RemoveCharacter(this);
 
 			IRenderSystem render = RareEngine.Instance().GetRenderSystem();
 			if (render == null)

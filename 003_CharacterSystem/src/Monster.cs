@@ -3,8 +3,6 @@ using Client;
 using SkillSystem;
 using Engine;
 using Engine.Utility;
-using AppDta;
-using Shared;
 using EntitySystem;
 
 namespace CharacterSystem

@@ -4,9 +4,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Engine.Utility;
 using System;
-using ConfigData;
 using SkillSystem;
-using Client.STG;
 
 namespace CharacterSystem
 {
@@ -266,7 +264,7 @@ namespace CharacterSystem
             {
                 skillsPart.Release();
             }
-            ClientGlobal.GetEntitySystem().RemoveEntity(entity);
+            CharacterSystem.ClientGlobal().GetEntitySystem().RemoveEntity(entity);
             entity = null;
             // Same projectile test as the registry, so the view is removed from the list initPvp
             // put it in.
@@ -345,7 +343,7 @@ namespace CharacterSystem
             // null-check it.
             if (doJudge())
             {
-                ClientGlobal.GetCharacterSystem().RemoveCharacter(this);
+                CharacterSystem.ClientGlobal().GetCharacterSystem().RemoveCharacter(this);
                 if (_charData != null && _charData.Syn)
                 {
                     Gevent.dispatchEvent(new GEvent(CharEvent.Syn_KillMe, _charData.pvpId));
@@ -365,7 +363,7 @@ namespace CharacterSystem
                 }
                 else if (deadCount <= 0f)
                 {
-                    ClientGlobal.GetCharacterSystem().RemoveCharacter(this);
+                    CharacterSystem.ClientGlobal().GetCharacterSystem().RemoveCharacter(this);
                 }
             }
         }
@@ -459,6 +457,16 @@ namespace CharacterSystem
         }
 
         public int oldKeyState = 0;                  //临时记录上次的按键状态
+
+        // Key state bits, one per direction key in GlobalData.keyLabelList order (up, down, left,
+        // right). No direction bit reuses the last direction; the touch value means the stick
+        // already set moveDir.
+        public const int KEY_CONTROL_FRONT = 1;
+        public const int KEY_CONTROL_BACK = 2;
+        public const int KEY_CONTROL_LEFT = 4;
+        public const int KEY_CONTROL_RIGHT = 8;
+        public const int KEY_CONTROL_KEYSTATE = 0;
+        public const int KEY_TOUCH_KEYSTATE = 16;
 
         public bool canPaushedState = true;
 
@@ -630,7 +638,7 @@ namespace CharacterSystem
 
             _firePoint.y += _charData.height / 2;
 
-            IObjView _character = ClientGlobal.GetCharacterSystem().CreateCharacterByCFGData(charId, CtrlType.NPC, false, ItemPvpId, null, (int)CharacterType.DROP_ITEM);
+            IObjView _character = CharacterSystem.ClientGlobal().GetCharacterSystem().CreateCharacterByCFGData(charId, CtrlType.NPC, false, ItemPvpId, null, (int)CharacterType.DROP_ITEM);
 
             _character.getSkillPart().initSkillCDandCombo();
 

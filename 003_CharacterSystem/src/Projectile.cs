@@ -2,7 +2,6 @@ using UnityEngine;
 using Client;
 using SkillSystem;
 using Engine.Utility;
-using AppDta;
 namespace CharacterSystem
 {
 	/// <summary>
@@ -18,7 +17,7 @@ namespace CharacterSystem
 
 		public override void init ()
 		{
-			entity = ClientGlobal.GetEntitySystem().CreateEntity(ref _url, ColliderCheckType.CheckCharactersRange,_avatarComCallback);
+			entity = CharacterSystem.ClientGlobal().GetEntitySystem().CreateEntity(ref _url, ColliderCheckType.CheckCharactersRange,_avatarComCallback);
 			entity.AddCommpent(EntityCommpent.ownerCtr);
 			entity.AddCommpent(EntityCommpent.syncCtr);
 			
@@ -27,7 +26,7 @@ namespace CharacterSystem
 			_charData.ObjViewID = entity.GetNode().GetTransForm().GetInstanceID();
 			entity.SetData(_charData);
 			
-			skillsPart = ClientGlobal.GetSkillSystem().CreateSkillPart();
+			skillsPart = CharacterSystem.ClientGlobal().GetSkillSystem().CreateSkillPart();
 			skillsPart.init(this,charData.modelName,_ctrlType);
 
 			base.init ();

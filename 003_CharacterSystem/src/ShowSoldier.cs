@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Client;
 using Engine;
 using Engine.Utility;
-using Interface;
 using SkillSystem;
 using UnityEngine;
 

@@ -17,6 +17,12 @@ public class CenterStarInt
 	{       
 		return n.Number;
 	}
+
+	// Lets a stat take a change in place (hp += change): the sum is stored under the key anew.
+	public static CenterStarInt operator +(CenterStarInt n, int v)
+	{
+		return new CenterStarInt(n.Number + v);
+	}
 	
 	public static void Init()
 	{

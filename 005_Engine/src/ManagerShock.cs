@@ -53,6 +53,11 @@ public class ShockEffectSystem
 		return shock(target, power, angle, time, 1, 0.98f, false, false);
 	}
 
+	public static int shock(Node target, float power, float angle, float time, int frequency)
+	{
+		return shock(target, power, angle, time, frequency, 0.98f, false, false);
+	}
+
 	public static int shock(Node target, float power, float angle, float time, int frequency, float decay, bool randomAngle, bool backToStartPos = false)
 	{
         //目前表现振幅从100-1000 ，把这个时间 除以100

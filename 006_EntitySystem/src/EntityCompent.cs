@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Engine;
-using GameLogic;
 using Client;
 using Engine.Utility;
 

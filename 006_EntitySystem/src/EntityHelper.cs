@@ -2,7 +2,6 @@ using UnityEngine;
 using Client;
 using Engine;
 using Engine.Utility;
-using SysGameDataManagerModule;
 
 namespace EntitySystem
 {

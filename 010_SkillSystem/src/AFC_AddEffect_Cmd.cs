@@ -91,7 +91,7 @@ namespace SkillSystem
                     {
                         DeBugLogger.LogTrace("技能  " + action.actionLabel + "特效 " + data.effectName + view.getEntity().GetTransForm().gameObject.name + "找不到骨头点 " + data.bindName + ">>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>");
                         // A missing bone removes the effect and returns without setting finished.
-                        renderSystem.RemoveEffectRenderObj(ref effect, true);
+                        renderSystem.RemoveEffectRenderObj(effect, true);
                         return;
                     }
                 }

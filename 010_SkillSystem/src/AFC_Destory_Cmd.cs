@@ -1,4 +1,3 @@
-using GInterface ;
 
 namespace SkillSystem
 {

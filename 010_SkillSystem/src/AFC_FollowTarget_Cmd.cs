@@ -1,4 +1,3 @@
-using GInterface ;
 using UnityEngine ;
 using Engine ;
 namespace SkillSystem

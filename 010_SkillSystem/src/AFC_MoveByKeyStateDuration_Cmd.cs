@@ -1,4 +1,3 @@
-using GInterface ;
 using UnityEngine ;
 namespace SkillSystem
 {

@@ -1,5 +1,4 @@
 using System;
-using GInterface ;
 using UnityEngine ;
 namespace SkillSystem
 {

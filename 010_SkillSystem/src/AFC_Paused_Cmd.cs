@@ -1,4 +1,3 @@
-using GInterface ;
 namespace SkillSystem
 {
 	public class AFC_Paused_Cmd : AFC_Base_Cmd

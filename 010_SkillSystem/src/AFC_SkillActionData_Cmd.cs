@@ -1,4 +1,3 @@
-using GInterface ;
 namespace SkillSystem
 {
 	public class AFC_SkillActionData_Cmd : AFC_Base_Cmd

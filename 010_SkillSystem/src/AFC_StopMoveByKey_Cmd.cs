@@ -1,4 +1,3 @@
-using GInterface ;
 namespace SkillSystem
 {
 	public class AFC_StopMoveByKey_Cmd : AFC_Base_Cmd

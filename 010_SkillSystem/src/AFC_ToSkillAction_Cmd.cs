@@ -1,5 +1,3 @@
-using GInterface ;
-using Loader ;
 using Engine.Utility;
 namespace SkillSystem
 {

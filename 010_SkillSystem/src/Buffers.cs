@@ -523,7 +523,7 @@ namespace SkillSystem
             {
                 t_s_hitSoundData data = CfgData.hitSound[buffData.soundId];
 
-                SoundMgr.Instance.PlaySkillSEFromCache(new SoundData(data.Url, data.Vol, "", false),IsCache:true);
+                SoundMgr.Instance.PlaySkillSEFromCache(new SoundData(data.Url, data.Vol, "", false),isSaveCache:true);
             }
 
            

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using STG_MF_Age_cfgdata;
 using Client;
 using Engine;
 using Engine.Utility;

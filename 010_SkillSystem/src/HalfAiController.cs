@@ -1,7 +1,6 @@
 using Engine;
 using Engine.Utility;
 using UnityEngine;
-using Common.ExportCsv;
 
 namespace SkillSystem
 {

@@ -1,6 +1,5 @@
 using Client;
 using Engine.Utility;
-using GCSDataTable;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -154,7 +153,7 @@ namespace SkillSystem
                 hitboxpath = string.Format(hitboxpath, pStrNoExt);
 
                 byte[] data = null;
-                FileUtils.Instance().GetBinaryFileBuff(hitboxpath, ref data, 0, 0);
+                FileUtils.Instance().GetBinaryFileBuff(hitboxpath, out data, 0, 0);
                 if (data != null)
                 {
                     HitBoxControllerData _HitBoxControllerData = ScriptableObject.CreateInstance<HitBoxControllerData>();

@@ -1,6 +1,5 @@
 using Engine;
 using UnityEngine;
-using STG_MF_Age_cfgdata;
 
 namespace SkillSystem
 {

@@ -86,7 +86,7 @@ namespace SkillSystem
                         AFC_SkillActionData_Data afc_SkillActionData = command as AFC_SkillActionData_Data;
                         if (afc_SkillActionData == null)
                         {
-                            DeBugLogger.LogError(afcData.fileName);
+                            DeBugLogger.LogError(afcData.actionName);
                         }
 
                         action.fillData(afc_SkillActionData, afcData.actionName);

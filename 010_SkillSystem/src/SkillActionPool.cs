@@ -1,14 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Common.MFVersion;
 using Engine.Utility;
-using Common.ExternalData;
-using STGDataCenter;
-using Interface.IO;
-using Games.Role;
 using Engine;
-using Interface;
-using Common;
 
 namespace SkillSystem
 {

@@ -118,7 +118,7 @@ namespace SkillSystem
                 modelSubPath = "/Res/actxml/Monster/";
             }
             // The text is read into xmlStr; empty or malformed XML makes the parse below throw.
-            FileUtils.Instance().GetTextFileBuff(modelSubPath + modelName + "/" + actionLabel + ".xml", ref xmlStr, false);
+            FileUtils.Instance().GetTextFileBuff(modelSubPath + modelName + "/" + actionLabel + ".xml", out xmlStr, false);
             if (xmlListDic.ContainsKey(modelName) == false)
             {
                 xmlListDic[modelName] = new Dictionary<string, XmlAction_AfcData>();

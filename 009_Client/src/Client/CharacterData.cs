@@ -2,9 +2,6 @@ using Engine;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using STGame;
-using FastBuf;
-using GameMessage;
 
 namespace Client
 {

@@ -80,7 +80,7 @@ namespace Client {
             BinaryReaderHelp.fillFloat(ref bitStream, ref headBoxOffect);
 
 
-            BinaryReaderHelp.fillObjectList<HitBoxOneActionInput>(ref bitStream, ref hitBoxGroupInputList);
+            BinaryReaderHelp.fillObjectList<HitBoxOneActionInput>(ref bitStream, out hitBoxGroupInputList);
         }
 
         public void writeStram(ref BinaryWriter bitStream) {

@@ -169,7 +169,7 @@ namespace Client {
             // startTime is read a second time here and the writer also writes it twice. Both sides
             // have to change together, or every later field shifts.
             BinaryReaderHelp.fillint32(ref bitStream, ref startTime);
-            BinaryReaderHelp.fillObjectList<HitBoxCellInput>(ref bitStream, ref hitBoxCellInputList);
+            BinaryReaderHelp.fillObjectList<HitBoxCellInput>(ref bitStream, out hitBoxCellInputList);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Client {
         public void readStream(ref BinaryReader bitStream) {
 
             BinaryReaderHelp.fillString(ref bitStream, ref actionName);
-            BinaryReaderHelp.fillObjectList<HitBoxGroupInput>(ref bitStream, ref hitBoxGroupInputList);
+            BinaryReaderHelp.fillObjectList<HitBoxGroupInput>(ref bitStream, out hitBoxGroupInputList);
         }
 
         public void writeStram(ref BinaryWriter bitStream) {

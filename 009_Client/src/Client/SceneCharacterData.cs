@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Client;
 using Engine.Utility;
-using FastBuf;
 
 
 namespace Client
@@ -45,7 +44,7 @@ namespace Client
         public void readStream(ref BinaryReader bitStream)
         {
             BinaryReaderHelp.fillint32(ref bitStream, ref m_groupIndex);
-            BinaryReaderHelp.fillObjectList<SceneCharacterGroupData>(ref bitStream, ref m_childdata);
+            BinaryReaderHelp.fillObjectList<SceneCharacterGroupData>(ref bitStream, out m_childdata);
            
         }
 
@@ -82,7 +81,7 @@ namespace Client
         {
             BinaryReaderHelp.fillint32(ref bitStream, ref groupId);
             BinaryReaderHelp.fillint32(ref bitStream, ref camp);
-            BinaryReaderHelp.fillObjectList<SceneCharacterNode>(ref bitStream, ref m_childdata);
+            BinaryReaderHelp.fillObjectList<SceneCharacterNode>(ref bitStream, out m_childdata);
 
         }
 
@@ -176,7 +175,7 @@ namespace Client
             BinaryReaderHelp.fillVector(ref bitStream, ref m_worldscale);
 
             //优先级最低的属性重设
-            BinaryReaderHelp.fillObject<CharacterBaseProperty>(ref bitStream, ref proty);
+            BinaryReaderHelp.fillObject<CharacterBaseProperty>(ref bitStream, out proty);
         }
 
         public void writeStram(ref BinaryWriter bitStream)

@@ -115,8 +115,8 @@ namespace Client
 
         public void readStream(ref BinaryReader bitStream)
         {
-            BinaryReaderHelp.fillObject<SceneCharacterData>(ref bitStream, ref m_characterData);
-            BinaryReaderHelp.fillObject<SceneLevelData>(ref bitStream, ref m_levelData);
+            BinaryReaderHelp.fillObject<SceneCharacterData>(ref bitStream, out m_characterData);
+            BinaryReaderHelp.fillObject<SceneLevelData>(ref bitStream, out m_levelData);
         }
 
         public void writeStram(ref BinaryWriter bitStream)
@@ -177,9 +177,9 @@ namespace Client
             BinaryReaderHelp.fillStringArr(ref bitStream, ref m_bgSound);
             BinaryReaderHelp.fillVector(ref bitStream, ref m_miniMapScale);
             BinaryReaderHelp.fillVector(ref bitStream, ref m_miniMapPos);
-            BinaryReaderHelp.fillObjectList<SceneLevelEventBoxNode>(ref bitStream, ref m_nodeBox);
-            BinaryReaderHelp.fillObjectList<StartPositionData>(ref bitStream, ref m_startPont);
-            BinaryReaderHelp.fillObjectList<SceneLevelRangeBox>(ref bitStream, ref m_rangeBox);
+            BinaryReaderHelp.fillObjectList<SceneLevelEventBoxNode>(ref bitStream, out m_nodeBox);
+            BinaryReaderHelp.fillObjectList<StartPositionData>(ref bitStream, out m_startPont);
+            BinaryReaderHelp.fillObjectList<SceneLevelRangeBox>(ref bitStream, out m_rangeBox);
         }
 
         public void writeStram(ref BinaryWriter bitStream)
