@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine (host engine): colliders (their world box, and a ray test against it) and a
-// character controller that moves without collisions.
+// character controller that moves through everything but lands on the top of a box collider below it.
+using System.Linq;
+
 namespace UnityEngine
 {
 	public class Collider : Component
@@ -75,7 +77,7 @@ namespace UnityEngine
 		public Mesh sharedMesh { get; set; }
 	}
 
-	public enum CollisionFlags { None = 0 }
+	public enum CollisionFlags { None = 0, Below = 4 }
 
 	public class CharacterController : Collider
 	{
@@ -84,12 +86,32 @@ namespace UnityEngine
 		public float height { get; set; } = 2f;
 		public float slopeLimit { get; set; } = 45f;
 		public float stepOffset { get; set; } = 0.3f;
-		public bool isGrounded => false;
+		public bool isGrounded { get; private set; }
 		internal override Bounds LocalBox => new Bounds(center, new Vector3(radius * 2, Mathf.Max(height, radius * 2), radius * 2));
+		// A move down that would take the capsule's foot through the top of an enabled box under it
+		// (one no higher than stepOffset above the foot) stops on that top, and then it is grounded.
 		public CollisionFlags Move(Vector3 motion)
 		{
-			transform.position += motion;
-			return CollisionFlags.None;
+			Vector3 pos = transform.position + motion;
+			isGrounded = false;
+			if (enabled && motion.y <= 0)
+			{
+				float foot = center.y - height * 0.5f, from = transform.position.y + foot + stepOffset, to = pos.y + foot;
+				foreach (GameObject g in GameObject.s_All)
+				{
+					if (g == gameObject || !g.activeInHierarchy) continue;
+					foreach (BoxCollider box in g.m_Components.OfType<BoxCollider>())
+					{
+						Bounds b = box.bounds;
+						if (!box.enabled || b.max.y > from || b.max.y < to || pos.x < b.min.x || pos.x > b.max.x || pos.z < b.min.z || pos.z > b.max.z) continue;
+						to = b.max.y;
+						isGrounded = true;
+					}
+				}
+				if (isGrounded) pos.y = to - foot;
+			}
+			transform.position = pos;
+			return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
 		}
 	}
 

@@ -25,6 +25,7 @@ namespace Engine
         IMaterial CreateMaterial(ref String strMaterial, LoadFinishDelegate callBack, System.Object custumParam = null);
         ITexture CreateTexture(ref String strTextureName, string objName, LoadFinishDelegate callBack, System.Object custumParam = null, TaskPriority ePriority = TaskPriority.TaskPriority_Normal, string textureName = "");
 
+        IScene EnterScene(ref String strMapConfig, ILoadSceneCallback callback = null);
         IScene GetActiveScene();
     }
 }
