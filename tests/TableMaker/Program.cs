@@ -37,9 +37,10 @@ static class TableMaker
 			new t_s_character { CharId = 2000 + lv, CharModelID = 2, Level = lv, Live = 400 + 40 * (lv - 1), Attack = 40 + 4 * (lv - 1), Dps = 32 + 3 * (lv - 1), name = "mst_001" },
 		}).ToArray());
 
-		// CharType 0 loads Character/<ResObj>.txt, 1 loads Monster/<ResObj>.txt.
+		// CharType 0 loads Character/<ResObj>.txt, 1 loads Monster/<ResObj>.txt; the team-coloured hero
+		// loads its <ResObj>_red descriptor in any camp but the player's.
 		Write(CfgEnumKey.t_s_charModel, x => x.charModelID,
-			Model(1, "hero_001", 0, new[] { 20101, 20102 }, speed: 4f, radius: 0.5f, bodySize: 2, ai: "ai_hero", attackTime: 1000, attPriority: 1),
+			Model(1, "hero_001", 0, new[] { 20101, 20102 }, speed: 4f, radius: 0.5f, bodySize: 2, ai: "ai_hero", attackTime: 1000, attPriority: 1, teamColor: 1),
 			Model(2, "mst_001", 1, new[] { 20201 }, speed: 3f, radius: 0.4f, bodySize: 1, ai: "ai_monster", attackTime: 1200, attPriority: 2));
 
 		Write(CfgEnumKey.t_s_skill, x => x.SkillID,
@@ -112,10 +113,10 @@ static class TableMaker
 	static t_s_config Config(int id, string name, string value, string module) =>
 		new t_s_config { Id = id, ConfigName = name, ConfigValue = value, Description = name, SubordinateModule = module };
 
-	static t_s_charModel Model(int id, string name, int charType, int[] skills, float speed, float radius, int bodySize, string ai, int attackTime, int attPriority) =>
+	static t_s_charModel Model(int id, string name, int charType, int[] skills, float speed, float radius, int bodySize, string ai, int attackTime, int attPriority, int teamColor = 0) =>
 		new t_s_charModel { charModelID = id, ShowModelName = name, ResObj = name, modelName = name, FlyModelName = new string[0], CharType = charType, Scale = 1f,
 			MonsterName = name, Icon = "icon_" + name, Speed = speed, FindPath = 1, LiveGroove = 1, HealthBar = 1, BodySize = bodySize, ModelRadius = radius,
-			SkillIdList = skills, aiModel = ai, attackTime = attackTime, isHatred = 1, attPriorityType = attPriority, attMonsterType = 1,
+			SkillIdList = skills, aiModel = ai, teamColor = teamColor, attackTime = attackTime, isHatred = 1, attPriorityType = attPriority, attMonsterType = 1,
 			patorlingViewRadius = 6f, patorlingViewAngle = 120f, charWarningViewRadius = 8f, warningViewRadius = 8f, traceDistance = 12f, Message = "",
 			SumDicRange = 5, SumDicRangeEf = "XuanZe01", SumDicRangeEf_Fail = "XuanZe03", SumRangeEf = "XuanZe02", SumRangeEf_Fail = "XuanZe04" };
 

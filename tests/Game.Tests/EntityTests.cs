@@ -1,0 +1,78 @@
+using System;
+using Client;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Player")]
+    public class EntityTests : IDisposable
+    {
+        public void Dispose() => Battle.Clear();
+
+        [Fact]
+        public void AnEntityWalksToAPointJumpsLandsAndComesBackFromItsPool()
+        {
+            Battle battle = Battle.Start();
+            string model = "Monster/mst_001.txt";
+            IEntity e = battle.entities.CreateEntity(ref model, ColliderCheckType.Capsule, null, false, true);
+            e.AddCommpent(EntityCommpent.NavMeshCorrect);
+            e.AddCommpent(EntityCommpent.AniplayControl);
+            e.SetData(new CharacterData());
+            e.setHitBox(new Vector3(0, 1, 0));
+            var events = (GEventDispatcher)e.GetCommpent(EntityCommpent.Dispacher);
+            int ended = 0, landed = 0;
+            events.addEventListener(EventType_Entity.Move_End, ev => ended++);
+            events.addEventListener(EventType_Entity.Jump_To_Ground, ev => landed++);
+
+            e.OnMessage(EntityMessage.MSG_MOVE_TO, new Move { m_target = new Vector3(3, 0, 4), m_speed = 5 });
+            PlayerLoop.Step(29);
+            Assert.Equal(0, ended);
+            Assert.True((bool)e.OnMessage(EntityMessage.ENTITY_CMD_IS_MOVE));
+            PlayerLoop.Step(2);
+            Assert.Equal(1, ended);
+            Assert.Equal(new Vector3(3, 0, 4), e.GetPos());
+
+            e.OnMessage(EntityMessage.EM_JUMP, new Jump { upPow = 6, acceleratedupPow = -20 });
+            PlayerLoop.Step(10);
+            Assert.True((bool)e.OnMessage(EntityMessage.GetAir));
+            Assert.True(e.GetPos().y > 0.5f);
+            PlayerLoop.Step(10);
+            Assert.Equal(1, landed);
+            Assert.False((bool)e.OnMessage(EntityMessage.GetAir));
+            Assert.Equal(0, e.GetPos().y, 3);
+
+            battle.entities.RemoveEntity(e);
+            Assert.False(e.GetTransForm().gameObject.activeSelf);
+            IEntity again = battle.entities.CreateEntity(ref model, ColliderCheckType.Capsule, null, false, true);
+            Assert.Same(e, again);
+            Assert.True(again.GetTransForm().gameObject.activeInHierarchy);
+            battle.entities.RemoveEntity(again);
+        }
+    
+        [Fact]
+        public void UnitsSpawnFromTheTablesAsTheirKindWithTheirStatsAndTheEnemyModel()
+        {
+            ICharacterSystem units = Battle.Start().characters;
+            IObjView hero = units.CreateCharacterByCFGData(1001, CtrlType.CT_HAND, true, -1, null, 1);
+            IObjView rival = units.CreateCharacterByCFGData(1002, CtrlType.CT_AI, false, -1, null, 2);
+            IObjView monster = units.CreateCharacterByCFGData(2001, CtrlType.CT_AI);
+            foreach (IObjView unit in new[] { hero, rival, monster })
+                unit.getSkillPart().initSkillCDandCombo();
+            PlayerLoop.Step();
+
+            Assert.IsType<CharacterSystem.Character>(hero);
+            Assert.IsType<CharacterSystem.Monster>(monster);
+            Assert.Same(hero, units.getMainCharacter());
+            Assert.Equal((1200, 1200, 120, 4f, 1), (hero.charData.HpMax.Number, hero.charData.HpCur.Number, hero.charData.Attack.Number, hero.charData.moveSpeed, hero.camp));
+            Assert.Equal((1325, 132, 2), (rival.charData.HpMax.Number, rival.charData.Attack.Number, rival.camp));
+            Assert.Equal((400, 3f, 2, BodySize.small), (monster.charData.HpCur.Number, monster.charData.moveSpeed, monster.camp, monster.charData.bodySize));
+            Assert.Equal("Character/hero_001.txt", hero.getEntity().strEntityName);
+            Assert.Equal("Character/hero_001_red.txt", rival.getEntity().strEntityName);
+            Assert.Equal("Monster/mst_001.txt", monster.getEntity().strEntityName);
+            Assert.StartsWith("hero_001_red_", rival.getEntity().GetTransForm().name);
+            Assert.Equal(1, units.getCampMonsterCount(2));
+            Assert.Same(monster, units.getCharacterByPvpId(monster.charData.pvpId));
+        }
+    }
+}
