@@ -55,7 +55,7 @@ namespace Game.Tests
                 foreach (TextAsset ta in www.assetBundle.LoadAllAssets<TextAsset>())
                     rs.addRenderObjDesc(ta.text);
             });
-            rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common") });
+            rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common"), new EffectPack("Suoding01", "fx_common") });
             XmlActionManager.instance.init();
             HitBoxDataSystem.ins.init();
             PlayerLoop.Step();

@@ -74,5 +74,38 @@ namespace Game.Tests
             Assert.Equal(1, units.getCampMonsterCount(2));
             Assert.Same(monster, units.getCharacterByPvpId(monster.charData.pvpId));
         }
+    
+        // A unit of the tables placed at a point, facing a yaw, ready as the battle spawns it.
+        static IObjView Place(ICharacterSystem units, int charId, int camp, float x, float z, float yaw = 0, bool mine = false)
+        {
+            IObjView unit = units.CreateCharacterByCFGData(charId, CtrlType.CT_AI, mine, -1, null, camp);
+            unit.getSkillPart().initSkillCDandCombo();
+            unit.getEntity().OnMessage(EntityMessage.SetPos, new Vector3(x, 0, z));
+            unit.setMoveDir(yaw);
+            unit.changeDirByMoveDir();
+            return unit;
+        }
+
+        [Fact]
+        public void AUnitFindsTheNearestEnemyInItsSectorAndRadiusByItsPriority()
+        {
+            ICharacterSystem units = Battle.Start().characters;
+            IObjView hero = Place(units, 1001, 1, 0, 0, mine: true);
+            IObjView ally = Place(units, 2001, 1, -0.5f, 0);
+            Place(units, 2001, 2, 0, 3);
+            IObjView near = Place(units, 2001, 2, 0.5f, 2);
+            Place(units, 2001, 2, 0, -1.5f);
+            Place(units, 2001, 2, 0, 9);
+            IObjView rival = Place(units, 1002, 2, 4, 0, yaw: 270);
+
+            Assert.Same(near, units.getTarget(hero, 5, 45, true));
+            Assert.Same(near, hero.target);
+            Assert.NotNull(near.getEntity().GetTransForm().Find("Suoding01"));
+            // The rival hero takes monsters first: the monster behind the player's hero, not the hero.
+            Assert.Same(ally, units.getTarget(rival, 5, 45, true));
+            Assert.Null(units.getTarget(hero, 1.5f, 45, true));
+            Assert.Null(hero.target);
+            Assert.Null(near.getEntity().GetTransForm().Find("Suoding01"));
+        }
     }
 }
