@@ -1,5 +1,6 @@
 using System;
 using Client;
+using SkillSystem;
 using UnityEngine;
 using Xunit;
 
@@ -106,6 +107,34 @@ namespace Game.Tests
             Assert.Null(units.getTarget(hero, 1.5f, 45, true));
             Assert.Null(hero.target);
             Assert.Null(near.getEntity().GetTransForm().Find("Suoding01"));
+        }
+    
+        [Fact]
+        public void AHitUnitIsHurtAndRecoversAndAKilledOneDiesAndGoes()
+        {
+            ICharacterSystem units = Battle.Start().characters;
+            IObjView hero = Place(units, 1001, 1, 0, 0, mine: true);
+            IObjView monster = Place(units, 2001, 2, 0, 2, yaw: 180);
+            monster.getSkillPart().doActionSkillByLabel("Stand", 0, false);
+            CharacterData hitter = hero.charData;
+            var blow = new HitBoxGroupInput { powerX = 2, powerXAspeed = -8 };
+
+            HitTestSystem.doHitSynOne(ref hitter, ref monster, blow, true, new Vector3(0, 1, 2), 180, 150, 0);
+            Assert.Equal(250, monster.charData.HpCur.Number);
+            Assert.Equal((int)CharState.HURT, monster.GetCurStateID());
+            Assert.Equal("Hurt_01", monster.getSkillPart().currentSkillAction().actionLabel);
+            PlayerLoop.Step(15);
+            Assert.Equal((int)CharState.NORMAL, monster.GetCurStateID());
+            Assert.True(monster.getEntity().GetPos().z > 2.1f);
+
+            HitTestSystem.doHitSynOne(ref hitter, ref monster, blow, true, new Vector3(0, 1, 2), 180, 250, 0);
+            Assert.Equal((int)CharState.DEAD, monster.GetCurStateID());
+            PlayerLoop.Step(30);
+            Assert.Contains(monster, units.getAllMonsterList());
+            PlayerLoop.Step(30);
+            Assert.DoesNotContain(monster, units.getAllMonsterList());
+            Assert.Null(monster.charData);
+            Assert.Equal(0, units.getCampMonsterCount(2));
         }
     }
 }
