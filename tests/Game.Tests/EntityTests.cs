@@ -11,17 +11,24 @@ namespace Game.Tests
     {
         public void Dispose() => Battle.Clear();
 
-        [Fact]
-        public void AnEntityWalksToAPointJumpsLandsAndComesBackFromItsPool()
+        // A monster's entity standing on the map's floor, as units have theirs.
+        static IEntity Body(Battle battle, out GEventDispatcher events)
         {
-            Battle battle = Battle.Start();
             string model = "Monster/mst_001.txt";
             IEntity e = battle.entities.CreateEntity(ref model, ColliderCheckType.Capsule, null, false, true);
             e.AddCommpent(EntityCommpent.NavMeshCorrect);
             e.AddCommpent(EntityCommpent.AniplayControl);
             e.SetData(new CharacterData());
             e.setHitBox(new Vector3(0, 1, 0));
-            var events = (GEventDispatcher)e.GetCommpent(EntityCommpent.Dispacher);
+            events = (GEventDispatcher)e.GetCommpent(EntityCommpent.Dispacher);
+            return e;
+        }
+
+        [Fact]
+        public void AnEntityWalksToAPointJumpsLandsAndComesBackFromItsPool()
+        {
+            Battle battle = Battle.Start();
+            IEntity e = Body(battle, out GEventDispatcher events);
             int ended = 0, landed = 0;
             events.addEventListener(EventType_Entity.Move_End, ev => ended++);
             events.addEventListener(EventType_Entity.Jump_To_Ground, ev => landed++);
@@ -45,12 +52,42 @@ namespace Game.Tests
 
             battle.entities.RemoveEntity(e);
             Assert.False(e.GetTransForm().gameObject.activeSelf);
+            string model = "Monster/mst_001.txt";
             IEntity again = battle.entities.CreateEntity(ref model, ColliderCheckType.Capsule, null, false, true);
             Assert.Same(e, again);
             Assert.True(again.GetTransForm().gameObject.activeInHierarchy);
             battle.entities.RemoveEntity(again);
         }
     
+        // Rules the hurt states rest on: a paused body keeps its place until resumed, and a jump
+        // during a walk holds Move_End back until the landing, which ends the walk too.
+        [Fact]
+        public void APausedBodyStaysAndAWalkCutByAJumpEndsOnceOnLanding()
+        {
+            Battle battle = Battle.Start();
+            IEntity e = Body(battle, out GEventDispatcher events);
+            int ended = 0;
+            events.addEventListener(EventType_Entity.Move_End, ev => ended++);
+            e.OnMessage(EntityMessage.EM_MOVE, new Move { m_dir = 90, m_speed = 3 });
+            PlayerLoop.Step(5);
+            e.OnMessage(EntityMessage.EntityCommand_Moving);
+            Vector3 held = e.GetPos();
+            PlayerLoop.Step(5);
+            Assert.Equal(held, e.GetPos());
+            e.OnMessage(EntityMessage.EntityCommand_ResumeMoving);
+            PlayerLoop.Step(5);
+            Assert.Equal(1f, e.GetPos().x, 3);
+
+            e.OnMessage(EntityMessage.EM_JUMP, new Jump { upPow = 6, acceleratedupPow = -20 });
+            PlayerLoop.Step(1);
+            e.OnMessage(EntityMessage.ENTITY_CMD_STOPMOVE);
+            Assert.Equal(0, ended);
+            PlayerLoop.Step(20);
+            Assert.Equal(1, ended);
+            Assert.False((bool)e.OnMessage(EntityMessage.ENTITY_CMD_IS_MOVE));
+            battle.entities.RemoveEntity(e);
+        }
+
         [Fact]
         public void UnitsSpawnFromTheTablesAsTheirKindWithTheirStatsAndTheEnemyModel()
         {
@@ -135,6 +172,33 @@ namespace Game.Tests
             Assert.DoesNotContain(monster, units.getAllMonsterList());
             Assert.Null(monster.charData);
             Assert.Equal(0, units.getCampMonsterCount(2));
+        }
+    
+        // The branches of a hit: one that cannot break the unit only costs HP, a dead unit is no
+        // longer a target, and blows on a dead one change nothing.
+        [Fact]
+        public void AnUnbreakingHitOnlyCostsHpAndADeadUnitIsNoTargetAndStaysDead()
+        {
+            ICharacterSystem units = Battle.Start().characters;
+            IObjView hero = Place(units, 1001, 1, 0, 0, mine: true);
+            IObjView monster = Place(units, 2001, 2, 0, 2, yaw: 180);
+            IObjView other = Place(units, 2001, 2, 0, 3, yaw: 180);
+            monster.getSkillPart().doActionSkillByLabel("Stand", 0, false);
+            CharacterData hitter = hero.charData;
+            var blow = new HitBoxGroupInput();
+
+            HitTestSystem.doHitSynOne(ref hitter, ref monster, blow, false, Vector3.zero, 180, 100, 0);
+            Assert.Equal((300, (int)CharState.NORMAL, "Stand"), (monster.charData.HpCur.Number, monster.GetCurStateID(), monster.getSkillPart().currentSkillAction().actionLabel));
+
+            HitTestSystem.doHitSynOne(ref hitter, ref monster, blow, true, Vector3.zero, 180, 300, 0);
+            Assert.Same(other, units.getTarget(hero, 5, 45, true));
+            PlayerLoop.Step(10);
+            HitTestSystem.doHitSynOne(ref hitter, ref monster, blow, true, Vector3.zero, 180, 300, 0);
+            Assert.Equal((int)CharState.DEAD, monster.GetCurStateID());
+            Assert.Equal("HurtUp_01", monster.getSkillPart().currentSkillAction().actionLabel);
+            PlayerLoop.Step(60);
+            Assert.Null(monster.charData);
+            Assert.Equal(1, units.getCampMonsterCount(2));
         }
     }
 }
