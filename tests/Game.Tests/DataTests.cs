@@ -1,6 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Tasks;
+using Client;
 using com.star.light.proto.player;
+using Engine;
 using UnityEngine;
 using Xunit;
 
@@ -244,6 +249,47 @@ namespace Game.Tests
             mail.deleteAllNoAttachMails();
             mail.getMailResult(new PropertyMsg { param_1 = NetType.C_DELETE_ALL_MAIL });
             Assert.Equal(3, mail.myEmailItemList.Single().mailId);
+        }
+            // The unit's own controller, with the messages it is sent written down.
+        class Listening : IController
+        {
+            public readonly IController ctrl;
+            public readonly List<(MessageCode, object)> got = new List<(MessageCode, object)>();
+            public Listening(IController ctrl) { this.ctrl = ctrl; }
+            public int Id => ctrl.Id;
+            public CtrlType type => ctrl.type;
+            public bool isFollow => ctrl.isFollow;
+            public bool isMoveList => ctrl.isMoveList;
+            public void OnMessage(MessageCode code, object p1 = null, object p2 = null, object p3 = null) { got.Add((code, p1)); ctrl.OnMessage(code, p1, p2, p3); }
+            public void Release() => ctrl.Release();
+            public void Update(float dt) => ctrl.Update(dt);
+            public void resiveInput(bool isDown, string keycode) => ctrl.resiveInput(isDown, keycode);
+        }
+
+        [Fact]
+        public void ActStateFightingAsABehaviourTaskSendsTheSkillSelectWhileItsUnitFightsAMovedTarget()
+        {
+            ICharacterSystem units = Battle.Start().characters;
+            IObjView unit = units.CreateCharacterByCFGData(2001, CtrlType.CT_AI, false, -1, null, 2);
+            IObjView enemy = units.CreateCharacterByCFGData(1001, CtrlType.CT_AI, true, -1, null, 1);
+            enemy.getEntity().OnMessage(EntityMessage.SetPos, new Vector3(0, 0, 3));
+            unit.getSkillPart().initSkillCDandCombo();
+            unit.getSkillPart().doActionSkillByLabel("Stand", 0, false);
+            PlayerLoop.Step();
+            FieldInfo ctrlField = unit.getSkillPart().GetType().GetField("Ctrl", BindingFlags.NonPublic | BindingFlags.Instance);
+            var ctrl = new Listening(unit.getSkillPart().getCtrl());
+            ctrlField.SetValue(unit.getSkillPart(), ctrl);
+            var task = new ActStateFighting { Owner = unit.getEntity().GetTransForm().gameObject.AddComponent<Behavior>() };
+            task.OnAwake();
+
+            Assert.Equal(TaskStatus.Failure, task.OnUpdate());
+            unit.target = enemy;
+            unit.charData.aiState = AIState.Fight;
+            Assert.Equal(TaskStatus.Success, task.OnUpdate());
+            unit.targetPoint = enemy.getEntity().GetPos();
+            Assert.Equal(TaskStatus.Success, task.OnUpdate());
+
+            Assert.Equal(new[] { (MessageCode.MSG_FSM_SELECT_SKILL, (object)new Vector3(0, 0, 3)) }, ctrl.got);
         }
     }
 }

@@ -40,6 +40,8 @@ namespace Engine.Utility
             UnityPath_TemporaryCache = 4,
             // A file under the packaged StreamingAssets folder itself (the UI's big images), not its platform folder.
             StreamingAssets = 5,
+            // The app's own content: its platform assets (ClientGlobal's start files).
+            APP_CONTENT_PATH = UnityPath_PlatformAssets,
         }
 
         /// <summary>
