@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Client;
+using Engine;
+using Engine.Utility;
+using SkillSystem;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Player")]
+    public class SkillTests : IDisposable
+    {
+        // What ClientGlobal (004, not in the build yet) holds: the systems, made by their creators.
+        class Global : IClientGlobal
+        {
+            public IEntity MainPlayer { get; set; }
+            public ISkillSystem GetSkillSystem() => SkillSystemCreator.CreateSkillSystem(this);
+            public IEntitySystem GetEntitySystem() => EntitySystem.EntitySystemCreator.CreateEntitySystem(this);
+            public ICharacterSystem GetCharacterSystem() => CharacterSystem.CharacterSystemCreator.CreateCharacterSystem(this);
+            public IHitTestSystem GetHitSystem() => HitTestSystemCreator.CreateHitTestSystem(this);
+            public IEntity GetMainPlayer() => MainPlayer;
+            public bool IsMainPlayer(IEntity ent) => MainPlayer == ent;
+        }
+
+        // ClientGlobal's frame calls.
+        class Frames : MonoBehaviour
+        {
+            internal Global g;
+            void Update()
+            {
+                g.GetEntitySystem().Update(Time.deltaTime);
+                g.GetCharacterSystem().Update(Time.deltaTime);
+            }
+            void LateUpdate()
+            {
+                g.GetHitSystem().LaterUpdate(Time.deltaTime);
+                g.GetCharacterSystem().DelCharacter();
+            }
+        }
+
+        static readonly Global g = new Global();
+        readonly List<IObjView> made = new List<IObjView>();
+        readonly StringWriter log = new StringWriter();
+        readonly TextWriter stderr = Console.Error;
+
+        // The start as ClientGlobal.Init and initEffectOutputList do it, after the tables.
+        public SkillTests()
+        {
+            TablesTests.StartGame();
+            Console.SetError(log);
+            SkillActionLib.init();
+            SkillActionDataLib.init();
+            ComboConditionLib.init();
+            IRenderSystem rs = RareEngine.Instance().GetRenderSystem();
+            FileUtils.Instance().LoadURLPathType("monsterconfig.unity3d", (www, p) =>
+            {
+                foreach (TextAsset ta in www.assetBundle.LoadAllAssets<TextAsset>())
+                    rs.addRenderObjDesc(ta.text);
+            });
+            rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common") });
+            FileUtils.Instance().LoadURLPathType("iOS", (www, p) => RareEngine.Instance().abManifest = www.assetBundle.LoadAsset<AssetBundleManifest>("AssetBundleManifest"));
+            PlayerLoop.Step();
+            string map = "map/map_002.map";
+            rs.EnterScene(ref map);
+            int loaded = 0;
+            XmlActionManager.instance.init(() => loaded++);
+            HitBoxDataSystem.ins.init(() => loaded++);
+            new GameObject("client").AddComponent<Frames>().g = g;
+            PlayerLoop.Step(4);
+            Assert.Equal(2, loaded);
+            Assert.NotNull(rs.GetActiveScene());
+        }
+
+        public void Dispose()
+        {
+            foreach (IObjView o in made) g.GetCharacterSystem().RemoveCharacter(o);
+            g.GetCharacterSystem().DelCharacter();
+            Console.SetError(stderr);
+            Console.Error.Write(log);
+        }
+
+        IObjView Make(int charId, CtrlType ctrl, int camp, Vector3 pos)
+        {
+            IObjView o = g.GetCharacterSystem().CreateCharacterByCFGData(charId, ctrl, false, -1, null, camp);
+            o.getSkillPart().initSkillCDandCombo();
+            o.getEntity().OnMessage(EntityMessage.SetPos, pos);
+            made.Add(o);
+            PlayerLoop.Step();
+            return o;
+        }
+
+        static SkillAction Current(IObjView o) => (SkillAction)o.getSkillPart().currentSkillAction();
+        static bool Playing(IObjView o, string clip) => o.getEntity().GetTransForm().GetComponentInChildren<Animation>().IsPlaying(clip);
+
+        [Fact]
+        public void AnActionFiresItsCommandsOnTheirFramesThenGoesToTheLoopingStand()
+        {
+            XmlAction_AfcData data = XmlActionManager.instance.getAfcData("hero_001", "Attack_01");
+            Assert.Equal((0.8f, 7), (data.length, data.trackList.Count));
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+
+            hero.getSkillPart().doActionSkillByLabel("Attack_01");
+            SkillAction attack = Current(hero);
+            Assert.Equal((24f, 1), (attack.totalFrame, attack.actionType));
+            Assert.Equal(new[] { 0, 3, 6, 9, 15, 24 }, attack.frameFunctionsMap.Keys.OrderBy(k => k));
+            Assert.True(Playing(hero, "attack01"));
+            // The first frame after the start stays at frame 0; frame n runs at step n + 1.
+            PlayerLoop.Step(4);
+            Assert.Equal((3f, Vector3.zero), (attack.frameCount, hero.getEntity().GetPos()));
+            Assert.Null(GameObject.Find("fx_hit"));
+            // From frame 3 a forward move at 3 a second (0.1 a frame), stopped at frame 9; the
+            // effect at frame 6, 1 up and 1 ahead of where the hero then is.
+            PlayerLoop.Step(3);
+            Assert.Equal(new Vector3(0, 1, 1.3f), GameObject.Find("fx_hit").transform.position);
+            PlayerLoop.Step(17);
+            Assert.Equal(0.6f, hero.getEntity().GetPos().z, 3);
+            Assert.Equal((23f, "attack01"), (attack.frameCount, Playing(hero, "attack01") ? "attack01" : ""));
+
+            // Frame 24 goes to Stand, which loops: frame 29 then 0 again.
+            PlayerLoop.Step();
+            SkillAction stand = Current(hero);
+            Assert.Equal(("Stand", 0f), (stand.actionLabel, stand.frameCount));
+            Assert.True(Playing(hero, "stand"));
+            PlayerLoop.Step(30);
+            Assert.Equal(29f, stand.frameCount);
+            PlayerLoop.Step(2);
+            Assert.Same(stand, Current(hero));
+            Assert.Equal(0f, stand.frameCount);
+            Assert.Equal(1, SkillActionPool.instance.ItemCount("hero_001@Attack_01"));
+        }
+    }
+}
