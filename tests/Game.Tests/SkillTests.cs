@@ -52,6 +52,7 @@ namespace Game.Tests
         {
             TablesTests.StartGame();
             Console.SetError(log);
+            RareEngine.Instance().RegisterKey(ref GlobalData.keyCodeList);
             SkillActionLib.init();
             SkillActionDataLib.init();
             ComboConditionLib.init();
@@ -64,8 +65,10 @@ namespace Game.Tests
             rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common") });
             FileUtils.Instance().LoadURLPathType("iOS", (www, p) => RareEngine.Instance().abManifest = www.assetBundle.LoadAsset<AssetBundleManifest>("AssetBundleManifest"));
             PlayerLoop.Step();
+            // A map once: after a reset has destroyed its objects it can no longer be left.
             string map = "map/map_002.map";
-            rs.EnterScene(ref map);
+            if (rs.GetActiveScene() == null)
+                rs.EnterScene(ref map);
             int loaded = 0;
             XmlActionManager.instance.init(() => loaded++);
             HitBoxDataSystem.ins.init(() => loaded++);
@@ -79,18 +82,34 @@ namespace Game.Tests
         {
             foreach (IObjView o in made) g.GetCharacterSystem().RemoveCharacter(o);
             g.GetCharacterSystem().DelCharacter();
+            // The pools outlive the scene that the next test's reset destroys: empty them, as a
+            // battle's end does.
+            g.GetEntitySystem().Clear();
+            SkillActionPool.instance.Clear(true);
             Console.SetError(stderr);
             Console.Error.Write(log);
         }
 
         IObjView Make(int charId, CtrlType ctrl, int camp, Vector3 pos)
         {
+            // As ShowSoldier makes its units: created, standing, then its skills and controller.
             IObjView o = g.GetCharacterSystem().CreateCharacterByCFGData(charId, ctrl, false, -1, null, camp);
+            o.getSkillPart().doActionSkillByLabel(ProjectActionLabel.STAND);
             o.getSkillPart().initSkillCDandCombo();
             o.getEntity().OnMessage(EntityMessage.SetPos, pos);
             made.Add(o);
             PlayerLoop.Step();
             return o;
+        }
+
+        // A key pressed for a frame, as the input manager reports it to the app and the app to
+        // the hero's controller.
+        static void Tap(IObjView o, KeyCode key)
+        {
+            o.getSkillPart().getCtrl().OnMessage(MessageCode.MessageCode_KeyDown, key);
+            PlayerLoop.Step();
+            o.getSkillPart().getCtrl().OnMessage(MessageCode.MessageCode_KeyUp, key);
+            PlayerLoop.Step();
         }
 
         static SkillAction Current(IObjView o) => (SkillAction)o.getSkillPart().currentSkillAction();
@@ -131,6 +150,27 @@ namespace Game.Tests
             Assert.Same(stand, Current(hero));
             Assert.Equal(0f, stand.frameCount);
             Assert.Equal(1, SkillActionPool.instance.ItemCount("hero_001@Attack_01"));
+        }
+    
+        [Fact]
+        public void KeysMakeCombosThatStartTheirActionsOnlyInsideTheCancelWindow()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_HAND, 1, Vector3.zero);
+
+            // J down is "j(KD)=0-0": Attack_01 from Stand (its cancel limit 0 is below Attack_01's 1).
+            Tap(hero, KeyCode.J);
+            SkillAction attack = Current(hero);
+            Assert.Equal(("Attack_01", 1f), (attack.actionLabel, attack.frameCount));
+            Assert.True(hero.getSkillPart().chkSkillisCding("Attack_01"));
+            // Y released is "y(KU)=0-0", Skill_01; Attack_01 cannot be cancelled before frame 15.
+            Tap(hero, KeyCode.Y);
+            Assert.Same(attack, Current(hero));
+            PlayerLoop.Step(11);
+            Assert.Equal(14f, attack.frameCount);
+            Tap(hero, KeyCode.Y);
+            Assert.Equal("Skill_01", Current(hero).actionLabel);
+            Assert.True(Playing(hero, "skill01"));
+            Assert.Equal("", log.ToString());
         }
     }
 }
