@@ -172,5 +172,49 @@ namespace Game.Tests
             Assert.True(Playing(hero, "skill01"));
             Assert.Equal("", log.ToString());
         }
+    
+        [Fact]
+        public void TheAiStartedByItsMessagePicksASkillInRangeAndOffCooldown()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            IObjView foe = Make(1001, CtrlType.CT_AI, 2, new Vector3(0, 0, 2.4f));
+            // The AI tree's part: on its start it finds a target and casts the skill picked.
+            var picks = new List<int>();
+            GEventDispatcher.callback ai = e =>
+            {
+                var obj = (IObjView)e.data;
+                g.GetCharacterSystem().getTarget(obj, obj.charData.warningViewRadius, 180, true);
+                int id = obj.getSkillPart().getNoCDSkillId();
+                picks.Add(id);
+                if (id != -1)
+                    obj.getSkillPart().UseSKillByActionLabel(CfgData.skill[id].ActionLabel);
+            };
+            EventManager.addListener(BattleEventType.AI_START_ONE, ai);
+            try
+            {
+                IController ctrl = hero.getSkillPart().getCtrl();
+                // 2.4 away less the foe's radius 0.5: in reach of Attack_01 (2) and Skill_01 (3).
+                for (int i = 0; i < 3; i++)
+                    ctrl.OnMessage(MessageCode.AI_START_ONCE, "ai_hero");
+                Assert.Same(foe, hero.target);
+                Assert.Equal(new[] { 20101, 20102 }, picks.Take(2).OrderBy(id => id));
+                Assert.Equal(-1, picks[2]);
+                Assert.Equal(CfgData.skill[picks[1]].ActionLabel, Current(hero).actionLabel);
+
+                // After Attack_01's 1 s cooldown: out of its reach nothing, in reach Attack_01.
+                PlayerLoop.Step(31);
+                foe.getEntity().OnMessage(EntityMessage.SetPos, hero.getEntity().GetPos() + new Vector3(0, 0, 2.6f));
+                ctrl.OnMessage(MessageCode.AI_START_ONCE);
+                foe.getEntity().OnMessage(EntityMessage.SetPos, hero.getEntity().GetPos() + new Vector3(0, 0, 2.4f));
+                ctrl.OnMessage(MessageCode.AI_START_ONCE);
+                Assert.Equal(new[] { -1, 20101 }, picks.Skip(3));
+                Assert.Equal(("Attack_01", "ai_hero"), (Current(hero).actionLabel, hero.charData.aiName));
+            }
+            finally
+            {
+                EventManager.removeListener(BattleEventType.AI_START_ONE, ai);
+            }
+            Assert.Equal("", log.ToString());
+        }
     }
 }
