@@ -216,5 +216,44 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
+    
+        [Fact]
+        public void AnAttackBoxOverlappingAHurtBoxInItsFramesLandsAHit()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            IObjView near = Make(1001, CtrlType.CT_AI, 2, new Vector3(0, 0, 1.5f));
+            IObjView far = Make(1001, CtrlType.CT_AI, 2, new Vector3(3, 0, 1.5f));
+            // The battle's part: each hit sent is applied as the server would confirm it.
+            var sent = new List<object[]>();
+            GEventDispatcher.callback battle = e =>
+            {
+                var a = (object[])e.data;
+                sent.Add(a);
+                HitTestSystem.doHitSyn((int)a[0], (int)a[1], (string)a[2], (string)a[3], (int)a[4], (List<SynHitData>)a[5]);
+            };
+            EventManager.addListener(BattleEventType.BATTLE_SYN_HIT, battle);
+            try
+            {
+                hero.getSkillPart().UseSKillByActionLabel("Attack_01");
+                // The blade box, 1 ahead and 1.5 long, meets the near one's body from frame 6.
+                PlayerLoop.Step(6);
+                Assert.Empty(sent);
+                PlayerLoop.Step(7);
+                object[] hit = Assert.Single(sent);
+                Assert.Equal((hero.charData.pvpId, 0, "hero_001", "Attack_01"), ((int)hit[0], (int)hit[1], (string)hit[2], (string)hit[3]));
+                SynHitData bearer = Assert.Single((List<SynHitData>)hit[5]);
+                // Attack_01's AttackNum at level 1, hit level 1.
+                Assert.Equal((near.charData.pvpId, 100, true), (bearer.bearerId, bearer.HitList[0].synBearHp.Number, bearer.HitList[0].isHit));
+                Assert.Equal((1100, 1200), (near.charData.HpCur.Number, far.charData.HpCur.Number));
+                // The group struck the near one once for this run of the action.
+                PlayerLoop.Step(5);
+                Assert.Single(sent);
+            }
+            finally
+            {
+                EventManager.removeListener(BattleEventType.BATTLE_SYN_HIT, battle);
+            }
+            Assert.Equal("", log.ToString());
+        }
     }
 }
