@@ -255,5 +255,41 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
+    
+        [Fact]
+        public void ABuffChangesItsStatsTicksOnItsIntervalAndEndsOnExpiry()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            CharacterData cd = hero.charData;
+            var removed = new List<object>();
+            GEventDispatcher.callback gone = e => removed.Add(e.data);
+            EventManager.addListener(BattleEventType.BUFF_REMOVE_EVENT, gone);
+            try
+            {
+                // Poison: Attack -20% of 120, 50 HP every second, for 3 s (ticks at 1, 2 and 3 s; the
+                // 3 s run out a frame later, 90 steps of 1/30 s summing to just under 3).
+                Assert.True(hero.getSkillPart().addBuffer(2));
+                BufferManager buffs = ((SkillPart)hero.getSkillPart()).buffM;
+                Assert.Equal((96, 1200), (cd.Attack.Number, cd.HpCur.Number));
+                PlayerLoop.Step(29);
+                Assert.Equal(1200, cd.HpCur.Number);
+                PlayerLoop.Step();
+                Assert.Equal(1150, cd.HpCur.Number);
+                PlayerLoop.Step(30);
+                Assert.Equal((1100, 96), (cd.HpCur.Number, cd.Attack.Number));
+                Assert.NotNull(buffs.getBufferByBuffId(2));
+                PlayerLoop.Step(30);
+                Assert.Equal((1050, 96), (cd.HpCur.Number, cd.Attack.Number));
+                PlayerLoop.Step();
+                Assert.Equal((1050, 120), (cd.HpCur.Number, cd.Attack.Number));
+                Assert.Null(buffs.getBufferByBuffId(2));
+                Assert.Single(removed);
+            }
+            finally
+            {
+                EventManager.removeListener(BattleEventType.BUFF_REMOVE_EVENT, gone);
+            }
+            Assert.Equal("", log.ToString());
+        }
     }
 }

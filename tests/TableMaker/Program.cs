@@ -51,7 +51,11 @@ static class TableMaker
 		Write(CfgEnumKey.t_s_buffData, x => x.buffId,
 			new t_s_buffData { buffId = 1, buffName = "War Cry", BuffTargetType = 0, BuffIcon = "buff_001", type = 1, info = "Attack +15%", icon = 1,
 				EffectId = 1, soundId = 1, buffCategory = 1, TriggerRatio = 10000, liftTime = 5000, interval = 0,
-				movePoint = -1, AttackSpeed = -1, bodyScale = -1, AttackPer = 1500 });
+				movePoint = -1, AttackSpeed = -1, bodyScale = -1, AttackPer = 1500 },
+			// Poison: attack -20% and 50 HP lost every 1000 ms, for 3000 ms; no effect or sound.
+			new t_s_buffData { buffId = 2, buffName = "Poison", BuffTargetType = 1, BuffIcon = "buff_002", type = 2, info = "Attack -20%, -50 HP a second", icon = 2,
+				buffCategory = 2, TriggerRatio = 10000, liftTime = 3000, interval = 1000, hpValue = -50,
+				movePoint = -1, AttackSpeed = -1, bodyScale = -1, AttackPer = -2000 });
 		Write(CfgEnumKey.t_s_hitEffectData, x => x.EffectId,
 			new t_s_hitEffectData { EffectId = 1, EffectUrl = "buff_attack_s", EffectUrlMedium = "buff_attack_m", EffectUrlBig = "buff_attack_b", BindBone = "", EffSize = 1f, LifeTime = 5f });
 		Write(CfgEnumKey.t_s_hitSoundData, x => x.soundId,
