@@ -291,5 +291,32 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
+    
+        // Faults in the rules the jobs rest on.
+
+        [Fact]
+        public void AFollowerReAimsAtItsTargetAsTheTargetMoves()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            IObjView foe = Make(1001, CtrlType.CT_AI, 2, new Vector3(0, 0, 6));
+            hero.target = foe;
+            hero.getSkillPart().getCtrl().OnMessage(MessageCode.FollowStar, foe.getEntity().GetPos());
+            SkillAction run = Current(hero);
+            Assert.Equal("Run", run.actionLabel);
+            PlayerLoop.Step(6);
+            Assert.True(hero.getEntity().GetPos().z > 0.5f);
+            // Re-aimed within 0.2 s: the run's move turned at once (EM_SETDIRFAST answered), not at
+            // the run's next loop.
+            foe.getEntity().OnMessage(EntityMessage.SetPos, new Vector3(6, 0, 6));
+            PlayerLoop.Step(7);
+            Assert.Equal(new Vector3(6, 0, 6), hero.targetPoint);
+            Vector3 at = hero.getEntity().GetPos();
+            PlayerLoop.Step();
+            Vector3 step = hero.getEntity().GetPos() - at;
+            Assert.True(step.x > 0 && Math.Abs(step.x - step.z) < 0.05f);
+            Assert.Same(run, Current(hero));
+            Assert.Equal(13f, run.frameCount);
+            Assert.Equal("", log.ToString());
+        }
     }
 }
