@@ -32,7 +32,7 @@ namespace SkillSystem
         /// <summary>
         /// The timed events of the action live in these tracks, not on the action itself.
         /// </summary>
-        public List<XmlTrack_AfcData> trackList;
+        public List<XmlTrack_AfcData> trackList = new List<XmlTrack_AfcData>();
         public List<string> SoundSEList;
         public List<string> SkillEffectList;
     }

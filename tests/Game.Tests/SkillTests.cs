@@ -318,5 +318,15 @@ namespace Game.Tests
             Assert.Equal(13f, run.frameCount);
             Assert.Equal("", log.ToString());
         }
+    
+        [Fact]
+        public void AnActionTheModelLacksIsLoggedAndBuiltEmpty()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            // Sent to a point, a hero walks; hero_001 has no Walk.
+            hero.getSkillPart().getCtrl().OnMessage(MessageCode.MovePointStar, new Vector3(0, 0, 3));
+            Assert.Contains("modelName :hero_001actionLabel :Walk", log.ToString());
+            Assert.Equal(("Walk", 0f), (Current(hero).actionLabel, Current(hero).totalFrame));
+        }
     }
 }
