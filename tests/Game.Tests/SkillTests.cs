@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Client;
 using Engine;
-using Engine.Utility;
 using SkillSystem;
 using UnityEngine;
 using Xunit;
@@ -14,78 +13,19 @@ namespace Game.Tests
     [Collection("Player")]
     public class SkillTests : IDisposable
     {
-        // What ClientGlobal (004, not in the build yet) holds: the systems, made by their creators.
-        class Global : IClientGlobal
-        {
-            public IEntity MainPlayer { get; set; }
-            public ISkillSystem GetSkillSystem() => SkillSystemCreator.CreateSkillSystem(this);
-            public IEntitySystem GetEntitySystem() => EntitySystem.EntitySystemCreator.CreateEntitySystem(this);
-            public ICharacterSystem GetCharacterSystem() => CharacterSystem.CharacterSystemCreator.CreateCharacterSystem(this);
-            public IHitTestSystem GetHitSystem() => HitTestSystemCreator.CreateHitTestSystem(this);
-            public IEntity GetMainPlayer() => MainPlayer;
-            public bool IsMainPlayer(IEntity ent) => MainPlayer == ent;
-        }
-
-        // ClientGlobal's frame calls.
-        class Frames : MonoBehaviour
-        {
-            internal Global g;
-            void Update()
-            {
-                g.GetEntitySystem().Update(Time.deltaTime);
-                g.GetCharacterSystem().Update(Time.deltaTime);
-            }
-            void LateUpdate()
-            {
-                g.GetHitSystem().LaterUpdate(Time.deltaTime);
-                g.GetCharacterSystem().DelCharacter();
-            }
-        }
-
-        static readonly Global g = new Global();
-        readonly List<IObjView> made = new List<IObjView>();
+        readonly Battle battle;
         readonly StringWriter log = new StringWriter();
         readonly TextWriter stderr = Console.Error;
 
-        // The start as ClientGlobal.Init and initEffectOutputList do it, after the tables.
         public SkillTests()
         {
-            TablesTests.StartGame();
+            battle = Battle.Start();
             Console.SetError(log);
-            RareEngine.Instance().RegisterKey(ref GlobalData.keyCodeList);
-            SkillActionLib.init();
-            SkillActionDataLib.init();
-            ComboConditionLib.init();
-            IRenderSystem rs = RareEngine.Instance().GetRenderSystem();
-            FileUtils.Instance().LoadURLPathType("monsterconfig.unity3d", (www, p) =>
-            {
-                foreach (TextAsset ta in www.assetBundle.LoadAllAssets<TextAsset>())
-                    rs.addRenderObjDesc(ta.text);
-            });
-            rs.initEffectPack(new List<EffectPack> { new EffectPack("fx_aura", "fx_common"), new EffectPack("fx_hit", "fx_common") });
-            FileUtils.Instance().LoadURLPathType("iOS", (www, p) => RareEngine.Instance().abManifest = www.assetBundle.LoadAsset<AssetBundleManifest>("AssetBundleManifest"));
-            PlayerLoop.Step();
-            // A map once: after a reset has destroyed its objects it can no longer be left.
-            string map = "map/map_002.map";
-            if (rs.GetActiveScene() == null)
-                rs.EnterScene(ref map);
-            int loaded = 0;
-            XmlActionManager.instance.init(() => loaded++);
-            HitBoxDataSystem.ins.init(() => loaded++);
-            new GameObject("client").AddComponent<Frames>().g = g;
-            PlayerLoop.Step(4);
-            Assert.Equal(2, loaded);
-            Assert.NotNull(rs.GetActiveScene());
         }
 
         public void Dispose()
         {
-            foreach (IObjView o in made) g.GetCharacterSystem().RemoveCharacter(o);
-            g.GetCharacterSystem().DelCharacter();
-            // The pools outlive the scene that the next test's reset destroys: empty them, as a
-            // battle's end does.
-            g.GetEntitySystem().Clear();
-            SkillActionPool.instance.Clear(true);
+            Battle.Clear();
             Console.SetError(stderr);
             Console.Error.Write(log);
         }
@@ -93,11 +33,10 @@ namespace Game.Tests
         IObjView Make(int charId, CtrlType ctrl, int camp, Vector3 pos)
         {
             // As ShowSoldier makes its units: created, standing, then its skills and controller.
-            IObjView o = g.GetCharacterSystem().CreateCharacterByCFGData(charId, ctrl, false, -1, null, camp);
+            IObjView o = battle.characters.CreateCharacterByCFGData(charId, ctrl, false, -1, null, camp);
             o.getSkillPart().doActionSkillByLabel(ProjectActionLabel.STAND);
             o.getSkillPart().initSkillCDandCombo();
             o.getEntity().OnMessage(EntityMessage.SetPos, pos);
-            made.Add(o);
             PlayerLoop.Step();
             return o;
         }
@@ -137,7 +76,8 @@ namespace Game.Tests
             Assert.Equal(new Vector3(0, 1, 1.3f), GameObject.Find("fx_hit").transform.position);
             PlayerLoop.Step(17);
             Assert.Equal(0.6f, hero.getEntity().GetPos().z, 3);
-            Assert.Equal((23f, "attack01"), (attack.frameCount, Playing(hero, "attack01") ? "attack01" : ""));
+            Assert.Equal(23f, attack.frameCount);
+            Assert.True(Playing(hero, "attack01"));
 
             // Frame 24 goes to Stand, which loops: frame 29 then 0 again.
             PlayerLoop.Step();
@@ -149,9 +89,11 @@ namespace Game.Tests
             PlayerLoop.Step(2);
             Assert.Same(stand, Current(hero));
             Assert.Equal(0f, stand.frameCount);
-            Assert.Equal(1, SkillActionPool.instance.ItemCount("hero_001@Attack_01"));
+            // Attack_01 went back to its pool: the next one handed out.
+            Assert.Same(attack, SkillActionPool.instance.GetAction("hero_001@Attack_01"));
+            Assert.Equal("", log.ToString());
         }
-    
+
         [Fact]
         public void KeysMakeCombosThatStartTheirActionsOnlyInsideTheCancelWindow()
         {
@@ -172,7 +114,7 @@ namespace Game.Tests
             Assert.True(Playing(hero, "skill01"));
             Assert.Equal("", log.ToString());
         }
-    
+
         [Fact]
         public void TheAiStartedByItsMessagePicksASkillInRangeAndOffCooldown()
         {
@@ -183,7 +125,7 @@ namespace Game.Tests
             GEventDispatcher.callback ai = e =>
             {
                 var obj = (IObjView)e.data;
-                g.GetCharacterSystem().getTarget(obj, obj.charData.warningViewRadius, 180, true);
+                battle.characters.getTarget(obj, obj.charData.warningViewRadius, 180, true);
                 int id = obj.getSkillPart().getNoCDSkillId();
                 picks.Add(id);
                 if (id != -1)
@@ -216,7 +158,7 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
-    
+
         [Fact]
         public void AnAttackBoxOverlappingAHurtBoxInItsFramesLandsAHit()
         {
@@ -255,7 +197,7 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
-    
+
         [Fact]
         public void ABuffChangesItsStatsTicksOnItsIntervalAndEndsOnExpiry()
         {
@@ -291,7 +233,7 @@ namespace Game.Tests
             }
             Assert.Equal("", log.ToString());
         }
-    
+
         // Faults in the rules the jobs rest on.
 
         [Fact]
@@ -318,7 +260,7 @@ namespace Game.Tests
             Assert.Equal(13f, run.frameCount);
             Assert.Equal("", log.ToString());
         }
-    
+
         [Fact]
         public void AnActionTheModelLacksIsLoggedAndBuiltEmpty()
         {
