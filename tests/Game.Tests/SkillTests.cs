@@ -167,13 +167,13 @@ namespace Game.Tests
             IObjView far = Make(1001, CtrlType.CT_AI, 2, new Vector3(3, 0, 1.5f));
             // The battle's part: each hit sent is applied as the server would confirm it.
             var sent = new List<object[]>();
-            GEventDispatcher.callback battle = e =>
+            GEventDispatcher.callback server = e =>
             {
                 var a = (object[])e.data;
                 sent.Add(a);
                 HitTestSystem.doHitSyn((int)a[0], (int)a[1], (string)a[2], (string)a[3], (int)a[4], (List<SynHitData>)a[5]);
             };
-            EventManager.addListener(BattleEventType.BATTLE_SYN_HIT, battle);
+            EventManager.addListener(BattleEventType.BATTLE_SYN_HIT, server);
             try
             {
                 hero.getSkillPart().UseSKillByActionLabel("Attack_01");
@@ -193,7 +193,7 @@ namespace Game.Tests
             }
             finally
             {
-                EventManager.removeListener(BattleEventType.BATTLE_SYN_HIT, battle);
+                EventManager.removeListener(BattleEventType.BATTLE_SYN_HIT, server);
             }
             Assert.Equal("", log.ToString());
         }
@@ -255,7 +255,7 @@ namespace Game.Tests
             Vector3 at = hero.getEntity().GetPos();
             PlayerLoop.Step();
             Vector3 step = hero.getEntity().GetPos() - at;
-            Assert.True(step.x > 0 && Math.Abs(step.x - step.z) < 0.05f);
+            Assert.True(Vector3.Angle(step, new Vector3(6, 0, 6) - at) < 1);
             Assert.Same(run, Current(hero));
             Assert.Equal(13f, run.frameCount);
             Assert.Equal("", log.ToString());
