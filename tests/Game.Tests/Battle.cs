@@ -11,7 +11,7 @@ using UnityEngine;
 
 namespace Game.Tests
 {
-    // What ClientGlobal (004, not in the build yet) does for a battle: it makes the entity, skill,
+    // What ClientGlobal (004, which nothing starts yet) does for a battle: it makes the entity, skill,
     // character and hit-test systems through their creators (once a process, like the creators),
     // reads the model descriptors, skill actions and hit boxes, and drives the systems each frame.
     internal class Battle : IClientGlobal
