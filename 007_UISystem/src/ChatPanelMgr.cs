@@ -19,6 +19,12 @@ public class ChatPanelMgr
 	public object panel;
 	public bool guildChatShow;
 
+	/// <summary>
+	/// The manager of the chat panel that is open (from init to closePanel): the server's chat
+	/// reaches it (ChatCmd). Null while none is.
+	/// </summary>
+	public static ChatPanelMgr openMgr;
+
 	private ChatUiBase m_worldUi = new ChatUiBase();
 	private ChatUiBase m_guildUi = new ChatUiBase();
 	private ChatPrivateUi m_privateUi = new ChatPrivateUi();
@@ -30,6 +36,7 @@ public class ChatPanelMgr
 	public void init(object panel)
 	{
 		this.panel = panel;
+		openMgr = this;
 		ClientData.guildData.addEventListener(GuildData.INIT_DATA, guildDataInit);
 		guildDataInit(null);
 	}
@@ -42,6 +49,10 @@ public class ChatPanelMgr
 			isTape = false;
 		}
 		isPlay = false;
+		if (openMgr == this)
+		{
+			openMgr = null;
+		}
 		ClientData.guildData.removeEventListener(GuildData.INIT_DATA, guildDataInit);
 	}
 

@@ -53,14 +53,15 @@ public class GuideData : LuaEventListener
 	}
 
 	/// <summary>
-	/// The running step is sent with GuideSender.reqEndGuide, which comes into the build with NET
-	/// (README: left out); the server's answer calls doEndLogic.
+	/// The running step is sent with GuideSender.reqEndGuide; the server's answer (GuideCmd) calls
+	/// doEndLogic.
 	/// </summary>
 	public void reqEndLogic()
 	{
 		if (!isGuideDoing) {
 			return;
 		}
+		GuideSender.reqEndGuide(curGuide.guideID);
 	}
 
 	public void doEndLogic()

@@ -4,6 +4,7 @@ using System;
 using System.Reflection;
 using Client;
 using Engine;
+using Engine.Utility;
 
 /// <summary>
 /// Static hub for socket sends, the command registry and the shared HttpProxy.

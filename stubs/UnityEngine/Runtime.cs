@@ -66,6 +66,14 @@ namespace UnityEngine
 
 	public enum SystemLanguage { English = 10 }
 
+	// The device: this host, a desktop; its id is a hash of the host's name, its memory in MB.
+	public static class SystemInfo
+	{
+		public static string deviceUniqueIdentifier => Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))).ToLowerInvariant();
+		public static string deviceModel => "Desktop " + Environment.OSVersion.Platform;
+		public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >> 20);
+	}
+
 	// Kept as JSON in persistentDataPath/PlayerPrefs.json.
 	public static class PlayerPrefs
 	{
