@@ -16,6 +16,7 @@
 //  5176/5177/5178/5179 take all / delete all / take one / delete one -> 189 S_C_MAIL_RESULT
 //        PropertyMsg{param_1 request code, param_2 mailId, param_4 mails done, param_5 any done}
 //  9007 C_UPDATE_NOVICE PropertyMsg{param_1} -> 191 S_C_PLAYER_NOVICE PropertyMsg{param_1}
+//  5033 C_GUILD (no body)         -> 204 S_C_GUILD GetAllGuildMsg (no guild here: the player is in none, none to join)
 //  5185 C_FACEBOOK_CHECK -> 217, 5186 C_COMFIRM_FACEBOOK -> 222, 5187 C_INVITE -> 220,
 //  5188 C_INVITE_REWARD -> 221, 5189 C_FACEBOOK_BIND_REWARD -> 5189: FacebookMsg{rs 1 ok, 0 no,
 //        2 id bound to another player (5186 takes it over), state, inviteCount}
@@ -110,6 +111,7 @@ namespace GameServer
 					p.Novice = (int)In<PropertyMsg>(f).param_1;
 					s.Send(NetType.S_C_PLAYER_NOVICE, new PropertyMsg { param_1 = p.Novice });
 					break;
+				case NetType.C_GUILD: s.Send(NetType.S_C_GUILD, new GetAllGuildMsg()); break;
 				case NetType.C_FACEBOOK_CHECK:
 				case NetType.C_COMFIRM_FACEBOOK:
 				case NetType.C_INVITE:
