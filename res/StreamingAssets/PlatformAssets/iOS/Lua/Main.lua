@@ -50,3 +50,10 @@ function Confirm(msg, title, _, onEnter, onCancel, enterBtnTxt, cancelBtnTxt, en
 	print(("Confirm: [%s] %s [%s] [%s]"):format(title, msg, enterBtnTxt, cancelBtnTxt))
 	if onEnter then onEnter(enterPara) end
 end
+
+-- The mailbox, which the Lua UI keeps; the network's commands hand it the server's replies through
+-- these functions. A mail opened has no panel here.
+emailData = EmailData.New()
+function ReceiveMailList(msg) emailData:initData(msg) end
+function ReceiveMailResult(msg) emailData:getMailResult(msg) end
+function ReceiveMail(msg) print("ReceiveMail") end
