@@ -17,7 +17,7 @@ namespace Game.Tests
         // What the player does at start: a fresh scene with the start component on the root.
         static IRenderSystem StartGame()
         {
-            PlayerLoop.Reset();
+            TablesTests.FreshScene();
             new GameObject("root").AddComponent<GameStart>();
             return RareEngine.Instance().GetRenderSystem();
         }

@@ -37,7 +37,7 @@ namespace Game.Tests
 
         static void StartGame()
         {
-            PlayerLoop.Reset();
+            TablesTests.FreshScene();
             new GameObject("root").AddComponent<GameStart>();
         }
 

@@ -10,12 +10,14 @@ namespace Game.Tests
     [Collection("Player")]
     public class TablesTests
     {
-        // A fresh scene, and CfgData as a fresh process has it: a load that an earlier test's scene
-        // left unfinished keeps the old CfgData "loading" for good.
+        // A fresh scene, and CfgData and the render objects (cameras by name) as a fresh process has
+        // them: a load that an earlier test's scene left unfinished keeps the old CfgData "loading"
+        // for good, and a camera of a taken-apart scene would stand in for the new start's.
         internal static void FreshScene()
         {
             PlayerLoop.Reset();
             typeof(CfgData).GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(RareEngine).Assembly.GetType("Engine.RenderObjManager").GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         // The player's start: the app, then the tables (one a frame) and what follows them.
