@@ -8,29 +8,26 @@ namespace BehaviorDesigner.Runtime
 
 namespace BehaviorDesigner.Runtime.Tasks
 {
-	public enum TaskStatus { Inactive, Failure, Success, Running }
+	public enum TaskStatus { Failure = 1, Success = 2 }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class TaskDescriptionAttribute : Attribute
 	{
-		public readonly string Description;
-		public TaskDescriptionAttribute(string description) { Description = description; }
+		public TaskDescriptionAttribute(string description) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class TaskCategoryAttribute : Attribute
 	{
-		public readonly string Category;
-		public TaskCategoryAttribute(string category) { Category = category; }
+		public TaskCategoryAttribute(string category) { }
 	}
 
-	// A task owned by a Behavior component; its runner calls OnAwake once, OnStart, OnUpdate each
-	// tick, and OnReset.
+	// A task owned by a Behavior component; its runner calls OnAwake once, OnUpdate each tick, and
+	// OnReset.
 	public abstract class Task
 	{
 		public Behavior Owner { get; set; }
 		public virtual void OnAwake() { }
-		public virtual void OnStart() { }
 		public virtual TaskStatus OnUpdate() => TaskStatus.Success;
 		public virtual void OnReset() { }
 	}

@@ -1,6 +1,6 @@
 // Stand-in for DOTween (outside tween library): the ease type and callback type the tween wraps pass.
 namespace DG.Tweening
 {
-	public enum Ease { Unset, Linear }
+	public enum Ease { }
 	public delegate void TweenCallback();
 }

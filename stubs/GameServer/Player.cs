@@ -7,7 +7,7 @@ namespace GameServer
 	public class Account
 	{
 		public long Id;
-		public string Uid, Token = "";
+		public string Token = "";
 		public List<Player> Players = new List<Player>();
 	}
 

@@ -73,7 +73,7 @@ namespace GameServer
 		{
 			if (!Accounts.TryGetValue(uid, out var a))
 			{
-				a = Accounts[uid] = new Account { Uid = uid, Id = 10001 + Accounts.Count };
+				a = Accounts[uid] = new Account { Id = 10001 + Accounts.Count };
 				AccountsById[a.Id] = a;
 			}
 			return a;

@@ -188,8 +188,6 @@ return wrap, class, link, setmetatable({}, {__mode = 'v'}), {__gc = gc}, {__gc =
 			finally { lua.SetTop(top); }
 		}
 
-		public void DoFile(string fileName) => DoString(File.ReadAllText(fileName), "@" + fileName);
-
 		public LuaTable GetTable(string name) => lua.GetGlobal(name) == LuaType.Table ? new LuaTable(this, lua.Ref(LuaRegistry.Index)) : PopNull<LuaTable>();
 
 		public LuaFunction GetFunction(string name) => lua.GetGlobal(name) == LuaType.Function ? new LuaFunction(this, lua.Ref(LuaRegistry.Index)) : PopNull<LuaFunction>();

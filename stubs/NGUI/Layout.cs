@@ -119,7 +119,7 @@ public static class NGUITools
 // Draws the renderers of its object in front of or behind a widget.
 public class RenderQueueModifier : MonoBehaviour
 {
-	public enum RenderType { FRONT, BACK }
+	public enum RenderType { }
 	public UIWidget m_target;
 	public RenderType m_type;
 }

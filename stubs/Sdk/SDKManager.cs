@@ -2,9 +2,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Pay answers "unpaid": nothing is bought and nothing is credited, unless a test has approved the
-/// next payment (ApproveNextPay). login signs nobody in: its callback hears false at once. The ids
-/// stay empty until the login flow sets them.
+/// Pay answers "unpaid": nothing is bought and nothing is credited. login signs nobody in: its
+/// callback hears false at once. The ids stay empty until the login flow sets them.
 /// </summary>
 public class SDKManager
 {
@@ -20,12 +19,9 @@ public class SDKManager
 	public string m_uName = string.Empty;
 
 	/// <summary>
-	/// The last payment asked for (its recharge id, 0 before any) and whether it was paid.
+	/// The last payment asked for (its recharge id, 0 before any).
 	/// </summary>
 	public int lastPayRechargeID { get; private set; }
-	public bool lastPayPaid { get; private set; }
-
-	bool m_approveNext;
 
 	public static SDKManager Instance()
 	{
@@ -39,9 +35,7 @@ public class SDKManager
 	public void Pay(int rechargeID, string productId, int productCount, string sku)
 	{
 		lastPayRechargeID = rechargeID;
-		lastPayPaid = m_approveNext;
-		m_approveNext = false;
-		Debug.Log("SDKManager: pay " + productId + " x" + productCount + (lastPayPaid ? " paid (approved by a test)" : " unpaid"));
+		Debug.Log("SDKManager: pay " + productId + " x" + productCount + " unpaid");
 	}
 
 	public void login(LoginCallBack callBack)
@@ -50,13 +44,5 @@ public class SDKManager
 		{
 			callBack(false);
 		}
-	}
-
-	/// <summary>
-	/// Test hook: the next Pay counts as paid.
-	/// </summary>
-	internal void ApproveNextPay()
-	{
-		m_approveNext = true;
 	}
 }

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, ClampForever = 8 }
+	public enum WrapMode { Loop = 2, ClampForever = 8 }
 	public enum AnimationCullingType { AlwaysAnimate, BasedOnRenderers }
 
 	public class AnimationState

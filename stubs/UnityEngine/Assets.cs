@@ -24,7 +24,6 @@ namespace UnityEngine
 	public class TextAsset : Object
 	{
 		internal byte[] m_Bytes = new byte[0];
-		public byte[] bytes => m_Bytes;
 		public string text => Encoding.UTF8.GetString(m_Bytes).TrimStart('\uFEFF');
 		public override string ToString() => text;
 	}

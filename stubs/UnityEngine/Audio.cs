@@ -3,17 +3,16 @@ using System;
 
 namespace UnityEngine
 {
-	public enum AudioDataLoadState { Unloaded, Loading, Loaded, Failed }
+	public enum AudioDataLoadState { Loaded = 2 }
 
 	public class AudioClip : Object
 	{
 		float[] m_Data = new float[0];
 		int m_Channels = 1;
 		public int samples { get; private set; }
-		public int frequency { get; private set; }
 		public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream) =>
-			new AudioClip { name = name, samples = lengthSamples, m_Channels = channels, frequency = frequency, m_Data = new float[lengthSamples * channels] };
+			new AudioClip { name = name, samples = lengthSamples, m_Channels = channels, m_Data = new float[lengthSamples * channels] };
 		public bool GetData(float[] data, int offsetSamples)
 		{
 			int at = offsetSamples * m_Channels;
@@ -37,7 +36,6 @@ namespace UnityEngine
 		public float time { get; set; }
 		public void Play() { time = 0; }
 		public void Stop() { time = 0; }
-		public void Pause() { }
 		public void PlayOneShot(AudioClip c, float volumeScale) { }
 	}
 }

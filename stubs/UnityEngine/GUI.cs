@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine (host engine): immediate-mode GUI, drawing nothing.
 namespace UnityEngine
 {
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+	public enum FontStyle { }
 
 	public class GUIStyleState
 	{

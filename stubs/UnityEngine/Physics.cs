@@ -72,10 +72,7 @@ namespace UnityEngine
 		internal override Bounds LocalBox { get { Vector3 s = Vector3.one * radius * 2; s[direction] = Mathf.Max(height, radius * 2); return new Bounds(center, s); } }
 	}
 
-	public class MeshCollider : Collider
-	{
-		public Mesh sharedMesh { get; set; }
-	}
+	public class MeshCollider : Collider { }
 
 	public enum CollisionFlags { None = 0, Below = 4 }
 

@@ -17,15 +17,12 @@ namespace UnityEngine
 		public Material(Shader shader) { this.shader = shader; }
 		public Shader shader { get; set; }
 		public int renderQueue { get; set; } = -1;
-		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
 		public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
 		public void SetFloat(string n, float v) => m_Props[n] = v;
 		public float GetFloat(string n) => m_Props.TryGetValue(n, out object v) && v is float f ? f : 0f;
 		public void SetColor(string n, Color v) => m_Props[n] = v;
 		public Color GetColor(string n) => m_Props.TryGetValue(n, out object v) && v is Color c ? c : default;
 		public void SetVector(string n, Vector4 v) => m_Props[n] = v;
-		public void SetTexture(string n, Texture v) => m_Props[n] = v;
-		public Texture GetTexture(string n) => m_Props.TryGetValue(n, out object v) ? v as Texture : null;
 	}
 
 	public class Texture : Object { public int width; public int height; }
@@ -41,7 +38,6 @@ namespace UnityEngine
 	{
 		public Mesh mesh { get; set; }
 		public int subMeshIndex { get; set; }
-		public Matrix4x4 transform { get; set; }
 	}
 
 	public class Renderer : Component
@@ -70,7 +66,7 @@ namespace UnityEngine
 		public Transform[] bones { get; set; } = new Transform[0];
 	}
 
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2 }
 
 	public class Camera : Behaviour
 	{
@@ -106,7 +102,6 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public float intensity { get; set; } = 1f;
 		public float range { get; set; } = 10f;
-		public LightRenderMode renderMode { get; set; }
 	}
 
 	public class LightmapData

@@ -146,7 +146,7 @@ namespace UnityEngine
 	}
 
 	// No device: no touches, no keys, the mouse at (0,0) with no button down. Tests press and release
-	// keys and mouse buttons and set touches through the internal hooks; a press or release is seen
+	// keys and mouse buttons through the internal hooks; a press or release is seen
 	// by GetKeyDown/GetKeyUp until the end of the next frame (PlayerLoop.Step).
 	public static class Input
 	{
@@ -158,7 +158,6 @@ namespace UnityEngine
 			if (pressed ? s_Held.Add(key) : s_Held.Remove(key)) (pressed ? s_Down : s_Up).Add(key);
 		}
 		internal static void SetMouseButton(int button, bool pressed) => SetKey(KeyCode.Mouse0 + button, pressed);
-		internal static void SetTouches(params Touch[] touches) => s_Touches = touches;
 		internal static void EndFrame() { s_Down.Clear(); s_Up.Clear(); }
 
 		public static Vector3 mousePosition { get; internal set; }

@@ -57,7 +57,7 @@ namespace Game.Tests
 
             int inits = AndroidSdk.payInitCount;
             shop.Recharge(2);
-            Assert.Equal((inits + 1, 2, false, 30), (AndroidSdk.payInitCount, SDKManager.Instance().lastPayRechargeID, SDKManager.Instance().lastPayPaid, me.diamond));
+            Assert.Equal((inits + 1, 2, 30), (AndroidSdk.payInitCount, SDKManager.Instance().lastPayRechargeID, me.diamond));
         }
 
         static GuildMemberMsg Member(long id, string name) => new GuildMemberMsg { userId = id, name = name, rewardCup = 100 };
