@@ -169,9 +169,4 @@ public class GameStart : MonoBehaviour
         EventManager.removeListener(GlobalEventType.LOGIN_PLAYINFO_SUCCESS, OnPlayerInfo);
         SingletonT<ProtoUtil>.Instance.removeListener(NetType.S_C_SYNCHRONIZED_TIME, OnHeartbeat);
     }
-
-    void OnApplicationQuit()
-    {
-        RareApp.Instance().Release();
-    }
 }

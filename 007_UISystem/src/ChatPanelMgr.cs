@@ -13,10 +13,6 @@ public class ChatPanelMgr
 	public bool isPlay;
 	public bool voiceIsSending;
 
-	/// <summary>
-	/// The panel that shows the pages, as init was given it.
-	/// </summary>
-	public object panel;
 	public bool guildChatShow;
 
 	/// <summary>
@@ -35,7 +31,6 @@ public class ChatPanelMgr
 
 	public void init(object panel)
 	{
-		this.panel = panel;
 		openMgr = this;
 		ClientData.guildData.addEventListener(GuildData.INIT_DATA, guildDataInit);
 		guildDataInit(null);

@@ -10,7 +10,6 @@ using com.star.light.proto.player;
 public class EmailData : LuaEventListener
 {
 	public const string Get_All_Email_List = "Get_All_Email_List";
-	public const string Look_One_Email = "Look_One_Email";
 	public const string Get_One_Mail_Succeed = "Get_One_Mail_Succeed";
 	public const string Get_One_Mail_Failed = "Get_One_Mail_Failed";
 	public const string Get_New_Mails = "Get_New_Mails";

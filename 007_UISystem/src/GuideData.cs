@@ -12,8 +12,6 @@ using LuaInterface;
 public class GuideData : LuaEventListener
 {
 	public const string GUIDE_GUIDE_UPDATA = "GUIDE_GUIDE_UPDATA";
-	public const string Guide_summon_succeed = "Guide_summon_succeed";
-	public const string Guide_reset_onPress = "Guide_reset_onPress";
 
 	public enum GuideState
 	{

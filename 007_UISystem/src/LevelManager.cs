@@ -22,7 +22,7 @@ public class LevelManager
 
 	public BuildPosition byNodeIdBuildPosition(int nodeId)
 	{
-		return new BuildPosition(nodeId, levelData.m_nodeBox[nodeId].m_Position);
+		return new BuildPosition(levelData.m_nodeBox[nodeId].m_Position);
 	}
 
 	/// <summary>
@@ -30,12 +30,10 @@ public class LevelManager
 	/// </summary>
 	public class BuildPosition
 	{
-		public int m_nodeId;
 		public Vector3 m_worldPos;
 
-		public BuildPosition(int nodeId, Vector3 worldPos)
+		public BuildPosition(Vector3 worldPos)
 		{
-			m_nodeId = nodeId;
 			m_worldPos = worldPos;
 		}
 	}

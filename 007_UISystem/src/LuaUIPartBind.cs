@@ -1,13 +1,12 @@
 using UISystem;
 
 /// <summary>
-/// A named part of a LuaUIStage. A part is bound to the window's Lua view unless C# code takes it
-/// over with noBind().
+/// A named part of a LuaUIStage. C# code that takes a part over calls noBind(); nothing on this
+/// host binds parts to a Lua view, so there is nothing to undo.
 /// </summary>
 public class LuaUIPartBind
 {
 	public DisplayObject dis;
-	public bool isBind = true;
 
 	public LuaUIPartBind(DisplayObject dis)
 	{
@@ -16,6 +15,5 @@ public class LuaUIPartBind
 
 	public void noBind()
 	{
-		isBind = false;
 	}
 }

@@ -22,10 +22,6 @@ public class LuaUIStage : Widget
 	private ELuaUIStageState _stageState = ELuaUIStageState.PRE_INIT;
 	private Dictionary<string, LuaUIPartBind> _parts = new Dictionary<string, LuaUIPartBind>();
 
-	public LuaUIStage()
-	{
-	}
-
 	public ELuaUIStageState stageState
 	{
 		get { return _stageState; }

@@ -154,7 +154,6 @@ namespace Game.Tests
         {
             public bool complete;
             public void OnComplete() { complete = true; }
-            public void OnProgress(int nProgress) { }
         }
 
         [Fact]

@@ -3,6 +3,5 @@ namespace Engine
     public interface ILoadSceneCallback
     {
         void OnComplete();
-        void OnProgress(int nProgress);
     }
 }

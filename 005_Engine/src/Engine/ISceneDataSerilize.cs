@@ -1,16 +1,10 @@
-using System.IO;
-using UnityEngine;
-
 namespace Engine
 {
     /// <summary>
-    /// One section of a .map file: ExportData writes it under the editor's scene node and
-    /// readStream reads it back in the same order.
+    /// One section of a .map file; SceneConfig calls each section's ExportData and readStream
+    /// on the section's own class.
     /// </summary>
     public interface ISceneDataSerilize
     {
-        void readStream(Transform pNode, ref BinaryReader br);
-        void ExportData(Transform pNode, ref BinaryWriter br);
-        void Release();
     }
 }

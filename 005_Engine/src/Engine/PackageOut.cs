@@ -19,22 +19,15 @@ namespace Engine
 		const short START_FLAG = 0x71ab;
 
 		short _code;
-		long _toId;
-		int _extend1;
-		int _extend2;
 		byte[] _body = new byte[0];
 		byte[] _buff = null;
 
 		/// <summary>
-		/// toId and the two extends are kept with the packet; the 19-byte header has no place for
-		/// them.
+		/// toId and the two extends go nowhere: the 19-byte header has no place for them.
 		/// </summary>
 		public PackageOut (short code, long toId = 0, int extend1 = 0, int extend2 = 0)
 		{
 			_code = code;
-			_toId = toId;
-			_extend1 = extend1;
-			_extend2 = extend2;
 		}
 
 		public void writeBody (byte[] body)

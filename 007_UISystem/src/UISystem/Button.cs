@@ -5,8 +5,5 @@ namespace UISystem
     /// </summary>
     public class Button : DisplayObject
     {
-        public Button()
-        {
-        }
     }
 }

@@ -9,14 +9,8 @@ namespace UISystem
         public enum WidgetType
         {
             Normal = 0,
-            Popup = 1,
-            Tip = 2,
         }
 
         public WidgetType widgetType = WidgetType.Normal;
-
-        public Widget()
-        {
-        }
     }
 }

@@ -309,8 +309,6 @@ namespace Client
         ColliderCheckType_Wall = 1 << 1,
         ColliderCheckType_TerrainObj = 3,
         ColliderCheckType_DynamicObj = 4,
-        ColliderObjType_null = ColliderCheckType_null,
-        ColliderObjType_Wall = ColliderCheckType_Wall,
     }
     /// <summary>
     /// Implicit values starting from CharState_Normal = 0; keep the order if the numbers are
