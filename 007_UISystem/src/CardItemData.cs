@@ -10,9 +10,7 @@ public class CardItemData
 	public int cardNum;
 	public int cardLvl;
 	public string cardPos;
-	public int createTime;
 	public int addNum;
-	public int battleTime;
 	public t_s_card cardDB;
 
 	public CardItemData(CardMsg msg)
@@ -26,9 +24,7 @@ public class CardItemData
 		cardNum = msg.cardNum;
 		cardLvl = msg.cardLvl;
 		cardPos = msg.cardPos;
-		createTime = msg.createTime;
 		addNum = msg.addNum;
-		battleTime = msg.battleTime;
 		CfgData.card.TryGetValue(cardId, out cardDB);
 	}
 }
