@@ -52,8 +52,6 @@ namespace EntitySystem
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_STOPMOVE_NOEVENT, StopMoveNoEvent);
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_ChangeDir, ChangeDir);
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_IS_MOVE, IsMove);
-			// A move under way can be turned at once (its path set anew); else the caller starts one.
-			RegisterMessageDelegate(EntityMessage.EM_SETDIRFAST, IsMove);
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_IS_AIR, IsAir);
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_UPDATE_TARGET_POINT, changeTargetPoint);
 			RegisterMessageDelegate(EntityMessage.ENTITY_CMD_JUMP, Jump);

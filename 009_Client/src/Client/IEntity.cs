@@ -100,6 +100,8 @@ namespace Client
         MSG_MOVE_TO = EntityCommand_MoveTo,
         LinearMove = EntityCommand_MoveTo,
         ENTITY_CMD_IS_MOVE = EntityCommand_IsMove,
+        // A move under way can be turned at once (its path set anew); else the caller starts one.
+        EM_SETDIRFAST = EntityCommand_IsMove,
         ENTITY_CMD_IS_AIR = EntityCommand_IsAir,
         GetAir = EntityCommand_IsAir,
         ENTITY_CMD_STOPMOVE = EntityCommand_StopMove,
@@ -123,7 +125,6 @@ namespace Client
         EM_UNABLE_AI_MOVE = 28,
         EM_ENABLE_AI_MOVE = 29,
         EM_UNABLE_AI = 30,
-        EM_SETDIRFAST = 31,
         EM_ClearHurtTarget = 32,
         MSG_HIT = 33,           // a synced hit broke the bearer's armour; payload is the hit point
         MSG_IS_MONSTER = 34,
