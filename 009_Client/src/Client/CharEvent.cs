@@ -71,8 +71,8 @@ namespace Client
         //客户端接收服务器广播的关卡暗雷，由于事件驱动，服务器不需要通知客户端掉落物的飞行向量
         public static string Syn_DropItemTouch = "Syn_DropItemTouch";
         /// <summary>
-        /// 破甲：发给实体的消息，值同 EntityMessage.MSG_HIT (33)
+        /// 破甲：发给实体的消息 EntityMessage.MSG_HIT
         /// </summary>
-        public const int eBreak = 33;
+        public const int eBreak = (int)EntityMessage.MSG_HIT;
     }
 }
