@@ -46,7 +46,6 @@ public class GameStart : MonoBehaviour
     /// </summary>
     void StartNet()
     {
-        NET.Instance();
         if (NET.getCmd("SystemCmd") == null)
         {
             NET.Instance().init();
