@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Engine
 {
     /// <summary>
-    /// An effect placed on its own node. It lives for its life (times its loops; loop -1 is
-    /// endless) at its speed, or until one of its overJudge conditions fails; its linkers run each
+    /// An effect placed on its own node. It lives for its life (a life set by setLife is the whole
+    /// life; otherwise one cycle per loop, loop -1 endless) at its speed, or until one of its overJudge conditions fails; its linkers run each
     /// frame. With autoDestroy the render system removes it when it is over.
     /// </summary>
     public interface IEffectRenderObj
