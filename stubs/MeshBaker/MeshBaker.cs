@@ -22,12 +22,7 @@ public class MB2_TextureBaker : MonoBehaviour
 public class MB2_MeshBaker : MonoBehaviour
 {
 	public MB2_TextureBakeResults textureBakeResults;
-	readonly List<GameObject> m_Objs = new List<GameObject>();
-	public bool AddDeleteGameObjects(GameObject[] gos, GameObject[] deleteGOs)
-	{
-		if (gos != null) m_Objs.AddRange(gos);
-		if (deleteGOs != null) m_Objs.RemoveAll(g => System.Array.IndexOf(deleteGOs, g) >= 0);
-		return true;
-	}
+	// There is no mesh to combine: the objects handed over are not kept (nothing could read them).
+	public bool AddDeleteGameObjects(GameObject[] gos, GameObject[] deleteGOs) => true;
 	public void Apply() { }
 }
