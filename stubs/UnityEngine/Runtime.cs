@@ -151,7 +151,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly HashSet<KeyCode> s_Held = new HashSet<KeyCode>(), s_Down = new HashSet<KeyCode>(), s_Up = new HashSet<KeyCode>();
-		static Touch[] s_Touches = new Touch[0];
+		static readonly Touch[] s_Touches = new Touch[0];
 
 		internal static void SetKey(KeyCode key, bool pressed)
 		{
