@@ -34,9 +34,8 @@ public class GameObjectTools
     }
 
     /// <summary>
-    /// Makes go a button: a click calls callBack with a hub whose data is the given data, and a press
-    /// shrinks the button until it is let go. Calling it again on the same object replaces the data
-    /// and the handler.
+    /// Makes go a button: a click calls callBack with a hub whose data is the given data. Calling it
+    /// again on the same object replaces the data and the handler.
     /// </summary>
     public static UIEventHub SetBtnClickEffect(GameObject go, object data, UIEventHub.ClickCallBack callBack)
     {
