@@ -14,11 +14,10 @@ namespace Game.Tests
     [Collection("Player")]
     public class EngineTests
     {
-        // What the player does at start: a fresh scene with the start component on the root.
+        // The player's start (TablesTests.Boot), and the engine's render system.
         static IRenderSystem StartGame()
         {
-            TablesTests.FreshScene();
-            new GameObject("root").AddComponent<GameStart>();
+            TablesTests.Boot();
             return RareEngine.Instance().GetRenderSystem();
         }
 

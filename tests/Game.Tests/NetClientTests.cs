@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using Client;
 using com.star.light.proto.player;
 using Engine;
@@ -49,23 +47,12 @@ namespace Game.Tests
         // The player's start with the server list at listUrl.
         static void Boot(string listUrl)
         {
-            TablesTests.FreshScene();
             GameConfig.serverUrl = listUrl;
-            new GameObject("root").AddComponent<GameStart>();
+            TablesTests.Boot();
         }
 
-        // Runs frames until cond holds: the network answers in real time.
-        static bool StepUntil(Func<bool> cond)
-        {
-            var clock = Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < 10000)
-            {
-                PlayerLoop.Step();
-                if (cond()) return true;
-                Thread.Sleep(2);
-            }
-            return false;
-        }
+        // The login's steps run in real time: up to 10 s.
+        static bool StepUntil(Func<bool> cond) => NetworkTests.StepUntil(cond, 10000);
 
         // Booted with the stand-in's own list and logged in, with the player data in.
         void LogIn()

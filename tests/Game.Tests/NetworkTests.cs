@@ -35,21 +35,15 @@ namespace Game.Tests
             void onCardShow(object msg, PackageIn pkg) { got.Add((CardCmdMsg)msg); }
         }
 
-        static void StartGame()
-        {
-            TablesTests.FreshScene();
-            new GameObject("root").AddComponent<GameStart>();
-        }
-
-        // Runs frames until cond holds: the network answers in real time.
-        static bool StepUntil(Func<bool> cond)
+        // Runs frames until cond holds, for at most ms milliseconds: the network answers in real time.
+        internal static bool StepUntil(Func<bool> cond, int ms = 5000)
         {
             var clock = Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < 5000)
+            while (clock.ElapsedMilliseconds < ms)
             {
                 PlayerLoop.Step();
                 if (cond()) return true;
-                Thread.Sleep(5);
+                Thread.Sleep(2);
             }
             return false;
         }
@@ -68,7 +62,7 @@ namespace Game.Tests
         [Fact]
         public void ATcpLinkReportsItsServerClosingAndAConnectThatFails()
         {
-            StartGame();
+            TablesTests.Boot();
             var server = new GameServer.Server();
             server.Start(0, 0);
             var sink = new Sink();
@@ -97,7 +91,7 @@ namespace Game.Tests
         [Fact]
         public void AFrameSplitAcrossReadsArrivesWholeAndABadHeaderEndsTheLink()
         {
-            StartGame();
+            TablesTests.Boot();
             var peer = new TcpListener(IPAddress.Loopback, 0);
             peer.Start();
             var sink = new Sink();
@@ -132,7 +126,7 @@ namespace Game.Tests
         [Fact]
         public void AnHttpsPostIsAnsweredOnTheMainThread()
         {
-            StartGame();
+            TablesTests.Boot();
             var server = new GameServer.Server();
             server.Start(0, 0);
             var got = new List<(NetWorkError, string, object, int)>();
@@ -171,7 +165,7 @@ namespace Game.Tests
         [Fact]
         public void UdpLinkNumbersWhatItSendsAndDropsStalePackets()
         {
-            StartGame();
+            TablesTests.Boot();
             var sink = new Sink();
             NetWork.Instance().CreateNetLink(sink, null);
             using var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));

@@ -20,11 +20,17 @@ namespace Game.Tests
             typeof(RareEngine).Assembly.GetType("Engine.RenderObjManager").GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
-        // The player's start: the app, then the tables (one a frame) and what follows them.
-        internal static void StartGame()
+        // What the player does at start: a fresh scene with the start component on the root.
+        internal static void Boot()
         {
             FreshScene();
             new GameObject("root").AddComponent<GameStart>();
+        }
+
+        // The player's start: the app, then the tables (one a frame) and what follows them.
+        internal static void StartGame()
+        {
+            Boot();
             PlayerLoop.Step(20);
         }
 
