@@ -38,6 +38,7 @@ namespace Game.Tests
             client.characters.DelCharacter();
             client.entities.Clear();
             ClientGlobal.Instance().MainPlayer = null;
+            client.characters.setMainCharacter(null);
         }
     }
 }

@@ -30,10 +30,10 @@ namespace Game.Tests
             Console.Error.Write(log);
         }
 
-        IObjView Make(int charId, CtrlType ctrl, int camp, Vector3 pos)
+        IObjView Make(int charId, CtrlType ctrl, int camp, Vector3 pos, bool mine = false)
         {
             // As ShowSoldier makes its units: created, standing, then its skills and controller.
-            IObjView o = battle.characters.CreateCharacterByCFGData(charId, ctrl, false, -1, null, camp);
+            IObjView o = battle.characters.CreateCharacterByCFGData(charId, ctrl, mine, -1, null, camp);
             o.getSkillPart().doActionSkillByLabel(ProjectActionLabel.STAND);
             o.getSkillPart().initSkillCDandCombo();
             o.getEntity().OnMessage(EntityMessage.SetPos, pos);
@@ -41,13 +41,13 @@ namespace Game.Tests
             return o;
         }
 
-        // A key pressed for a frame, as the input manager reports it to the app and the app to
-        // the hero's controller.
-        static void Tap(IObjView o, KeyCode key)
+        // A key pressed for a frame on the device: the input manager reports it to the app, and the
+        // app to the main character's controller.
+        static void Tap(KeyCode key)
         {
-            o.getSkillPart().getCtrl().OnMessage(MessageCode.MessageCode_KeyDown, key);
+            Input.SetKey(key, true);
             PlayerLoop.Step();
-            o.getSkillPart().getCtrl().OnMessage(MessageCode.MessageCode_KeyUp, key);
+            Input.SetKey(key, false);
             PlayerLoop.Step();
         }
 
@@ -97,19 +97,19 @@ namespace Game.Tests
         [Fact]
         public void KeysMakeCombosThatStartTheirActionsOnlyInsideTheCancelWindow()
         {
-            IObjView hero = Make(1001, CtrlType.CT_HAND, 1, Vector3.zero);
+            IObjView hero = Make(1001, CtrlType.CT_HAND, 1, Vector3.zero, mine: true);
 
             // J down is "j(KD)=0-0": Attack_01 from Stand (its cancel limit 0 is below Attack_01's 1).
-            Tap(hero, KeyCode.J);
+            Tap(KeyCode.J);
             SkillAction attack = Current(hero);
             Assert.Equal(("Attack_01", 1f), (attack.actionLabel, attack.frameCount));
             Assert.True(hero.getSkillPart().chkSkillisCding("Attack_01"));
             // Y released is "y(KU)=0-0", Skill_01; Attack_01 cannot be cancelled before frame 15.
-            Tap(hero, KeyCode.Y);
+            Tap(KeyCode.Y);
             Assert.Same(attack, Current(hero));
             PlayerLoop.Step(11);
             Assert.Equal(14f, attack.frameCount);
-            Tap(hero, KeyCode.Y);
+            Tap(KeyCode.Y);
             Assert.Equal("Skill_01", Current(hero).actionLabel);
             Assert.True(Playing(hero, "skill01"));
             Assert.Equal("", log.ToString());
