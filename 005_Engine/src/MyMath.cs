@@ -13,7 +13,8 @@ public class MyMath
     public static Vector3 getSpeedA(float fSpeed, float fAngle)
     {
         double dRad = fAngle * Math.PI / 180.0;
-        return new Vector3(fSpeed * (float)Math.Cos(dRad), fSpeed * (float)Math.Sin(dRad), 0);
+        // Rounded so that right angles are exact: cos 90 is 6e-17 in doubles, not 0.
+        return new Vector3(fSpeed * (float)Math.Round(Math.Cos(dRad), 12), fSpeed * (float)Math.Round(Math.Sin(dRad), 12), 0);
     }
 
     /// <summary>

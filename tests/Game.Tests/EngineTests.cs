@@ -182,13 +182,16 @@ namespace Game.Tests
             Assert.True(sound.MusicMute);
         }
 
-        [Fact]
-        public void ShockShakesANodeThatComesBackToRest()
+        // Across (0) and up and down (90, no horizontal speed).
+        [Theory]
+        [InlineData(0)]
+        [InlineData(90)]
+        public void ShockShakesANodeThatComesBackToRest(float angle)
         {
             var node = new Node();
             var start = new Vector3(1, 2, 3);
             node.SetLocalPosition(start);
-            int id = ShockEffectSystem.shock(node, 500, 0, 0.5f);
+            int id = ShockEffectSystem.shock(node, 500, angle, 0.5f);
             float furthest = 0;
             for (int i = 0; i < 30; i++)
             {
