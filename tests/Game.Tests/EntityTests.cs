@@ -172,6 +172,18 @@ namespace Game.Tests
             Assert.DoesNotContain(monster, units.getAllMonsterList());
             Assert.Null(monster.charData);
             Assert.Equal(0, units.getCampMonsterCount(2));
+
+            // A killed hero hops, plays its Dead action, then goes.
+            IObjView biter = Place(units, 2001, 2, 0, 2, yaw: 180);
+            CharacterData bite = biter.charData;
+            hero.getSkillPart().doActionSkillByLabel("Stand", 0, false);
+            HitTestSystem.doHitSynOne(ref bite, ref hero, blow, true, new Vector3(0, 1, 0), 0, 1200, 0);
+            Assert.Equal((int)CharState.DEAD, hero.GetCurStateID());
+            PlayerLoop.Step(30);
+            Assert.Equal("Dead", hero.getSkillPart().currentSkillAction().actionLabel);
+            Assert.Contains(hero, units.getAllPlayerList());
+            PlayerLoop.Step(35);
+            Assert.DoesNotContain(hero, units.getAllPlayerList());
         }
     
         // The branches of a hit: one that cannot break the unit only costs HP, a dead unit is no
