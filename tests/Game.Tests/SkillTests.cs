@@ -226,6 +226,11 @@ namespace Game.Tests
                 Assert.Equal((1050, 120), (cd.HpCur.Number, cd.Attack.Number));
                 Assert.Null(buffs.getBufferByBuffId(2));
                 Assert.Single(removed);
+
+                // War Cry: Attack +15%, with its effect on the hero.
+                Assert.True(hero.getSkillPart().addBuffer(1));
+                Assert.Equal(138, cd.Attack.Number);
+                Assert.NotNull(hero.getEntity().GetTransForm().Find("buff_attack_m"));
             }
             finally
             {
