@@ -229,6 +229,11 @@ namespace EntitySystem
         public object OnMessage(EntityMessage cmd, object param = null)
         {
             object result = null;
+            // The entity answers this one itself, from its character's kind.
+            if (cmd == EntityMessage.MSG_IS_MONSTER)
+            {
+                return m_customData != null && m_customData.charType == CharacterType.Monster;
+            }
 			if (visual != null) {
 				result = visual.OnMessage(cmd, param);
 				if(result != null)

@@ -199,6 +199,41 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMonstersBiteTakesItsTargetsPointAndLandsInItsFrames()
+        {
+            IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
+            IObjView monster = Make(2001, CtrlType.CT_AI, 2, new Vector3(0, 0, 1.2f));
+            monster.setMoveDir(180);
+            monster.changeDirByMoveDir();
+            monster.target = hero;
+            var sent = new List<object[]>();
+            GEventDispatcher.callback server = e => sent.Add((object[])e.data);
+            EventManager.addListener(BattleEventType.BATTLE_SYN_HIT, server);
+            try
+            {
+                // Bite (skill 20201): its GetTargetPoint at frame 0 aims at the target's middle.
+                monster.getSkillPart().UseSKillByActionLabel("Attack_01");
+                SkillAction bite = Current(monster);
+                Assert.Equal(("Attack_01", 24f), (bite.actionLabel, bite.totalFrame));
+                PlayerLoop.Step();
+                Assert.Equal(new Vector3(0, 1, 0), monster.targetPoint);
+                Assert.True(Playing(monster, "attack01"));
+                // The jaw box, 0.8 ahead, meets the hero's body in frames 6 to 12.
+                PlayerLoop.Step(12);
+                object[] hit = Assert.Single(sent);
+                Assert.Equal((monster.charData.pvpId, "mst_001", "Attack_01"), ((int)hit[0], (string)hit[2], (string)hit[3]));
+                Assert.Equal(hero.charData.pvpId, Assert.Single((List<SynHitData>)hit[5]).bearerId);
+                PlayerLoop.Step(12);
+                Assert.Equal("Stand", Current(monster).actionLabel);
+            }
+            finally
+            {
+                EventManager.removeListener(BattleEventType.BATTLE_SYN_HIT, server);
+            }
+            Assert.Equal("", log.ToString());
+        }
+
+        [Fact]
         public void ABuffChangesItsStatsTicksOnItsIntervalAndEndsOnExpiry()
         {
             IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
