@@ -176,7 +176,7 @@ namespace GameServer
 			{
 				p.Diamond -= cost;
 				p.Boxes.Remove(box);
-				int cardId = (int)(box.boxId % 10) + 1, add = box.boxType * 5;
+				int cardId = (int)(box.boxId % 2) + 1, add = box.boxType * 5; // card 2 or 1, those t_s_card holds
 				var card = p.Card(cardId);
 				if (card == null) p.Cards.Add(card = new CardMsg { cardId = cardId, cardLvl = 1, cardPos = "0,0,0", createTime = Server.Now });
 				card.cardNum += add;

@@ -22,11 +22,11 @@ namespace GameServer
 		public List<MailInfoMsg> Mails = new List<MailInfoMsg>();
 		public HashSet<string> Invited = new HashSet<string>();
 
-		// Cards 1..10 (1..8 in slots 1..8 of each group), two chests, a mail with 100 gold and one without.
+		// Cards 1 and 2, those t_s_card holds (in slots 1 and 2 of each group), two chests, a mail with 100 gold and one without.
 		public Player(long id, long accountId, string name, int templateId, int now)
 		{
 			Id = id; AccountId = accountId; Name = name; TemplateId = templateId;
-			for (int c = 1; c <= 10; c++)
+			for (int c = 1; c <= 2; c++)
 			{
 				int pos = c <= Slots ? c : 0;
 				Cards.Add(new CardMsg { cardId = c, cardNum = 1, cardLvl = 1, cardPos = pos + "," + pos + "," + pos, createTime = now });

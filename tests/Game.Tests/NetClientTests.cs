@@ -152,13 +152,14 @@ namespace Game.Tests
             GameServer.Player p = server.Players[100011];
             CardSender.reqChangeBattleCardGroup(2);
             Assert.Equal(2, ClientData.cardData.cardGroup);
-            CardSender.SetBattleCard(9, 1, 1);
+            CardSender.SetBattleCard(2, 1, 1);
             CardSender.reqCardLevelUp(1);
             CardSender.startOpenCardPack(1000111);
             CardSender.getCardPack(1000111, true);
             Assert.True(StepUntil(() => me.diamond == 40));
-            Assert.Equal((1, "1,0,1", "0,1,0", 2, 900), (p.Group, ClientData.cardData.getCard(1).cardPos, ClientData.cardData.getCard(9).cardPos, ClientData.cardData.getCard(1).cardLvl, me.gold));
+            Assert.Equal((1, "1,2,1", "2,1,2", 2, 900), (p.Group, ClientData.cardData.getCard(1).cardPos, ClientData.cardData.getCard(2).cardPos, ClientData.cardData.getCard(1).cardLvl, me.gold));
             Assert.Equal((6, 5), (ClientData.cardData.getCard(2).cardNum, ClientData.cardData.getCard(2).addNum));
+            Assert.All(p.Cards, c => Assert.NotNull(ClientData.cardData.getCard(c.cardId).cardDB));
 
             int changes = 0;
             ClientData.userData.addEventListener(UserData.USER_DATA_CHANGE, e => changes++);
