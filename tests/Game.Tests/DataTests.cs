@@ -47,7 +47,15 @@ namespace Game.Tests
 
             Assert.Equal(new long[] { 1 }, shop.getGoldGoods().Select(g => g.goodsId));
             Assert.Equal("pack_001", shop.getCardPackGoods().Single().goodsIcon);
-            Assert.Equal(("0.99", 60), (shop.getDiamondPackGoods().Single().cost, shop.getDiamondPackGoods().Single().goodsNum));
+            GoodsItemData pack = shop.getDiamondPackGoods().Single();
+            Assert.Equal(("0.99", 60), (pack.cost, pack.goodsNum));
+            // The store's price list for the recharge ids that ProductInfo asks it about.
+            ProductInfo.Init();
+            ProductInfo.SetProductInfo(string.Join("_", ProductInfo.keys.Split('|').Select(id => id + "_$0.89_USD_890000")));
+            GameConfig.sdkLogin = 1;
+            (string, string) store = (pack.currency, pack.cost);
+            GameConfig.sdkLogin = 0;
+            Assert.Equal(("$", "0.89"), store);
             GoodsItemData card = shop.getCardGoods().Single();
             Assert.Equal((20, 24, "29", 18), (shop.getCardPrice(1, 0), shop.getCardPrice(1, 1), card.cost, card.goodsNum));
             Assert.False(card.isCostCanBuy);

@@ -93,8 +93,8 @@ static class TableMaker
 			new t_s_shop { Id = 2, GoodsName = 3302, Type = 2, GoodsParameter = 1, Quantity = 1, ArenaLevel = 1, ImageResource = "pack_001", DiamondCost = 100 },
 			new t_s_shop { Id = 3, GoodsName = 3303, Type = 3, GoodsParameter = 1, Quantity = 1, ArenaLevel = 1, ImageResource = "shop_diamond" });
 		Write(CfgEnumKey.t_s_recharge, x => x.DiamondPackId,
-			new t_s_recharge { DiamondPackId = 1, id = "diamond_60", DiamondPackName = "60 Diamonds", DiamondNum = 60, DiamondPackPrice = 0.99f, CurrencySign = 3401 },
-			new t_s_recharge { DiamondPackId = 2, id = "diamond_330", DiamondPackName = "330 Diamonds", DiamondNum = 330, DiamondPackPrice = 4.99f, CurrencySign = 3401 });
+			new t_s_recharge { DiamondPackId = 1, id = "diamond60", DiamondPackName = "60 Diamonds", DiamondNum = 60, DiamondPackPrice = 0.99f, CurrencySign = 3401 },
+			new t_s_recharge { DiamondPackId = 2, id = "diamond330", DiamondPackName = "330 Diamonds", DiamondNum = 330, DiamondPackPrice = 4.99f, CurrencySign = 3401 });
 
 		Write(CfgEnumKey.t_s_arena, x => x.ArenaId,
 			new t_s_arena { ArenaId = 1, ArenaLevel = 1, ArenaName = 3501, ArenaMinPoint = 0, ArenaPoint = 0, SceneResourse = "arena_001", ImageResourse = "arena_001", ArenaIcon = "arena_icon_001",
