@@ -1,6 +1,6 @@
 // Stand-in for the game server: the TCP request handler. Request code -> reply code + message:
 //  20001 C_LOGIN_GATEWAY LoginReqMsg{player_id, key=token} -> 1 S_C_LOGIN_GATEWAY PlayerCheckMsg{result};
-//        when true also 3 S_C_PLAYER_INFO PlayerMsg (full) and 20 S_C_BOX_LIST BoxListMsg
+//        when true also 3 S_C_PLAYER_INFO PlayerMsg (full), 20 S_C_BOX_LIST BoxListMsg and 215 S_C_SHOP_CARD_INFO ShopCardListMsg
 //  20007 C_SYNC_TIME (no body)    -> 130 S_C_SYNCHRONIZED_TIME PropertyMsg{param_1 unix s, param_2 unix ms}
 //  5010 C_CARD_SHOW CardCmdMsg    -> 12 S_C_CARD_SHOW CardCmdMsg{cardCmdId, resutl, card=changed cards,
 //        cardGroup}; cmd 5 deck group, 3 slot (swaps with the slot's card), 4 level up (cardLvl*100 gold)
@@ -132,6 +132,9 @@ namespace GameServer
 			var boxes = new BoxListMsg();
 			boxes.boxs.AddRange(p.Boxes);
 			s.Send(NetType.S_C_BOX_LIST, boxes);
+			var shop = new ShopCardListMsg();
+			shop.shopCards.AddRange(p.ShopCards);
+			s.Send(NetType.S_C_SHOP_CARD_INFO, shop);
 		}
 
 		static void Profile(Session s, Player p) =>

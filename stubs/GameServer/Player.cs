@@ -19,6 +19,9 @@ namespace GameServer
 		public int TemplateId, Gold = 1000, Diamond = 100, Level = 1, Group, Novice, FbState, InvitesRewarded;
 		public List<CardMsg> Cards = new List<CardMsg>();
 		public List<BoxMsg> Boxes = new List<BoxMsg>();
+		// The shop's card offers, none bought yet, each at its rarity's first price (t_s_config CardsTypeInitPrice).
+		public List<ShopCardMsg> ShopCards = new List<ShopCardMsg> { new ShopCardMsg { shopCardId = 1, index = 0, cardTempId = 2, price = 20 },
+			new ShopCardMsg { shopCardId = 2, index = 1, cardTempId = 1, price = 20000 } };
 		public List<MailInfoMsg> Mails = new List<MailInfoMsg>();
 		public HashSet<string> Invited = new HashSet<string>();
 

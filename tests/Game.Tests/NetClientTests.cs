@@ -66,6 +66,8 @@ namespace Game.Tests
         [Fact]
         public void TheStartBootsTheClientThenLogsInOnTheServersSocket()
         {
+            int offers = 0;
+            ClientData.shopData.addEventListener(ShopData.CHANGE_GOODS, e => offers++);
             var log = new StringWriter();
             TextWriter stdout = Console.Out;
             Console.SetOut(log);
@@ -94,6 +96,8 @@ namespace Game.Tests
             Assert.Equal(server.AccountsById[10001].Token, sys.token);
             Assert.True(client.netLink.IsConnected());
             Assert.Equal("u10001", GameTools.GetLocalData(NET.httpProxy.account));
+            Assert.True(StepUntil(() => offers == 1));
+            Assert.Equal(new[] { (2, "20"), (1, "20000") }, ClientData.shopData.getCardGoods().Select(g => (g.goodsParameter, g.cost)));
         }
 
         [Fact]
