@@ -19,14 +19,17 @@ namespace GameServer
 		public int TemplateId, Gold = 1000, Diamond = 100, Level = 1, Group, Novice, FbState, InvitesRewarded;
 		public List<CardMsg> Cards = new List<CardMsg>();
 		public List<BoxMsg> Boxes = new List<BoxMsg>();
+		// The shop's card offers, none bought yet, each at its rarity's first price (t_s_config CardsTypeInitPrice).
+		public List<ShopCardMsg> ShopCards = new List<ShopCardMsg> { new ShopCardMsg { shopCardId = 1, index = 0, cardTempId = 2, price = 20 },
+			new ShopCardMsg { shopCardId = 2, index = 1, cardTempId = 1, price = 20000 } };
 		public List<MailInfoMsg> Mails = new List<MailInfoMsg>();
 		public HashSet<string> Invited = new HashSet<string>();
 
-		// Cards 1..10 (1..8 in slots 1..8 of each group), two chests, a mail with 100 gold and one without.
+		// Cards 1 and 2, those t_s_card holds (in slots 1 and 2 of each group), two chests, a mail with 100 gold and one without.
 		public Player(long id, long accountId, string name, int templateId, int now)
 		{
 			Id = id; AccountId = accountId; Name = name; TemplateId = templateId;
-			for (int c = 1; c <= 10; c++)
+			for (int c = 1; c <= 2; c++)
 			{
 				int pos = c <= Slots ? c : 0;
 				Cards.Add(new CardMsg { cardId = c, cardNum = 1, cardLvl = 1, cardPos = pos + "," + pos + "," + pos, createTime = now });

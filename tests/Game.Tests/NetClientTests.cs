@@ -66,6 +66,8 @@ namespace Game.Tests
         [Fact]
         public void TheStartBootsTheClientThenLogsInOnTheServersSocket()
         {
+            int offers = 0;
+            ClientData.shopData.addEventListener(ShopData.CHANGE_GOODS, e => offers++);
             var log = new StringWriter();
             TextWriter stdout = Console.Out;
             Console.SetOut(log);
@@ -94,6 +96,8 @@ namespace Game.Tests
             Assert.Equal(server.AccountsById[10001].Token, sys.token);
             Assert.True(client.netLink.IsConnected());
             Assert.Equal("u10001", GameTools.GetLocalData(NET.httpProxy.account));
+            Assert.True(StepUntil(() => offers == 1));
+            Assert.Equal(new[] { (2, "20"), (1, "20000") }, ClientData.shopData.getCardGoods().Select(g => (g.goodsParameter, g.cost)));
         }
 
         [Fact]
@@ -152,13 +156,14 @@ namespace Game.Tests
             GameServer.Player p = server.Players[100011];
             CardSender.reqChangeBattleCardGroup(2);
             Assert.Equal(2, ClientData.cardData.cardGroup);
-            CardSender.SetBattleCard(9, 1, 1);
+            CardSender.SetBattleCard(2, 1, 1);
             CardSender.reqCardLevelUp(1);
             CardSender.startOpenCardPack(1000111);
             CardSender.getCardPack(1000111, true);
             Assert.True(StepUntil(() => me.diamond == 40));
-            Assert.Equal((1, "1,0,1", "0,1,0", 2, 900), (p.Group, ClientData.cardData.getCard(1).cardPos, ClientData.cardData.getCard(9).cardPos, ClientData.cardData.getCard(1).cardLvl, me.gold));
+            Assert.Equal((1, "1,2,1", "2,1,2", 2, 900), (p.Group, ClientData.cardData.getCard(1).cardPos, ClientData.cardData.getCard(2).cardPos, ClientData.cardData.getCard(1).cardLvl, me.gold));
             Assert.Equal((6, 5), (ClientData.cardData.getCard(2).cardNum, ClientData.cardData.getCard(2).addNum));
+            Assert.All(p.Cards, c => Assert.NotNull(ClientData.cardData.getCard(c.cardId).cardDB));
 
             int changes = 0;
             ClientData.userData.addEventListener(UserData.USER_DATA_CHANGE, e => changes++);
