@@ -10,7 +10,7 @@ using UnityEngine;
 /// tables (one a frame), starts the Lua layer, then the network and the login: the server list from
 /// GameConfig.serverUrl, the first server's account (the one saved last time, else a new one) and
 /// its first character (made when there is none), the socket and its login; the heartbeat follows.
-/// It gives the app and then the client every frame, and logs each step.
+/// It gives the app, the client and then the UI's focus every frame, and logs each step.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -143,6 +143,7 @@ public class GameStart : MonoBehaviour
         RareApp.Instance().PreUpdate(Time.deltaTime);
         RareApp.Instance().Update(Time.deltaTime);
         ClientGlobal.Instance().Update(Time.deltaTime);
+        UISystem.DisplayObject.Update();
     }
 
     void LateUpdate()

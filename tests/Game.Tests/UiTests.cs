@@ -213,7 +213,7 @@ namespace Game.Tests
         [Fact]
         public void ATapOutsideTheFocusedObjectTakesItsFocusUnlessItLandsOnAnObjectThatGuardsIt()
         {
-            PlayerLoop.Reset();
+            TablesTests.Boot();
             Stage stage = MakeStage();
             DisplayObject Box(string name, int w, int h, float y)
             {
@@ -233,7 +233,7 @@ namespace Game.Tests
                 Input.mousePosition = new Vector3(x, y, 0);
                 Input.SetMouseButton(0, false);
                 Input.SetMouseButton(0, true);
-                DisplayObject.Update();
+                PlayerLoop.Step();
             }
             try
             {
