@@ -5,12 +5,13 @@ using UnityEngine;
 
 /// <summary>
 /// The start component: the player puts it on the root object. It starts the app with that root,
-/// then the client on it (its systems, net links and camera), waits for the client's start data
-/// (model descriptors, effect list, bundle manifest, skill actions, hit boxes), loads the config
-/// tables (one a frame), starts the Lua layer, then the network and the login: the server list from
-/// GameConfig.serverUrl, the first server's account (the one saved last time, else a new one) and
-/// its first character (made when there is none), the socket and its login; the heartbeat follows.
-/// It gives the app, the client and then the UI's focus every frame, and logs each step.
+/// takes back the saved settings, then starts the client on it (its systems, net links and camera),
+/// waits for the client's start data (model descriptors, effect list, bundle manifest, skill
+/// actions, hit boxes), loads the config tables (one a frame), starts the Lua layer, then the
+/// network and the login: the server list from GameConfig.serverUrl, the first server's account
+/// (the one saved last time, else a new one) and its first character (made when there is none), the
+/// socket and its login; the heartbeat follows. It gives the app, the client and then the UI's
+/// focus every frame, and logs each step.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -20,10 +21,40 @@ public class GameStart : MonoBehaviour
     {
         GameObject root = gameObject;
         RareApp.Instance().Init(ref root);
+        LoadSettings();
         CenterStarInt.Init();
         ClientGlobal.Instance().Init("", root);
         Debug.Log("GameStart: engine started; entity, skill, character and hit-test systems, net links and camera made");
         ClientGlobal.Instance().initEffectOutputList(OnClientDataLoaded);
+    }
+
+    /// <summary>
+    /// The choices that the settings rows saved go back through the systemData members that the rows
+    /// set; a key never saved keeps its default. The screen's size is taken first, as the resolution
+    /// setting scales it.
+    /// </summary>
+    void LoadSettings()
+    {
+        SystemData sys = GlobalData.systemData;
+        sys.setMobileData(Screen.width, Screen.height);
+        sys.reResolution();
+        Saved("IsSound", v => sys.IsSound = v == 1);
+        Saved("IsMusic", v => sys.IsMusic = v == 1);
+        Saved("powerSaving", v => sys.powerSaving = (uint)v);
+        Saved("ratioType", v => sys.ratioType = (uint)v);
+        Saved("textureType", v => sys.modleType = sys.textureType = v);
+        Saved("mapEffect", v => sys.mapEffect = v == 1);
+        Saved("IsFps", v => sys.IsFps = v == 1);
+        Saved("autoChooseSoliderPos", v => GlobalData.autoChooseSoliderPos = v == 1);
+    }
+
+    static void Saved(string key, System.Action<int> apply)
+    {
+        string value = GameTools.GetLocalData(key);
+        if (value != "")
+        {
+            apply(int.Parse(value));
+        }
     }
 
     void OnClientDataLoaded()

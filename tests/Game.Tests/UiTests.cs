@@ -33,6 +33,14 @@ namespace Game.Tests
 
         static Transform Find(DisplayObject dis, string path) => dis.gameObject.transform.Find(path);
 
+        // Settings saved in a new folder of their own, as on a new device; gives the folder before.
+        static string NewPrefs()
+        {
+            string kept = Application.persistentDataPath;
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid().ToString("N"));
+            return kept;
+        }
+
         [Fact]
         public void AStageHoldsAWindowMadeFromAPrefabWhosePartsAreFoundMovedAndDriven()
         {
@@ -140,6 +148,7 @@ namespace Game.Tests
         [Fact]
         public void EachSettingAppliesItsChoiceThroughSystemDataAndKeepsItForTheNextStart()
         {
+            string kept = NewPrefs();
             TablesTests.StartGame();
             GlobalData.systemData = new SystemData();
             GlobalData.autoChooseSoliderPos = false;
@@ -166,21 +175,26 @@ namespace Game.Tests
             Assert.False(items.Find("SettingItem1/SwitchItemOnRight").gameObject.activeSelf);
             Assert.Equal("sz_an_06", items.Find("SettingItem4/btnRight").GetComponent<UISprite>().spriteName);
 
-            // A new start reads the settings file again.
-            string kept = Application.persistentDataPath;
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "no-prefs");
-            Assert.False(PlayerPrefs.HasKey("IsSound"));
-            Application.persistentDataPath = kept;
-            string[] keys = { "IsSound", "IsMusic", "powerSaving", "ratioType", "textureType", "mapEffect", "IsFps", "autoChooseSoliderPos" };
-            Assert.Equal(new[] { "0", "0", "1", "1", "0", "0", "0", "1" }, keys.Select(GameTools.GetLocalData));
-            RareEngine.DetailMap = RareEngine.TreeMap = true;
+            // A new start takes them back through systemData; with none saved it keeps the defaults.
             GlobalData.systemData = new SystemData();
             GlobalData.autoChooseSoliderPos = false;
+            TablesTests.Boot();
+            SystemData sys = GlobalData.systemData;
+            Assert.Equal((false, false, 1u, 1u, 0, 0, false, false, true), (sys.IsSound, sys.IsMusic, sys.powerSaving, sys.ratioType, sys.textureType, sys.modleType, sys.mapEffect, sys.IsFps, GlobalData.autoChooseSoliderPos));
+            Assert.True(SoundMgr.Instance.SoundMute);
+            GlobalData.systemData = new SystemData();
+            GlobalData.autoChooseSoliderPos = false;
+            NewPrefs();
+            TablesTests.Boot();
+            Assert.Equal((true, 2u), (GlobalData.systemData.IsSound, GlobalData.systemData.ratioType));
+            Application.persistentDataPath = kept;
+            RareEngine.DetailMap = RareEngine.TreeMap = true;
         }
 
         [Fact]
         public void SettingPanelBuildsItsRowsOnceItsStageHasEnteredAndClosesOnTheMainCloseEvent()
         {
+            string kept = NewPrefs();
             TablesTests.StartGame();
             GlobalData.systemData = new SystemData();
             Stage stage = MakeStage();
@@ -208,6 +222,7 @@ namespace Game.Tests
             LuaEventManager.instance.dispatchEventWith("UI_Main_Close_Event");
             Assert.True(ui.isRelease);
             Assert.True(window == null);
+            Application.persistentDataPath = kept;
         }
 
         [Fact]
