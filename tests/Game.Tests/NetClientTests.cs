@@ -180,6 +180,8 @@ namespace Game.Tests
         {
             LogIn();
             var mail = (EmailData)LuaSystem.ins.GetLuaTable("_G")["emailData"];
+            var looked = new List<object>();
+            mail.addEventListener("Look_One_Email", e => looked.Add(e.data));
             var chat = new ChatPanelMgr();
             chat.init(null);
             var links = new List<string>();
@@ -194,10 +196,11 @@ namespace Game.Tests
             ChatSender.sendChatVoice(1, ChatData.ChatType.WORLD);
             EmailSender.getAllMailList();
             EmailSender.getOneMailAttach(10001101);
+            EmailSender.lookOneMailInfo(10001102);
             ClientData.guideData.doNextGuide();
             ClientData.guideData.reqEndLogic();
             FacebookSender.reqFbLink("fb-7");
-            Assert.True(StepUntil(() => links.Count == 1 && ClientData.guideData.curGuide?.guideID == 2 && ClientData.userData.userInfoData.gold == 1100));
+            Assert.True(StepUntil(() => links.Count == 1 && ClientData.guideData.curGuide?.guideID == 2 && ClientData.userData.userInfoData.gold == 1100 && looked.Count == 1));
             LogLevel level = DeBugLogger.logLevel;
             DeBugLogger.logLevel = LogLevel.LogLevel_Warning;
             chat.closePanel(null);
@@ -208,7 +211,8 @@ namespace Game.Tests
             var voice = (ChatItemRowPhoneData)rows[1];
             Assert.Equal((2, 3f), (rows.Count, voice.phonetime));
             Assert.Equal(new byte[] { 1, 2, 3 }, voice.phonedata);
-            Assert.Equal((2, 1), (mail.myEmailItemList.Count, mail.myEmailItemList.Count(m => m.isReceive)));
+            Assert.Equal((2, 1, 0), (mail.myEmailItemList.Count, mail.myEmailItemList.Count(m => m.isReceive), mail.getNoReadEmailNum()));
+            Assert.Same(mail.getItemDataById(10001102), looked[0]);
             Assert.Equal((1, 1), (ClientData.userData.userInfoData.noviceProcess, server.Players[100011].Novice));
             Assert.Equal(new[] { "fb-7" }, links);
         }

@@ -52,8 +52,12 @@ function Confirm(msg, title, _, onEnter, onCancel, enterBtnTxt, cancelBtnTxt, en
 end
 
 -- The mailbox, which the Lua UI keeps; the network's commands hand it the server's replies through
--- these functions. A mail opened has no panel here.
+-- these functions. A mail opened has no panel here: the mailbox marks it read and tells its listeners.
 emailData = EmailData.New()
 function ReceiveMailList(msg) emailData:initData(msg) end
 function ReceiveMailResult(msg) emailData:getMailResult(msg) end
-function ReceiveMail(msg) print("ReceiveMail") end
+function ReceiveMail(msg)
+	local mail = emailData:getItemDataById(msg.mailId)
+	mail.isRead = true
+	emailData:dispatchEventWith(EmailData.Look_One_Email, mail)
+end
