@@ -28,12 +28,11 @@ namespace Game.Tests
             GameConfig.serverUrl = NoServers;
         }
 
-        readonly string prefs = Application.persistentDataPath;
+        readonly string prefs = TablesTests.NewPrefs();
         readonly GameServer.Server server = new GameServer.Server();
 
         public NetClientTests()
         {
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
             server.Start(0, 0);
         }
 

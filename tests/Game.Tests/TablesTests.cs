@@ -27,6 +27,14 @@ namespace Game.Tests
             new GameObject("root").AddComponent<GameStart>();
         }
 
+        // Local data (PlayerPrefs) saved in a new folder of its own, as on a new device; gives the folder before.
+        internal static string NewPrefs()
+        {
+            string kept = Application.persistentDataPath;
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid().ToString("N"));
+            return kept;
+        }
+
         // The player's start: the app, then the tables (one a frame) and what follows them.
         internal static void StartGame()
         {

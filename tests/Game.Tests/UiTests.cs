@@ -33,14 +33,6 @@ namespace Game.Tests
 
         static Transform Find(DisplayObject dis, string path) => dis.gameObject.transform.Find(path);
 
-        // Settings saved in a new folder of their own, as on a new device; gives the folder before.
-        static string NewPrefs()
-        {
-            string kept = Application.persistentDataPath;
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid().ToString("N"));
-            return kept;
-        }
-
         [Fact]
         public void AStageHoldsAWindowMadeFromAPrefabWhosePartsAreFoundMovedAndDriven()
         {
@@ -148,7 +140,7 @@ namespace Game.Tests
         [Fact]
         public void EachSettingAppliesItsChoiceThroughSystemDataAndKeepsItForTheNextStart()
         {
-            string kept = NewPrefs();
+            string kept = TablesTests.NewPrefs();
             TablesTests.StartGame();
             GlobalData.systemData = new SystemData();
             GlobalData.autoChooseSoliderPos = false;
@@ -184,7 +176,7 @@ namespace Game.Tests
             Assert.True(SoundMgr.Instance.SoundMute);
             GlobalData.systemData = new SystemData();
             GlobalData.autoChooseSoliderPos = false;
-            NewPrefs();
+            TablesTests.NewPrefs();
             TablesTests.Boot();
             Assert.Equal((true, 2u), (GlobalData.systemData.IsSound, GlobalData.systemData.ratioType));
             Application.persistentDataPath = kept;
@@ -194,7 +186,7 @@ namespace Game.Tests
         [Fact]
         public void SettingPanelBuildsItsRowsOnceItsStageHasEnteredAndClosesOnTheMainCloseEvent()
         {
-            string kept = NewPrefs();
+            string kept = TablesTests.NewPrefs();
             TablesTests.StartGame();
             GlobalData.systemData = new SystemData();
             Stage stage = MakeStage();
