@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Client;
 using Engine;
 using SkillSystem;
@@ -266,6 +267,10 @@ namespace Game.Tests
                 Assert.True(hero.getSkillPart().addBuffer(1));
                 Assert.Equal(138, cd.Attack.Number);
                 Assert.NotNull(hero.getEntity().GetTransForm().Find("buff_attack_m"));
+                // Its sound (hitSound row 1) loaded from its bundle and kept.
+                PlayerLoop.Step();
+                var clips = (Dictionary<string, AudioClipData>)typeof(SoundMgr).GetField("seAudioClipList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SoundMgr.Instance);
+                Assert.Equal("buff_attack", clips["buff_attack"].clip.name);
             }
             finally
             {
