@@ -204,7 +204,7 @@ namespace CharacterSystem
 			if(charData.Syn&&newDir!=oldDir)
 			{
 				// Only moving actions send a sync on turning; standing turns are left to DoSyn.
-				if(skillsPart.currentSkillAction().actionLabel == ProjectActionLabel.RUN || skillsPart.currentSkillAction().actionLabel == ProjectActionLabel.JUMP)
+				if(skillsPart.currentSkillAction() != null && (skillsPart.currentSkillAction().actionLabel == ProjectActionLabel.RUN || skillsPart.currentSkillAction().actionLabel == ProjectActionLabel.JUMP))
 				{
                     Gevent.dispatchEvent(new GEvent(CharEvent.Syn_Position, new object[] { charData.pvpId, getEntity().GetPos(), newD }));                
 				}
@@ -249,7 +249,8 @@ namespace CharacterSystem
             }
             // Skill types other than Target and Shake set no new indicator, leaving showSkill null
             // here.
-            showSkill.showEffect();
+            if (showSkill != null)
+                showSkill.showEffect();
             return showSkill;
         }
 
