@@ -125,7 +125,7 @@ namespace CharacterSystem
             charD.modelName = obj.charData.modelName;
             charD.parentPvpId = obj.charData.parentPvpId;
 
-            initPvp(ref obj, ref charD, obj.charData.pvpId);
+            initPvp(ref obj, ref charD, charD.charType == CharacterType.PLAYER_FLY_TOOL ? obj.charData.myFlyIdx : obj.charData.pvpId);
             if (charD.myFlyIdx != 0)
                 m_flycharDDic[charD.pvpName] = charD;
             else
