@@ -206,6 +206,7 @@ namespace CharacterSystem
                     m_Owner.getSkillPart().currentSkillAction().Paused();
                     m_Owner.getEntity().OnMessage(EntityMessage.EM_UNABLE_AI_MOVE, null);
                 }
+                m_Owner.charData.lowFLy = false;
             }
         }
 
