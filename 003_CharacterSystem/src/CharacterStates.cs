@@ -460,6 +460,7 @@ namespace CharacterSystem
                 {
                     m_Owner.charData.isLie = false;
                     m_Owner.charData.lowFLy = false;
+                    isLie = false;
                     air = false;
                 }
 
