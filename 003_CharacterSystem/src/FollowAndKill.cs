@@ -70,11 +70,10 @@ public class FollowAndKill : MonoBehaviour {
                 childSpeedV3[i] = Vector3.Scale(childSpeedV3[i], new Vector3(0.8f, 0.8f, 0.8f));
                 childTan.LookAt(targetPos);
                 childTan.position = Vector3.MoveTowards(childTan.position + childSpeedV3[i], targetPos, 0.15f);
-                if (Vector3.Distance(childTan.position, targetPos) < 0.05f)
+                if (childTan.gameObject.activeSelf && Vector3.Distance(childTan.position, targetPos) < 0.05f)
                 {
                     childTan.gameObject.SetActive(false);
-                    // finCount only grows, and arrived children keep being counted on later ticks,
-                    // so the total is soon reached.
+                    // finCount only grows, and each child is counted once, on the tick it arrives.
                     finCount++;
                 }
                 i++;
