@@ -339,8 +339,8 @@ namespace CharacterSystem
             doLink();       //连接判断
 
             // A failing judge ends the character. RemoveCharacter may release this view, so
-            // _charData is null-checked afterwards. The isDead test further down does not
-            // null-check it.
+            // _charData is null-checked afterwards. The isDead test further down also
+            // null-checks it.
             if (doJudge())
             {
                 CharacterSystem.ClientGlobal().GetCharacterSystem().RemoveCharacter(this);
@@ -353,7 +353,7 @@ namespace CharacterSystem
             // Death grace timer. Starting at 3, once it drops below 2.5 with HP at zero and the
             // state not yet DEAD, the death state is forced and the timer restarts at 3. Otherwise
             // the view is removed when the timer reaches 0.
-            if (_charData.isDead == true)
+            if (_charData != null && _charData.isDead == true)
             {
                 deadCount -= Time.deltaTime;
                 if ((deadCount < 2.5f) && (GetCurStateID() != (int)Client.CharState.DEAD) && (_charData.HpCur.Number <= 0))
