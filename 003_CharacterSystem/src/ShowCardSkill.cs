@@ -133,8 +133,8 @@ namespace CharacterSystem
 		}
 
 		/// <summary>
-		/// Rotation and position come from the fail marker even when the normal one is shown; both
-		/// get the same world position only while each is the active one.
+		/// Rotation comes from the fail marker even when the normal one is shown, and the position is
+		/// the current target point; both get the same world position only while each is the active one.
 		/// </summary>
 		public Quaternion GetRotate()
 		{
@@ -143,7 +143,7 @@ namespace CharacterSystem
 
 		public Vector3 getEfRangePos()
 		{
-			return efRangeFailed.GetNode().GetWorldPosition();
+			return targetPoint;
 		}
          
 		/// <summary>
