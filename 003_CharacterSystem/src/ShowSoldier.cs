@@ -95,7 +95,7 @@ namespace CharacterSystem
 
                     // Soldiers are moved through their CharacterController by the delta to the
                     // target, not teleported. Index i assumes charCtlList lines up with
-                    // charGroupView, which holds only when every created soldier had a controller.
+                    // charGroupView; a soldier without a controller holds a null entry.
                     if (charCtlList[i] != null) charCtlList[i].Move(point - charGroupView[i].getEntity().GetPos());
                 }
 
@@ -123,11 +123,11 @@ namespace CharacterSystem
                 {
                     if (efRangeFailed != null && efRangeFailed.GetNode().GetTransForm().gameObject.activeSelf)
                     {
-                        efRange.GetNode().GetTransForm().gameObject.SetActive(true);
+                        if (efRange != null) efRange.GetNode().GetTransForm().gameObject.SetActive(true);
                         efRangeFailed.GetNode().GetTransForm().gameObject.SetActive(false);
                     }
 
-                    efRange.GetNode().SetWorldPosition(defPoint);
+                    if (efRange != null) efRange.GetNode().SetWorldPosition(defPoint);
                 }
             }
 
@@ -238,8 +238,8 @@ namespace CharacterSystem
                 if (ctrol != null)
                 {
                     ctrol.enabled = true;
-                    charCtlList.Add(ctrol);
                 }
+                charCtlList.Add(ctrol);
                 var layerName = "";
                 if (charView.camp == CharacterSystem.myCamp)
                     layerName = "ShowSoldierBlue";
