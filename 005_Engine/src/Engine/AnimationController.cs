@@ -296,6 +296,7 @@ namespace Engine
 
             m_Target = null;
             m_Animations = null;
+            m_CurAni = null;
         }
 
         public void Update(float dt)
