@@ -101,15 +101,24 @@ namespace Engine
         //导出加载数据完成
         private void mapDataloadCom(WWW www,object param)
         {
-            if (www.bytes != null)
+            bool bLoaded = false;
+            if (string.IsNullOrEmpty(www.error) && www.bytes != null && www.bytes.Length > 0)
             {
                 byte[] bs = www.bytes;
                 MemoryStream ms = new MemoryStream(bs);
                 BinaryReader br = new BinaryReader(ms);
                 readSelf(ref br);
-                readStream(ref br);
+                if (byFlag.Length == 4 && byFlag[0] == SceneDef.MAP_FLAG[0] && byFlag[1] == SceneDef.MAP_FLAG[1] && byFlag[2] == SceneDef.MAP_FLAG[2])
+                {
+                    readStream(ref br);
+                    bLoaded = true;
+                }
                 ms.Close();
                 ms.Dispose();
+            }
+            if (!bLoaded)
+            {
+                OnComplete();
             }
 
         }
