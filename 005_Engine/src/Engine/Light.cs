@@ -28,15 +28,15 @@ namespace Engine
             _strName = strName;
             if (m_Node != null)
             {
-                // A component is added only when none exists yet, and m_Light is assigned only on
-                // that path.
-                if (m_Node.GetComponent<UnityEngine.Light>() == null)
+                // A component is added only when none exists yet; otherwise the existing one is used.
+                m_Light = m_Node.GetComponent<UnityEngine.Light>();
+                if (m_Light == null)
                 {
                     m_Light = m_Node.AddComponent<UnityEngine.Light>();
                 }
             }
 
-            m_Light.type = LightType.Directional;
+            m_Light.type = type;
             m_Light.color = color;
             m_Light.intensity = fIntensity;
             m_Light.range = fRange;
