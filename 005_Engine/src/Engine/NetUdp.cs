@@ -42,14 +42,20 @@ namespace Engine
             try
             {
                 _UdpClient = new UdpClient();
-                // UDP Connect only fixes the default remote. If it fails, the error is logged and
-                // the receiver still starts.
+                // UDP Connect only fixes the default remote. If it fails, the error is logged, the
+                // client is dropped and no receiver starts.
                 _UdpClient.Connect (ServerIPE);
 
             }
             catch (SocketException)
             {
                 DeBugLogger.LogError("_UdpClient链接失败");
+                if (_UdpClient != null)
+                {
+                    _UdpClient.Close();
+                    _UdpClient = null;
+                }
+                return;
             }
             StartReceiveThread();
         }
