@@ -40,6 +40,7 @@ namespace Engine
             m_Camera.hdr = true;
             m_Camera.backgroundColor = Color.black;
             m_Node.name = strCameraName;
+            _strName = strCameraName;
         }
         /// <summary>
         /// Adopts an existing camera object. The node made for this instance is destroyed and
@@ -125,6 +126,7 @@ namespace Engine
             // The aspect changes the view width, so the cached shapes are marked stale even when
             // there is no camera.
             m_bChangeiew = true;
+            m_bChangeRect = true;
         }
 
         public void EnableOrthoGraphic(bool bEnable, float fOrthoGraphicSize)
@@ -244,13 +246,12 @@ namespace Engine
         }
 
         /// <summary>
-        /// Cached ground rectangle running from 16 units behind the camera to the far plane. Both
-        /// caches share m_bChangeiew, so the first call after a change rebuilds only its own shape
-        /// and clears the flag.
+        /// Cached ground rectangle running from 16 units behind the camera to the far plane. Each
+        /// cache has its own stale flag, so rebuilding one shape leaves the other marked stale.
         /// </summary>
         public void GetProjectionToXY(out Rectangle3 rect)
         {
-            if (m_bChangeiew)
+            if (m_bChangeRect)
             {
                 Vector3 pos = GetWorldPosition();
 
@@ -276,12 +277,12 @@ namespace Engine
                 // The long axis runs from the back edge to the far corner on the ground.
                 Vector3 dir = (right0 - rectRight).normalized;
                 Vector3 center = (rectRight + rectLeft + left0 + right0) * 0.25f;
-                float w = right * 0.5f;
+                float w = right;
                 // Half the length of the rectangle from its back edge to the far edge.
                 float h = (right0 - rectRight).magnitude * 0.5f;
 
                 m_ViewRectangle = new Rectangle3(center, (rectRight - rectLeft).normalized, dir, new Vector2(w, h));
-                m_bChangeiew = false;
+                m_bChangeRect = false;
             }
             rect = m_ViewRectangle;
         }
@@ -304,6 +305,7 @@ namespace Engine
             }
 
             m_bChangeiew = true;
+            m_bChangeRect = true;
         }
 
 
@@ -313,5 +315,6 @@ namespace Engine
         Triangle3 m_ViewTriangle = new Triangle3();
         Rectangle3 m_ViewRectangle = new Rectangle3();
         bool m_bChangeiew = true;
+        bool m_bChangeRect = true;
     }
 }
