@@ -641,6 +641,7 @@ namespace Engine
 					}
 					else
 					{
+						m_dicParts.Remove(strPartName);
 					}
 
 					RenderableManager.Instance().RemoveRenderable(po.m_PartObj);
@@ -666,6 +667,8 @@ namespace Engine
 			{
 				if (eo.m_Effect.effctName != strEffectRes)
 				{
+					obEffect.strEffectName = strEffectRes;
+					obEffect.strLocatorName = strLocatorName;
 					CreateEffect(strEffectName, vOffset, vRotate);
 					eo.eFollowType = LinkFollowType.LinkFollowType_ALL;
 				}
@@ -674,7 +677,7 @@ namespace Engine
 					eo.strLocatorName = strLocatorName;
 					eo.vOffset = vOffset;
 					eo.rotate.eulerAngles = vRotate;
-					if(eo.strLocatorName != "" || eo.strLocatorName == "null")
+					if(eo.strLocatorName == "" || eo.strLocatorName == "null")
 					{
 						eo.m_Effect.GetNode().SetLocalPosition(vOffset);
 						eo.m_Effect.GetNode().SetLocalRotate(eo.rotate);
@@ -895,16 +898,27 @@ namespace Engine
 			if (!m_ObjDesc.m_Parts.TryGetValue(strPartName, out objPart))
 				return;
 			if (objPart.strRenderableName == "" || objPart.strRenderableName == "null")
+			{
+				SkipLoadPart(strPartName);
 				return;
+			}
 			IRenderable renderable = CreateRenderable(ref strPartName, ref objPart.strRenderableName);
 			if (renderable == null)
 			{
 				DeBugLogger.LogError("创建Renderobj:{0}-部件:{1} {2}失败: 可能资源不存在!", m_ObjDesc.strObjName, strPartName, objPart.strRenderableName);
+				SkipLoadPart(strPartName);
 			}
 			else
 			{
 				renderable.Attach(GetTransForm());
 			}
+		}
+
+		private void SkipLoadPart(string strPartName)
+		{
+			m_LoadParts.Remove(strPartName);
+			if (m_LoadParts.Count == 0)
+				RenderableCompelete("", null);
 		}
 
 		void CreateEffects()
@@ -958,7 +972,7 @@ namespace Engine
 			eo.strLocatorName = strEffectDesc.strLocatorName;
 			eo.vOffset = vOffset;
 			eo.rotate.eulerAngles = vRotate;
-			if (eo.strLocatorName != "" || eo.strLocatorName == "null")
+			if (eo.strLocatorName == "" || eo.strLocatorName == "null")
 			{
 				effect.GetNode().SetLocalPosition(vOffset);
 				effect.GetNode().SetLocalRotate(eo.rotate);
@@ -1136,6 +1150,7 @@ namespace Engine
 			if (!m_ObjDesc.m_Locators.TryGetValue(strLocatorName, out objLocator))
 				return;
 			Bone ob = null;
+			bool bPosReset = false, bRotReset = false;
 			if (objLocator.strBoneName != "" || objLocator.strBoneName != "null")
 			{
 				// A bone found by FindChild is not stored in m_dicBone, so the search is repeated
@@ -1164,13 +1179,16 @@ namespace Engine
 							trans.localPosition = Vector3.zero;
 							trans.localRotation = default(Quaternion);
 							trans.localScale = Vector3.one;
+							bPosReset = bRotReset = true;
 						}
 						break;
 					case LinkFollowType.LinkFollowType_Rotate:
 						trans.localRotation = ob.bone.transform.localRotation;
+						bRotReset = true;
 						break;
 					case LinkFollowType.LinkFollowType_Translate:
 						trans.localPosition = ob.bone.transform.localPosition;
+						bPosReset = true;
 						break;
 					}
 				}
@@ -1196,14 +1214,14 @@ namespace Engine
 
 			if (ob != null)
 			{
-				if (objLocator.vOffset != Vector3.zero)
+				if (bPosReset && objLocator.vOffset != Vector3.zero)
 				{
-					// Translate and Rotate add to the current pose, so any frame that skips the
-					// reset above adds the offset once more.
+					// Translate and Rotate add to the current pose, so they run only on a call
+					// that reset that part of the pose above.
 					trans.Translate(objLocator.vOffset);
 				}
 				// 旋转
-				if (objLocator.rotate.eulerAngles != Vector3.zero)
+				if (bRotReset && objLocator.rotate.eulerAngles != Vector3.zero)
 				{
 					trans.Rotate(objLocator.rotate.eulerAngles);
 				}
