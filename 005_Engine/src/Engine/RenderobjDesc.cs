@@ -334,9 +334,9 @@ namespace Engine
                 json_effect["offset"] =StringUtility.ToString(item.Value.vOffset);
                 json_effect["rotate"] =StringUtility.ToString(item.Value.rotate);
 
-                // Follow type is written as the enum member name while ParseFromFile casts the
-                // node to Int32.
-                json_effect["follow"] = item.Value.m_eFollowType.ToString();
+                // Follow type is written as its integer value, matching the Int32 cast in
+                // ParseFromFile.
+                json_effect["follow"] = ((Int32)item.Value.m_eFollowType).ToString();
 
                 json_effects[item.Key] = json_effect;
             }
