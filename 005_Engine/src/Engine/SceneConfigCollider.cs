@@ -161,9 +161,15 @@ namespace Engine
 
         public void ExportData(Transform pNode, ref BinaryWriter br)
         {
-            // The count is written before null objects are skipped, so a skipped entry leaves
-            // fewer records than the reader expects.
-            br.Write(m_Collider.Count);  
+            // The count covers only entries whose object still exists, matching the records
+            // written below.
+            int validCount = 0;
+            for (int i = 0; i < m_Collider.Count; i++)
+            {
+                if (m_Collider[i].m_ColliderObj != null)
+                    validCount++;
+            }
+            br.Write(validCount);  
             for (int i = 0; i < m_Collider.Count; i++)
             {
                 GameObject obj = m_Collider[i].m_ColliderObj;
