@@ -35,6 +35,8 @@ namespace Game.Tests
 
             e.OnMessage(EntityMessage.MSG_MOVE_TO, new Move { m_target = new Vector3(3, 0, 4), m_speed = 5 });
             PlayerLoop.Step(29);
+            // The map's objects are loaded, though their bundle has no dependencies.
+            Assert.NotNull(GameObject.Find("map_002_mapobj(Clone)"));
             Assert.Equal(0, ended);
             Assert.True((bool)e.OnMessage(EntityMessage.ENTITY_CMD_IS_MOVE));
             PlayerLoop.Step(2);

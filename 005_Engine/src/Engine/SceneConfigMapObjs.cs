@@ -83,7 +83,7 @@ namespace Engine
             string[] arr = RareEngine.Instance().abManifest.GetAllDependencies(ResPath);
             aList = new List<ITexture>();
             // With no dependencies the total is zero and the loop never runs, so chkLoadOver is
-            // never called and the map bundle is not loaded.
+            // called once after the loop to load the map bundle.
             depArrTotal = arr.Length;
             depArridx = 0;
             for (int i = 0; i < arr.Length; i++)
@@ -95,6 +95,10 @@ namespace Engine
                     depArridx++;
                 }
                 aList.Add(itex);
+                chkLoadOver();
+            }
+            if (arr.Length == 0)
+            {
                 chkLoadOver();
             }
         }
