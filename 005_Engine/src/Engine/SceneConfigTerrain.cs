@@ -132,10 +132,10 @@ public class SceneConfigTerrain: ISceneDataSerilize{
             }
             Transform etTran=formobj.transform;
             // Child i takes the lightmap data of nodeObjList[i]. If there are more children than
-            // chunks, the method returns here, and isStatic and the callback are skipped.
+            // chunks, the loop stops there, and isStatic and the callback still run.
             for (int i=0; i<etTran.childCount; i++) {
                 if (!(nodeObjList.Length > i)) {
-                    return;
+                    break;
                 }
                 Transform tempTran=etTran.GetChild(i);
                 nodeObjList[i].SetRenderTarget(tempTran.gameObject);
