@@ -39,14 +39,14 @@ namespace Engine.Utility
 
         public bool SerializeVector3(ref Vector3 value)
         {
-            m_strValue = value.ToString();
+            m_strValue = value.ToString("G9");
             m_eDataType = EDataType.DataType_Vector3;
             return true;
         }
 
         public bool SerializeQuaternion(ref Quaternion value)
         {
-            m_strValue = value.ToString();
+            m_strValue = value.ToString("G9");
             m_eDataType = EDataType.DataType_Quaternion;
             return true;
         }
