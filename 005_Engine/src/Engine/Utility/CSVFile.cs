@@ -134,9 +134,8 @@ namespace Engine.Utility
 
         /// <summary>
         /// Reads one line character by character. A comma ends a field only when it is outside
-        /// quotes. A quoted field is cut at its closing quote, and the comma after it then adds an
-        /// extra empty field. Once a quote is closed, isMeetQuto stays true, so later commas on
-        /// that line no longer split fields.
+        /// quotes. A quoted field is cut at its closing quote, and the comma right after it is
+        /// consumed. Once a quote is closed, isMeetQuto is cleared, so later commas split fields.
         /// </summary>
         private void ParseLine(string strLine, int nLine)//根据每行的字符解析
         {
@@ -204,6 +203,11 @@ namespace Engine.Utility
                             }
                             
                             nFieldNum++;    //当前的域位置，增加
+                            isMeetQuto = false;
+                            if (nPos + 1 < nMaxLen && cArray[nPos + 1] == ',')
+                            {
+                                nPos++;
+                            }
                         }
                         else
                         {
