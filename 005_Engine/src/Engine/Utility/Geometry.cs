@@ -83,7 +83,31 @@ namespace Engine.Utility
                 return true;
             }
 
+            // Edges are tested too, for overlaps where no corner lies inside the other rectangle.
+            Vector3 n = Vector3.Cross(rect1.Axis0, rect1.Axis1);
+            Vector3[] r1 = { p11, p12, p13, p14 };
+            Vector3[] r2 = { p21, p22, p23, p24 };
+            for (int i = 0; i < 4; i++)
+            {
+                for (int j = 0; j < 4; j++)
+                {
+                    if (SegmentsCross(r1[i], r1[(i + 1) % 4], r2[j], r2[(j + 1) % 4], n))
+                    {
+                        return true;
+                    }
+                }
+            }
+
             return false;
+        }
+
+        private static bool SegmentsCross(Vector3 a, Vector3 b, Vector3 c, Vector3 d, Vector3 n)
+        {
+            float d1 = Vector3.Dot(Vector3.Cross(b - a, c - a), n);
+            float d2 = Vector3.Dot(Vector3.Cross(b - a, d - a), n);
+            float d3 = Vector3.Dot(Vector3.Cross(d - c, a - c), n);
+            float d4 = Vector3.Dot(Vector3.Cross(d - c, b - c), n);
+            return d1 * d2 < 0f && d3 * d4 < 0f;
         }
 
         /// <summary>
