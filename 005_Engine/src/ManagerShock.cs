@@ -79,12 +79,13 @@ public class ShockEffectSystem
 			// decay 0.98, t ≈ 5.10 and dicH ≈ 12.76.
 			t = (-sd.powH / sd.decay);
 			sd.dicH = sd.powH * t + sd.decay * t * t / 2;
-			// With no horizontal speed, the stop time comes from the vertical speed.
-			if(t == 0)
+			// The vertical speed has its own stop time; the shock lasts until the slower axis stops.
+			float tV = (-sd.powV / sd.decay);
+			if(tV > t)
 			{
-				t = (-sd.powV / sd.decay);
+				t = tV;
 			}
-			sd.dicV = sd.powV * t + sd.decay * t * t / 2;
+			sd.dicV = sd.powV * tV + sd.decay * tV * tV / 2;
 		}
 		else
 		{

@@ -182,10 +182,12 @@ namespace Game.Tests
             Assert.True(sound.MusicMute);
         }
 
-        // Across (0) and up and down (90, no horizontal speed).
+        // Across (0), up and down (90, no horizontal speed) and nearly so (89, the vertical speed
+        // stops last).
         [Theory]
         [InlineData(0)]
         [InlineData(90)]
+        [InlineData(89)]
         public void ShockShakesANodeThatComesBackToRest(float angle)
         {
             var node = new Node();
