@@ -260,6 +260,7 @@ public class SoundMgr : MonoBehaviour
         {
             // The asset is looked up by the same path string used to build the bundle file name.
             AudioClip bgmClip = www.assetBundle.LoadAsset<AudioClip>(path);
+            www.assetBundle.Unload(false);
             doPlayBGM(bgmClip);
         }
         loadingList.Remove(path);
@@ -353,7 +354,7 @@ public class SoundMgr : MonoBehaviour
 
         if (curSeAudioClipData != null)
         {
-            if (curSeAudioClipData.clip.loadState != AudioDataLoadState.Loaded)
+            if (curSeAudioClipData.clip == null || curSeAudioClipData.clip.loadState != AudioDataLoadState.Loaded)
             {
                 seAudioClipList.Remove(soundData.url);
                 // Recursion ends because the entry was removed, so the second pass goes to
@@ -402,6 +403,7 @@ public class SoundMgr : MonoBehaviour
         if (www != null && www.assetBundle != null)
         {
             AudioClip clip = www.assetBundle.LoadAsset<AudioClip>(soundData.url);
+            www.assetBundle.Unload(false);
             AudioClipData data = new AudioClipData(soundData, group);
             data.clip = clip;
             // Indexer assignment overwrites any existing entry instead of throwing on a duplicate

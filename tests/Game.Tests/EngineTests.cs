@@ -176,6 +176,11 @@ namespace Game.Tests
             Assert.Equal("se_click", se.clip.name);
             Assert.True(se.loop && !se.mute);
             Assert.Equal(0.8f, se.volume);
+            // A clip its bundle lacks is asked for again, not played from the cache.
+            var lacking = new SoundData("se_none", 1f, "se_ui");
+            sound.PlaySE(lacking);
+            PlayerLoop.Step();
+            sound.PlaySE(lacking);
 
             sound.SoundMute = true;
             Assert.True(se.mute);
