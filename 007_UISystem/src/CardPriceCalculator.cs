@@ -39,7 +39,7 @@ public class CardPriceCalculator
         addRateArr = new float[splits.Length];
         for (int i = 0, imax = splits.Length; i < imax; ++i)
         {
-            addRateArr[i] = float.Parse(splits[i]);
+            addRateArr[i] = float.Parse(splits[i], System.Globalization.CultureInfo.InvariantCulture);
         }
 
         str = CfgData.config["CardsTypePriceAddNum"].ConfigValue;
