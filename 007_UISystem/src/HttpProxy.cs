@@ -49,9 +49,9 @@ public class HttpProxy : LuaEventListener
 		// account.
 		string postStr = string.Format("uid={0}&imei={1}&n={2}",userId,MobileData.IMEI,randomNum);
 		Engine.NetWork.Instance ().SendWithHttps (ClientData.system.createuid, postStr, delegate(Engine.NetWorkError err, string reqstr, object extrans) {
-			// Only a timeout is reported; other error codes fall through and the reply is parsed
-			// as if it succeeded.
-			if (err == Engine.NetWorkError.ERROR_TIMEOUT)
+			// A timeout or an empty reply is reported; other error codes fall through and the reply
+			// is parsed.
+			if (err == Engine.NetWorkError.ERROR_TIMEOUT || string.IsNullOrEmpty(reqstr))
 			{
 				NET.httpProxy.dispatchEventWith(HttpProxy.OnError,new object[]{1,"NetWorkError:createUserName"});
 				return ;
@@ -61,10 +61,12 @@ public class HttpProxy : LuaEventListener
 			      {
 				'_'
 			});
-			// A reply without an underscore is dropped silently, so no event is raised and the
-			// login flow stops here.
+			// A reply without an underscore is reported as an error and the login flow stops here.
 			if (value.Length < 2)
+			{
+				NET.httpProxy.dispatchEventWith(HttpProxy.OnError,new object[]{1,"NetWorkError:createUserName"});
 				return;
+			}
 			
 			string uid = value[0];
 			string token = value[1];
@@ -162,7 +164,7 @@ public class HttpProxy : LuaEventListener
 		// CheckIsPlayer.
 		object[] args = (object[])extrans;
 		bool bReLink = (bool)args[0];
-		if (err == Engine.NetWorkError.ERROR_TIMEOUT)
+		if (err == Engine.NetWorkError.ERROR_TIMEOUT || string.IsNullOrEmpty(req))
 		{
 			NET.httpProxy.dispatchEventWith(HttpProxy.OnError,new object[]{3,"NetWorkError:ShowPlayers"});
 			return;
@@ -220,7 +222,7 @@ public class HttpProxy : LuaEventListener
 		GameRecord.SendGameRecord(GTrackRecord.Record_Role);
 		string postStr = string.Format("key={0}&accountId={1}&nickname={2}&templateid={3}&n={4}", ClientData.system.token, ClientData.system.accountId, nickName, templateid,randomNum);
 		Engine.NetWork.Instance().SendWithHttps(ClientData.system.createPlayer, postStr, delegate(Engine.NetWorkError err, string reqstr, object extrans) {
-			if (err == Engine.NetWorkError.ERROR_TIMEOUT)
+			if (err == Engine.NetWorkError.ERROR_TIMEOUT || string.IsNullOrEmpty(reqstr))
 			{
 				dispatchEventWith(OnError,new object[]{6,"服务器连接失败,请重新再连！"});
 				return;
