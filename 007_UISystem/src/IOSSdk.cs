@@ -38,8 +38,9 @@ public class IOSSdk
     private static string channelID = string.Empty;
     public static void initSDK()
     {
-        // Clears the flag, so the ID getters return the fixed defaults until SetGameInfo runs.
+        // Clears the flag, then loads the plist info so the ID getters return the stored IDs.
         bInit = false;
+        SetGameInfo();
     }
     /// <summary>
     /// The plist string is expected as "gameID,channelID", e.g. "123,456" gives gameID "123" and
