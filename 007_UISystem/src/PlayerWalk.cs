@@ -41,6 +41,7 @@ class PlayerWalk
 					if( m_bBlock )
 					{
 						vDir = -vDir;
+						m_obj.OnMessage( EntityMessage.EM_SET_DIRECTION, new Vector3(0.0f, Quaternion.LookRotation(vDir).eulerAngles.y, 0.0f) );
 						m_bBlock = false;
 					}
 					else

@@ -125,6 +125,7 @@ namespace UnityEngine
 			set { this = Euler(value); }
 		}
 
+		public static Quaternion LookRotation(Vector3 forward) => LookRotation(forward, Vector3.up);
 		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
 		{
 			Vector3 f = forward.normalized;
