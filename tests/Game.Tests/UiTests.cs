@@ -248,6 +248,11 @@ namespace Game.Tests
                 Assert.True(field.focus);
                 Tap(700, 300);
                 Assert.False(field.focus);
+                // A released guard guards no more.
+                field.focus = true;
+                keys.release();
+                Tap(700, 200);
+                Assert.False(field.focus);
             }
             finally
             {

@@ -48,6 +48,10 @@ namespace UISystem
             U3DPrefasLoad.loadPrefabCallBack callBack = delegate(GameObject go, object param) {
                 // The loaded asset is used as a template and copied, so each Create call binds its
                 // own instance.
+                if (dis.isRelease)
+                {
+                    return;
+                }
                 GameObject prefab = GameObject.Instantiate(go) as GameObject;
                 // bind() raises EVENT_UI_START first, and the loaded event follows it.
                 dis.bind(prefab);
@@ -1127,6 +1131,12 @@ namespace UISystem
             dataPara = null;
             _rect = null;
             owner = null;
+
+            if ( _focusDisplay != null && _focusDisplay._focusDisplayList != null )
+            {
+                _focusDisplay._focusDisplayList.Remove( this );
+            }
+            _focusDisplay = null;
 
             if ( _focusDisplayList != null )
             {
