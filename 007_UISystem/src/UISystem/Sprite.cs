@@ -134,11 +134,11 @@ namespace UISystem
             get { return _decoloration; }
             set
             {
-                // Saves the current color before blacking out, so setting true twice in a row
-                // overwrites the saved color with black.
+                // Saves the current color before blacking out, unless already blacked out, so
+                // setting true twice in a row keeps the saved color.
                 if (value)
                 {
-                    _color = sprite.color;
+                    if (!_decoloration) _color = sprite.color;
                     sprite.color = new Color(0,0,0);
                 }
                 else
