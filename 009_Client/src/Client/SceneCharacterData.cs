@@ -147,11 +147,11 @@ namespace Client
         [XmlAttribute("charId")]
         public int charId;    
   
-        [XmlAttribute("worldPos")]
+        [XmlElement("worldPos")]
         public Vector3 m_worldPos;
-        [XmlAttribute("worldRotation")]
+        [XmlElement("worldRotation")]
         public Vector3 m_worldRotation;
-        [XmlAttribute("worldscale")]
+        [XmlElement("worldscale")]
         public Vector3 m_worldscale;
         /// <summary>
         /// Also skipped by XML, yet it is written to and read from the binary stream.
