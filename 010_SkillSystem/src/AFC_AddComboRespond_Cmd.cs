@@ -90,8 +90,8 @@ namespace SkillSystem
                 cr.failActFunctions.Add(changeDir);
             }
 
-            // The fail move is gated on the speed-rate flag itself, not on a separate enable flag.
-            if (data.fail_moveByKeyStateUseSpeedRate)
+            // The fail move is gated on its own enable flag, as the success move is.
+            if (data.fail_moveByKeyState)
             {
                 AFC_MoveByKeyState_Cmd moveByKeyState = new AFC_MoveByKeyState_Cmd();
                 moveByKeyState.initAction(action, new AFC_MoveByKeyState_Data(data.fail_moveByKeyStateSpeed, data.fail_moveByKeyStateUseSpeedRate));
