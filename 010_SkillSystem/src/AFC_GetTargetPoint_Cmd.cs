@@ -13,7 +13,7 @@ namespace SkillSystem
 			
 			// If there is no target, targetPoint keeps its earlier value and that value is still
 			// sent to monsters below.
-			if (obj.target != null) {
+			if (obj.target != null && obj.target.getEntity() != null) {
 				var  movePoint = obj.target.getEntity().GetPos();
 				if (skillCmdData.center) {
 					// The point is raised by half the target's height. For example, a height of 2
