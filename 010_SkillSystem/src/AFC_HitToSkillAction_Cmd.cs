@@ -29,7 +29,9 @@ namespace SkillSystem
 			if (skillCmdData.removeListen) {
 				// This removes every Hit_Attack listener on the object, not only this one. The
 				// remove variant never sets finished.
-				obj.Gevent.removeEventListenerByType(Client.CharEvent.Hit_Attack);
+				if (obj != null) {
+					obj.Gevent.removeEventListenerByType(Client.CharEvent.Hit_Attack);
+				}
              } else {
 				obj.Gevent.addEventListener(Client.CharEvent.Hit_Attack, toAction, null) ;
 				finished = true ;
