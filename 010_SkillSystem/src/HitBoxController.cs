@@ -147,7 +147,7 @@ public class HitBoxController : MonoBehaviour {
 			go.transform.localPosition = new Vector3(0,0,0);
 			go.transform.localScale = new Vector3(1,1,1);
 			// An all-zero quaternion is not a valid rotation.
-			go.transform.localRotation= new Quaternion(0,0,0,0);
+			go.transform.localRotation= Quaternion.identity;
 			scri.mData = one;
 			scri.unfold();
 		}

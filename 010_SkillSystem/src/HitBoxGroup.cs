@@ -65,14 +65,14 @@ public class HitBoxGroup : MonoBehaviour {
 					go.transform.parent =this.transform;
 					go.transform.localPosition = cellData.localPosition;
 					go.transform.localScale = cellData.boxColliderSize;
-					go.transform.rotation = new Quaternion();
+					go.transform.rotation = Quaternion.identity;
 				}
 				if(mhitBoxGroup.isHurtbox){
 					var go2 = GameObject.Instantiate(g2) as GameObject;
 					go2.transform.parent =this.transform;
 					go2.transform.localPosition = cellData.localPosition;
 					go2.transform.localScale = cellData.boxColliderSize;
-					go2.transform.rotation = new Quaternion();
+					go2.transform.rotation = Quaternion.identity;
 				}
 			}
 		}

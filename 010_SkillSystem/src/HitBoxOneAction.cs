@@ -22,7 +22,7 @@ namespace SkillSystem
                 BoxGroup.transform.parent = this.transform;
                 BoxGroup.transform.localPosition = Vector3.zero;
                 BoxGroup.transform.localScale = new Vector3(1, 1, 1);
-                BoxGroup.transform.localRotation = new Quaternion();
+                BoxGroup.transform.localRotation = Quaternion.identity;
                 BoxGroup.transform.localPosition = hitinput.localPosition;
 
                 HitBoxGroup hitGroup = BoxGroup.GetComponent<HitBoxGroup>();
