@@ -83,17 +83,21 @@ public class HitBoxGroup : MonoBehaviour {
 			// DestroyImmediate removes the child at once, so updateList right after sees the new
 			// child count.
 			GameObject.DestroyImmediate(this.transform.GetChild(this.transform.childCount - 1).gameObject);
+			// A group with both box types drops the whole attack/hurt pair.
+			if (mhitBoxGroup.isAttackbox && mhitBoxGroup.isHurtbox && this.transform.childCount > 0)
+				GameObject.DestroyImmediate(this.transform.GetChild(this.transform.childCount - 1).gameObject);
 			updateList();
 
 		}
 	}
 	/// <summary>
-	/// Rebuilds the stored cells from the current children. A group with both box types gets two
-	/// cells for each logical box.
+	/// Rebuilds the stored cells from the current children. A group with both box types gets one
+	/// cell for each attack/hurt pair.
 	/// </summary>
 	public void updateList() {
 		mhitBoxGroup.hitBoxCellInputList.Clear();
-		for(int i=0;i<this.transform.childCount;i++)
+		int step = (mhitBoxGroup.isAttackbox && mhitBoxGroup.isHurtbox) ? 2 : 1;
+		for(int i=0;i<this.transform.childCount;i+=step)
 		{
 			Client.HitBoxCellInput hitBoxCellData = new Client.HitBoxCellInput();
 			GameObject go = this.transform.GetChild(i).gameObject;
