@@ -254,6 +254,8 @@ namespace SkillSystem
                     if (bearTran == null)
                         continue;
                     HitBearGroupList = null;
+                    if (bearer.getSkillPart().currentSkillAction() == null)
+                        continue;
                     HitBearGroupList = HitBoxDataSystem.ins.getHitBoxGroupList(bearer.charData.modelName, bearer.getSkillPart().currentSkillAction().actionLabel);
                     if (HitBearGroupList == null)
                         continue;
