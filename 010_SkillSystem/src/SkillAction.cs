@@ -410,6 +410,8 @@ namespace SkillSystem
             {
                 resetOnceEvent(single);
             }
+            resetOnceEvent(startActionFunctions);
+            resetOnceEvent(endActionFunctions);
             _cancelPriorityLimit = defultCancelPriorityLimit;
             successHitDataIdList.Clear();    
         }
