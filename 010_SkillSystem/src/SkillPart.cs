@@ -197,12 +197,11 @@ namespace SkillSystem
 
         /// <summary>
         /// Reports whether the running action belongs to a skill that syncs its hits client-first.
-        /// getSkill throws if the current label is not a configured skill, for example while
-        /// standing.
+        /// A label that is not a configured skill, for example while standing, gives false.
         /// </summary>
         public bool chkSkillClientFirst()
         {
-            if (skillM == null || currentAction == null)
+            if (skillM == null || currentAction == null || !obj.charData.SkillDataDic.ContainsKey(currentAction.actionLabel))
                 return false;
             return skillM.getSkill(currentAction.actionLabel).SkillData().isClientSynHitFirst;
         }
@@ -367,7 +366,7 @@ namespace SkillSystem
                 currentAction.speed = obj.charData.skillSpeed;
                 currentAction.Begin(frame,syn);
                 _currentActionLabel = currentAction.actionLabel;
-                oldActionType = currentAction.actionType;
+                oldActionType = currentActionType;
                 currentActionType = currentAction.actionType;
             }
         }
