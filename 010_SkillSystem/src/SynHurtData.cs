@@ -92,7 +92,7 @@ namespace SkillSystem
 		public SynMoreHit (Client.IObjView hitter, Client.HitBoxGroupInput hitData, List<SynHitData> synList, bool noHpHit = false)
 		{
 			this.hitter = hitter;
-			this.hitterData = this.hitter.charData;
+			this.hitterData = this.hitter != null ? this.hitter.charData : null;
 			this.hitData = hitData;
 			this.synList = synList;
 			this._noHpHit = noHpHit;
