@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Xml;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Globalization;
 using Engine.Utility;
 
 namespace SkillSystem
@@ -191,7 +192,7 @@ namespace SkillSystem
             xmlActionDataDoc.LoadXml(xmlText);
             XmlNode projectNode = xmlActionDataDoc.SelectSingleNode("Project"); //网上有些例子this.xmlDoc.DocumentElement,但DocumentElement只包括根元素以及他的子元素不能返回根元素的同级元素。 
             XmlNode actionNode = projectNode.SelectSingleNode("Action");
-            float actionLength = float.Parse(actionNode.Attributes["length"].Value);
+            float actionLength = float.Parse(actionNode.Attributes["length"].Value, CultureInfo.InvariantCulture);
             bool actionLoop = bool.Parse(actionNode.Attributes["loop"].Value);
             // Read so a missing actionName attribute throws, but never stored.
             string xmlActionName = actionNode.Attributes["actionName"].Value;
@@ -238,7 +239,7 @@ namespace SkillSystem
                             continue;
                         // A fresh data object per event, so events don't share state.
                         AFC_Base_Data afd = SkillActionDataLib.getAFD(eventsType);
-                        float time = float.Parse(eventNode.Attributes["time"].Value);
+                        float time = float.Parse(eventNode.Attributes["time"].Value, CultureInfo.InvariantCulture);
                         float length = 0.0f;
                         afd.times = time;
                         afd.eventsType = eventsType;
@@ -246,7 +247,7 @@ namespace SkillSystem
                         // default getAFD gave.
                         if (eventNode.Attributes["isDuration"].Value == "true")
                         {
-                            length = float.Parse(eventNode.Attributes["length"].Value);
+                            length = float.Parse(eventNode.Attributes["length"].Value, CultureInfo.InvariantCulture);
                             afd.length = length;
                         }
 
@@ -290,8 +291,8 @@ namespace SkillSystem
             }
             if (fieldType == "float")
             {
-                // float.Parse uses the current culture, so a comma-decimal locale misreads "0.5".
-                float value = float.Parse(_fieldNode.Attributes["value"].Value);
+                // Parsed with the invariant culture, so "0.5" reads the same in every locale.
+                float value = float.Parse(_fieldNode.Attributes["value"].Value, CultureInfo.InvariantCulture);
                 field.SetValue(afd, value);
             }
             else if (fieldType == "int")
@@ -322,26 +323,26 @@ namespace SkillSystem
             }
             else if (fieldType == "vector3")
             {
-                float x = float.Parse(_fieldNode.Attributes["x"].Value);
-                float y = float.Parse(_fieldNode.Attributes["y"].Value);
-                float z = float.Parse(_fieldNode.Attributes["z"].Value);
+                float x = float.Parse(_fieldNode.Attributes["x"].Value, CultureInfo.InvariantCulture);
+                float y = float.Parse(_fieldNode.Attributes["y"].Value, CultureInfo.InvariantCulture);
+                float z = float.Parse(_fieldNode.Attributes["z"].Value, CultureInfo.InvariantCulture);
                 Vector3 value = new Vector3(x, y, z);
                 field.SetValue(afd, value);
             }
             else if (fieldType == "quaternion")
             {
-                float x = float.Parse(_fieldNode.Attributes["x"].Value);
-                float y = float.Parse(_fieldNode.Attributes["y"].Value);
-                float z = float.Parse(_fieldNode.Attributes["z"].Value);
-                float w = float.Parse(_fieldNode.Attributes["w"].Value);
+                float x = float.Parse(_fieldNode.Attributes["x"].Value, CultureInfo.InvariantCulture);
+                float y = float.Parse(_fieldNode.Attributes["y"].Value, CultureInfo.InvariantCulture);
+                float z = float.Parse(_fieldNode.Attributes["z"].Value, CultureInfo.InvariantCulture);
+                float w = float.Parse(_fieldNode.Attributes["w"].Value, CultureInfo.InvariantCulture);
                 Quaternion value = new Quaternion(x, y, z, w);
                 field.SetValue(afd, value);
             }
             else if (fieldType == "eulerangle")
             {
-                float x = float.Parse(_fieldNode.Attributes["x"].Value);
-                float y = float.Parse(_fieldNode.Attributes["y"].Value);
-                float z = float.Parse(_fieldNode.Attributes["z"].Value);
+                float x = float.Parse(_fieldNode.Attributes["x"].Value, CultureInfo.InvariantCulture);
+                float y = float.Parse(_fieldNode.Attributes["y"].Value, CultureInfo.InvariantCulture);
+                float z = float.Parse(_fieldNode.Attributes["z"].Value, CultureInfo.InvariantCulture);
                 // Angles are in degrees; for example (0, 90, 0) is a quarter turn about Y.
                 Quaternion value = Quaternion.Euler(x, y, z);
                 field.SetValue(afd, value);
@@ -413,7 +414,7 @@ namespace SkillSystem
                     foreach (XmlNode node in _fieldNode.ChildNodes)
                     {
                         string valueString = node.Attributes["value"].Value;
-                        float temp = float.Parse(valueString);
+                        float temp = float.Parse(valueString, CultureInfo.InvariantCulture);
                         value[count++] = temp;
                     }
                     field.SetValue(afd, value);
