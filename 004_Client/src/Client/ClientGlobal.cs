@@ -303,8 +303,8 @@ namespace Client
 
         public ICharacterSystem GetCharacterSystem()
         {
-            // This creates a new character system on each call rather than returning
-            // m_CharacterSys.
+            // The creator makes its character system once and hands back that same one, the one
+            // Init keeps in m_CharacterSys.
             return CharacterSystem.CharacterSystemCreator.CreateCharacterSystem(this);
         }
 
