@@ -107,8 +107,7 @@ namespace Engine
                 byte[] bs = www.bytes;
                 MemoryStream ms = new MemoryStream(bs);
                 BinaryReader br = new BinaryReader(ms);
-                readSelf(ref br);
-                if (byFlag.Length == 4 && byFlag[0] == SceneDef.MAP_FLAG[0] && byFlag[1] == SceneDef.MAP_FLAG[1] && byFlag[2] == SceneDef.MAP_FLAG[2])
+                if (readSelf(ref br))
                 {
                     readStream(ref br);
                     bLoaded = true;
@@ -123,7 +122,7 @@ namespace Engine
 
         }
         //读取地图文件
-        void readSelf(ref BinaryReader bitStream)
+        bool readSelf(ref BinaryReader bitStream)
         {
             // Header layout is a 4-char flag, an int32 version, a Vector3 site point, then width
             // and height floats. It must stay in step with writeSelf.
@@ -131,14 +130,14 @@ namespace Engine
             if (byFlag.Length != 4)
             {
                 DeBugLogger.LogError("SceneConfig.LoadConfig{0}失败：FileFlag error!", mResPath);
-                return;
+                return false;
             }
 
             // Only the first three chars are compared. The fourth is the '\0' terminator.
             if (byFlag[0] != SceneDef.MAP_FLAG[0] || byFlag[1] != SceneDef.MAP_FLAG[1] || byFlag[2] != SceneDef.MAP_FLAG[2])
             {
                 DeBugLogger.LogError("SceneConfig.LoadConfig{0}失败：不支持的文件格式!", mResPath);
-                return;
+                return false;
             }
             ver = (SceneDef.Version)bitStream.ReadInt32();
             BinaryReaderHelp.fillVector(ref bitStream, ref sitePoint);
@@ -146,6 +145,7 @@ namespace Engine
             BinaryReaderHelp.fillFloat(ref bitStream, ref maxHeight);
             // 地图中心点设置
             root.SetWorldPosition(sitePoint);
+            return true;
         }
         //导出地图文件完成，读取所有图素
         SceneDef.Version ver;
