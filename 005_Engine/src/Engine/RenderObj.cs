@@ -916,9 +916,9 @@ namespace Engine
 
 		private void SkipLoadPart(string strPartName)
 		{
+			// RenderableCompelete runs the merge and the callbacks once no part is left to load.
 			m_LoadParts.Remove(strPartName);
-			if (m_LoadParts.Count == 0)
-				RenderableCompelete("", null);
+			RenderableCompelete("", null);
 		}
 
 		void CreateEffects()
