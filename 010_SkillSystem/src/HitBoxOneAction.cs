@@ -40,12 +40,11 @@ namespace SkillSystem
             for (int i = 0; i < this.transform.childCount; ++i)
             {
                 HitBoxGroup hitGroup = this.transform.GetChild(i).GetComponent<HitBoxGroup>();
-                HitBoxGroupInput hitinput = hitGroup.mhitBoxGroup;
-                mData.hitBoxGroupInputList.Add(hitinput);
-                // hitinput is read from hitGroup before this check, so a child without a
-                // HitBoxGroup fails there first.
+                // A child without a HitBoxGroup is skipped.
                 if (hitGroup)
                 {
+                    HitBoxGroupInput hitinput = hitGroup.mhitBoxGroup;
+                    mData.hitBoxGroupInputList.Add(hitinput);
                     hitinput.hitBoxName = hitGroup.gameObject.name;
                 }
             }

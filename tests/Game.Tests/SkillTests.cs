@@ -161,6 +161,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheHitBoxViewSavesItsGroupsBackPastAChildThatIsNoGroup()
+        {
+            HitBoxController view = new GameObject("HitBoxControllerObserver").AddComponent<HitBoxController>();
+            view.addNode(new HitBoxOneActionInput { actionName = "Attack_01", hitBoxGroupInputList = { new HitBoxGroupInput { hitBoxName = "AttackGroup_0", isAttackbox = true } } });
+            view.unfold();
+            Transform action = view.transform.GetChild(0);
+            action.GetChild(0).name = "Blade";
+            new GameObject("Marker").transform.parent = action;
+            view.updateList();
+            Assert.Equal("Blade", Assert.Single(Assert.Single(view.hitBoxOneActionInputList).hitBoxGroupInputList).hitBoxName);
+        }
+
+        [Fact]
         public void AnAttackBoxOverlappingAHurtBoxInItsFramesLandsAHit()
         {
             IObjView hero = Make(1001, CtrlType.CT_AI, 1, Vector3.zero);
