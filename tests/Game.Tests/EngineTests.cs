@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Engine;
 using Engine.Utility;
 using UnityEngine;
@@ -259,6 +261,16 @@ namespace Game.Tests
                 PlayerLoop.Step();
                 Assert.Equal("{\"name\": \"hero_001_v2\"}", read);
                 Assert.Equal(read, loaded);
+
+                // A copy whose source fails only once its request is over reports it and keeps the file.
+                var server = new TcpListener(IPAddress.Loopback, 0);
+                server.Start();
+                System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 2; i++) using (Socket s = server.AcceptSocket()) System.Threading.Thread.Sleep(200); });
+                string src = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/" + rel;
+                Assert.False(FileUtils.Instance().CopyStreamFileToPersistent(src, update));
+                Assert.False(FileUtils.Instance().CopyBinaryFileToPersistent(src, update));
+                server.Stop();
+                Assert.Equal(read, File.ReadAllText(update));
             }
             finally
             {

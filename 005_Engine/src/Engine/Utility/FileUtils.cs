@@ -765,16 +765,16 @@ namespace Engine.Utility
 
         /// <summary>
         /// Reads the source with WWW and writes it as text to strDestFile, overwriting it. The
-        /// error is checked before the request is done, so a failure that shows up later is not
-        /// detected, and the wait is a busy spin.
+        /// error is checked once the request is done (the wait is a busy spin), so a source that
+        /// fails leaves the destination as it was.
         /// </summary>
         public bool CopyStreamFileToPersistent(string strSrcFile, string strDestFile)
         {
             WWW www = new WWW(strSrcFile);
+            while (!www.isDone)
+            { }
             if (string.IsNullOrEmpty(www.error))             
             {               
-                while (!www.isDone)
-                { }
                 Instance().WriteStreamFile(ref strDestFile, www.text);
             }
             else
@@ -791,10 +791,10 @@ namespace Engine.Utility
         public bool CopyBinaryFileToPersistent(string strSrcFile, string strDestFile)
         {
             WWW www = new WWW(strSrcFile);
+            while (!www.isDone)
+            { }
             if (string.IsNullOrEmpty(www.error))
             {
-                while (!www.isDone)
-                { }
                 if (File.Exists(strDestFile))
                 {
                     File.Delete(strDestFile);
