@@ -278,6 +278,16 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void ACsvFileWithLfLineEndsGivesARowALineAndKeepsQuotedBreaks()
+        {
+            var csv = new CSVFile();
+            csv.ParseCsvString("id,name\n1,\"Blade\nof fire\"\n2,Bite\n");
+            Assert.Equal(2, csv.Count);
+            csv.GetData(0, out CSVFile.CSVData row);
+            Assert.Equal(("1", "Blade\nof fire"), (row["id"], row["name"]));
+        }
+
         class StepLinker : ILinker
         {
             public int calls, doneAt;

@@ -110,7 +110,7 @@ namespace Engine.Utility
         /// Splits on CRLF while keeping line breaks that sit inside quotes. It splits on '"', so
         /// the odd-numbered pieces are quoted text. Their CRLF becomes LF, the quotes are put back,
         /// and the text is joined again. For example, a,"x\r\ny"\r\nb gives the lines a,"x\ny" and
-        /// b. A file that uses LF alone stays as one line.
+        /// b. Line breaks outside quotes become CRLF first, so a file that uses LF alone splits too.
         /// </summary>
         private string[] SplitString(string str)//根据换行符号进行以行为单位分离string
         {
@@ -122,6 +122,10 @@ namespace Engine.Utility
                 if (i % 2 == 1)
                 {
                     lines[i] = "\"" + lines[i].Replace("\r\n", "\n") + "\"";
+                }
+                else
+                {
+                    lines[i] = lines[i].Replace("\r\n", "\n").Replace("\n", "\r\n");
                 }
                 // Repeated string concatenation, so the cost grows quadratically with the number
                 // of quoted sections.
