@@ -47,13 +47,11 @@ public class SettingPanel {
 	{
 		luaUiStage = _luaUiStage as LuaUIStage;
 
-		// If the stage is still being built, setup waits for ENTER_COMPLETE. PRE_INIT sets up
-		// nothing, and any later state sets up right away.
+		// If the stage is still being built (PRE_INIT included), setup waits for ENTER_COMPLETE.
+		// Any later state sets up right away.
 		switch (luaUiStage.stageState)
 		{
 		    case LuaUIStage.ELuaUIStageState.PRE_INIT:
-		        break;
-
 		    case LuaUIStage.ELuaUIStageState.ADD_STAGE:
 		    case LuaUIStage.ELuaUIStageState.INIT_VIEW:
 		    case LuaUIStage.ELuaUIStageState.LAYOUT_COMPLETE:

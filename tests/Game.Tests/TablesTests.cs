@@ -35,11 +35,11 @@ namespace Game.Tests
             return kept;
         }
 
-        // The player's start: the app, then the tables (one a frame) and what follows them.
+        // The player's start: the app and its five loads (a frame), then the tables (one a frame) and what follows them.
         internal static void StartGame()
         {
             Boot();
-            PlayerLoop.Step(20);
+            PlayerLoop.Step(21);
         }
 
 

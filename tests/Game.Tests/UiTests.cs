@@ -183,8 +183,10 @@ namespace Game.Tests
             RareEngine.DetailMap = RareEngine.TreeMap = true;
         }
 
-        [Fact]
-        public void SettingPanelBuildsItsRowsOnceItsStageHasEnteredAndClosesOnTheMainCloseEvent()
+        [Theory]
+        [InlineData(LuaUIStage.ELuaUIStageState.PRE_INIT)]
+        [InlineData(LuaUIStage.ELuaUIStageState.ADD_STAGE)]
+        public void SettingPanelBuildsItsRowsOnceItsStageHasEnteredAndClosesOnTheMainCloseEvent(LuaUIStage.ELuaUIStageState initAt)
         {
             string kept = TablesTests.NewPrefs();
             TablesTests.StartGame();
@@ -193,11 +195,11 @@ namespace Game.Tests
             U3DPrefasLoad.Instance.addChild(stage.gameObject, U3DPrefasLoad.Instance.Load("SettingPanel"));
             LuaUIStage ui = Part<LuaUIStage>(stage, "SettingPanel");
             stage.addChild(ui);
-            ui.stageState = LuaUIStage.ELuaUIStageState.ADD_STAGE;
+            ui.stageState = initAt;
             new SettingPanel().init(ui);
             Transform items = Find(ui, "Container/ScrollWidget/TestScrollView/Items");
             UIEventHub voiceOff = null;
-            foreach (LuaUIStage.ELuaUIStageState state in new[] { LuaUIStage.ELuaUIStageState.INIT_VIEW, LuaUIStage.ELuaUIStageState.LAYOUT_COMPLETE, LuaUIStage.ELuaUIStageState.ENTER_COMPLETE })
+            foreach (LuaUIStage.ELuaUIStageState state in new[] { LuaUIStage.ELuaUIStageState.ADD_STAGE, LuaUIStage.ELuaUIStageState.INIT_VIEW, LuaUIStage.ELuaUIStageState.LAYOUT_COMPLETE, LuaUIStage.ELuaUIStageState.ENTER_COMPLETE })
             {
                 Assert.Null(voiceOff);
                 ui.stageState = state;
