@@ -412,6 +412,7 @@ namespace CharacterSystem
             GeventMove = null;
 
             m_Owner.getSkillPart().currentSkillAction().Resume();
+            m_Owner.getEntity().OnMessage(EntityMessage.EM_ENABLE_AI, null);
 
             m_Owner.getEntity().SetMainCloor(sourceMainColor);
             m_Owner.getEntity().SetEdgeColor(sourceEdgeColor);

@@ -125,6 +125,7 @@ namespace Client
         EM_UNABLE_AI_MOVE = 28,
         EM_ENABLE_AI_MOVE = 29,
         EM_UNABLE_AI = 30,
+        EM_ENABLE_AI = 31,
         EM_ClearHurtTarget = 32,
         MSG_HIT = 33,           // a synced hit broke the bearer's armour; payload is the hit point
         MSG_IS_MONSTER = 34,
