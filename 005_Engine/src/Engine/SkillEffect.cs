@@ -76,10 +76,7 @@ namespace Engine
             // ApplyTransform is run.
             Attach(m_ParentNode.GetTransForm());
 
-            // The group resource is released as soon as the object is built; Destroy releases the
-            // same reference again.
-            m_Res.Release();
-
+            // The group resource's reference is held until Destroy releases it.
             OnCompelete();
 
         }
